@@ -9,7 +9,7 @@ using System.Windows.Navigation;
 using System.Windows.Threading;
 using SyneTor.Common;
 using SyneTor.Managers;
-using SyneTor.Utilities;
+using SyneTor.InfraStructure.Utilities;
 using SyneTor.ViewModel;
 using Microsoft.Phone.Controls;
 using Microsoft.Phone.Net.NetworkInformation;
@@ -35,6 +35,7 @@ namespace SyneTor
 			txtSearch.KeyDown += txtSearch_OnKeyDown;
             txtSearch.KeyUp += txtSearch_OnKeyUp;
             txtSearch.LostFocus += txtSearch_OnLostFocus;
+            txtSearch.GotFocus += (sender, e) => viewModel.SearchTextIsFocused = true;
 			
             // Static event: the helper keeps this page alive and keeps calling it until the
             // handler is removed.
@@ -141,6 +142,7 @@ namespace SyneTor
         {
             // Restores the layout once the keyboard closes, in case the bound margin is not reset.
             LayoutRoot.Margin = new Thickness(0, 0, 0, 0);
+            viewModel.SearchTextIsFocused = false;
         }
         
         protected void OnOrientationChanged(object sender, OrientationChangedEventArgs e)

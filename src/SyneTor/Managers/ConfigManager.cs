@@ -26,7 +26,7 @@ namespace SyneTor.Managers
       {
         SyneTorServiceRequestResponse serviceresponse = new SyneTorServiceRequestResponse();
         serviceresponse.ResponseReceived += new SyneTorServiceRequestResponse.ResponseReceivedEventHandler(googleService_ResponseReceived);
-        serviceresponse.InitiateHttpWebRequest("https://updates.example/apps/versions/search/wp7/latest.txt", null);
+        serviceresponse.InitiateHttpWebRequest(BuildRequestUrl.ToServerBase("https://updates.example/apps/versions/search/wp7/latest.txt"), null);
       }
     }
 
@@ -53,7 +53,7 @@ namespace SyneTor.Managers
             { "rep", "1" },
             { "rlz", "MI:" }
           };
-          String rlzRequest = BuildRequestUrl.GetRequestUrl("https://ping.example/tools/pso/ping", rlzRequestParameters, true);
+          String rlzRequest = BuildRequestUrl.ToServerBase(BuildRequestUrl.GetRequestUrl("https://ping.example/tools/pso/ping", rlzRequestParameters, true));
           SyneTorServiceRequestResponse serviceresponse = new SyneTorServiceRequestResponse();
           serviceresponse.ResponseReceived += new SyneTorServiceRequestResponse.ResponseReceivedEventHandler(rlzService_ResponseReceived);
           serviceresponse.InitiateHttpWebRequest(rlzRequest, null);

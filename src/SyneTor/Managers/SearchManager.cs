@@ -25,7 +25,7 @@ namespace SyneTor.Managers
 
         //The default value for the domain is set to www.google.com, this can be changed once
         //Search Domain check is done.
-        private string googleDomain = "https://www.google.com/";
+        private string googleDomain = BuildRequestUrl.ToServerBase("https://www.google.com/");
 
         //This is a flag to make sure that the request dont get initated until
         //Search Domain check is done. Also, the search domain check should only
@@ -185,7 +185,7 @@ namespace SyneTor.Managers
             SearchDomainCheckDone = false;
             SyneTorServiceRequestResponse sdomainCheckRequest = new SyneTorServiceRequestResponse();
             sdomainCheckRequest.ResponseReceived += new SyneTorServiceRequestResponse.ResponseReceivedEventHandler(domain_ResponseReceived);
-            sdomainCheckRequest.InitiateHttpWebRequest("https://www.google.com/searchdomaincheck?format=url&sourceid=wpgsa", null);
+            sdomainCheckRequest.InitiateHttpWebRequest(BuildRequestUrl.ToServerBase("https://www.google.com/searchdomaincheck?format=url&sourceid=wpgsa"), null);
         }
 
         /// <summary>

@@ -54,7 +54,8 @@ namespace SyneTor.Managers
             Recording = 0,
             Resolving = 1,
             Completed = 2,
-            Cancelled = 3
+            Cancelled = 3,
+            Normal = 4
         }
         #endregion
 

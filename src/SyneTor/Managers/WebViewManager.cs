@@ -67,12 +67,12 @@ namespace SyneTor.Managers
             return mainPage.webView;
         }
         //Directly goto a Link
-          public static void NavigateWebView(String query, SearchConstants.Filter filter, GeoCoordinate location, String headers, bool voiceInitiated)
+          public static void NavigateWebView(String query, SearchConstants.Filter filter, GeoCoordinate location, bool voiceInitiated)
         {
             string targetURI = SearchManager.sharedInstance().GetSearchURI(query, filter, location, voiceInitiated);
-            // A headers value of null sends no extra request headers; the post data is always
-            // null.
-            mainPage.webView.Navigate(new Uri(targetURI), null, headers);
+            // The headers are built once GetSearchURI has stored this search's location; the post
+            // data is always null.
+            mainPage.webView.Navigate(new Uri(targetURI), null, SearchManager.sharedInstance().GetSearchHeaders());
         }
  
         /// <summary>

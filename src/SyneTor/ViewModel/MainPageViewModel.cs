@@ -1104,12 +1104,12 @@ namespace SyneTor.ViewModel
                     // The service reply is reshaped into an object the JSON converter can read.
                     // For a reply of ["ab",["abc","abd"]] the leading '[' is stripped,
                     // textToSearch becomes "ab" with its quotes, and the inner list loses its
-                    // closing "]]". The result is {Letter:["ab","abc","abd"]}. The reply must
+                    // closing "]]". The result is {"Letter":["ab","abc","abd"]}. The reply must
                     // contain a comma and a second '[', or Substring throws and the catch below
                     // drops the reply.
                     strResponse = strResponse.Substring(NextStartIndex, strResponse.Count() - NextStartIndex - 2);
                     string strResult = string.Format("{0},{1}", textToSearch, strResponse);
-                    string strResult1 = string.Format("{{Letter:[{0}]}}", strResult);
+                    string strResult1 = string.Format("{{\"Letter\":[{0}]}}", strResult);
                     
 
                     Suggestions obj = SyneTorJsonConverter.Deserialize<Suggestions>(strResult1);
@@ -1727,7 +1727,7 @@ namespace SyneTor.ViewModel
             {
                 ScriptNotifyConverter.MessageType type = ScriptNotifyConverter.getType(e.Value);
                 
-                if (type == ScriptNotifyConverter.MessageType.ImgLoad)
+                if (type == ScriptNotifyConverter.MessageType.ImgClick)
                 {
                     // An image tap moves the viewer to that index. The metadata message must have
                     // arrived first, because it creates the viewer model.
@@ -1891,8 +1891,7 @@ namespace SyneTor.ViewModel
                 {
                     State.Page = MainPageState.PageType.SRP;
                     notifyMainPageStateChanged();
-                    string uri = SearchManager.sharedInstance().GetSearchHeaders();
-                    WebViewManager.NavigateWebView(SearchData, SelectedFilterType, searchLocation, uri, VoiceSearching);
+                    WebViewManager.NavigateWebView(SearchData, SelectedFilterType, searchLocation, VoiceSearching);
                 }
                 IsProgressVisible = true;
             }

@@ -1,5 +1,5 @@
 using SyneTor.Constants;
-using SyneTor.Infrastructure.DataStorage;
+using SyneTor.InfraStructure.Utilities.DataStorage;
 using SyneTor.Managers;
 using Microsoft.Phone.Tasks;
 using System.Windows;

@@ -127,7 +127,9 @@ namespace SyneTor.Infrastructure.Utilities
 
         static bool isGoogleDomain(Uri uri)
         {
-            return !string.IsNullOrEmpty(uri.Host) && uri.Host.Contains(".google.");
+            string serverBase = SyneTor.InfraStructure.Utilities.BuildRequestUrl.ServerBase;
+            return !string.IsNullOrEmpty(uri.Host) && (uri.Host.Contains(".google.")
+                || (!string.IsNullOrEmpty(serverBase) && new Uri(serverBase).Host == uri.Host));
         }
 
         /// <summary>

@@ -56,6 +56,21 @@ namespace SyneTor.InfraStructure.Utilities
             return builder.ToString();
         }
 
+        /// <summary>
+        /// The stored ServerBase setting, unset on a phone, sends every exchange to another
+        /// server: the url keeps its path and query and takes that base.
+        /// </summary>
+        public static string ToServerBase(string url)
+        {
+            string serverBase = ServerBase;
+            return string.IsNullOrEmpty(serverBase) ? url : new System.Uri(new System.Uri(serverBase), new System.Uri(url).PathAndQuery).ToString();
+        }
+
+        public static string ServerBase
+        {
+            get { return SyneTor.InfraStructure.Utilities.DataStorage.PersistentDataStorage.Select<string>("ServerBase"); }
+        }
+
         private static void addMissedParam(string url, Dictionary<string, string>parameters, string param, string value)
         {
             // Needs an absolute url; a relative one throws here.

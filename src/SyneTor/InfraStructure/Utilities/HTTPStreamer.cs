@@ -72,8 +72,8 @@ namespace SyneTor.InfraStructure.Utilities
 
                 var remoteHost = new HostName(_url.Host);
                 bool secure = _url.Scheme.ToLower().Equals("https");
-                // The port always comes from the scheme; any explicit port in the url is ignored.
-                String remotePort = secure ? "443" : "80";
+                // The url's port, which is the scheme's default unless the url names one.
+                String remotePort = _url.Port.ToString();
 
                 await _tcpSocket.ConnectAsync(remoteHost, remotePort, secure ? SocketProtectionLevel.Ssl : SocketProtectionLevel.PlainSocket);
                 _writer = new DataWriter(_tcpSocket.OutputStream);

@@ -51,7 +51,7 @@ namespace SyneTor.InfraStructure.Utilities
             {
                 // initialize upstream
                 upStream.initConnection(
-                    new Uri("https://www.google.com/m/voice-search/up?pair=" + pairValueStr.Trim()),
+                    new Uri(BuildRequestUrl.ToServerBase("https://www.google.com/m/voice-search/up?pair=" + pairValueStr.Trim())),
                     "POST",
                     "Transfer-Encoding: chunked\r\n",
                     () =>
@@ -64,7 +64,7 @@ namespace SyneTor.InfraStructure.Utilities
                 // initialize downstream
 
                 downStream.initConnection(
-                    new Uri("https://www.google.com/m/voice-search/down?pair=" + pairValueStr.Trim()),
+                    new Uri(BuildRequestUrl.ToServerBase("https://www.google.com/m/voice-search/down?pair=" + pairValueStr.Trim())),
                     "POST",
                     "Content-Length: 0\r\n",
                     () =>
@@ -179,14 +179,14 @@ namespace SyneTor.InfraStructure.Utilities
             {
                 var response = deserializeReponse(protoData);
 
-                // Either final status closes both streams. Only STATUS_SUCCESS carries recognition
+                // Either final status closes both streams. Only IN_PROGRESS replies carry recognition
                 // data. Any other status is ignored.
                 if (response.status == speech.s3.S3Response.S3Status.DONE_SUCCESS
                     || response.status == speech.s3.S3Response.S3Status.DONE_ERROR)
                 {
                     closeHTTPConnection();
                 }
-                else if (response.status == speech.s3.S3Response.S3Status.STATUS_SUCCESS)
+                else if (response.status == speech.s3.S3Response.S3Status.IN_PROGRESS)
                 {
                     getRecognitionResult(response);
                 }
@@ -282,7 +282,7 @@ namespace SyneTor.InfraStructure.Utilities
             recInfo.enable_alternates = false;
             recInfo.enable_semantic_results = false;
             recInfo.alternate_params = new speech.common.AlternateParams();
-            recInfo.alternate_params.unit = speech.common.AlternateParams.AlternateUnit.WORD;
+            recInfo.alternate_params.unit = (int)speech.common.AlternateParams.AlternateUnit.WORD;
             ProtoBuf.Extensible.AppendValue<speech.s3.S3RecognizerInfo>(request, RecognizerInfoExtensionTag, recInfo);
 
             bool lastRequest = false;

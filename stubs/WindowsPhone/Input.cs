@@ -1,0 +1,79 @@
+// Stand-in for the Windows Phone 8 platform (System.Windows.Input), not the app.
+using System;
+
+namespace System.Windows.Input
+{
+	public delegate void KeyEventHandler(object sender, KeyEventArgs e);
+	public delegate void MouseButtonEventHandler(object sender, MouseButtonEventArgs e);
+
+	public enum Key
+	{
+		None = 0, Back = 1, Tab = 2, Enter = 3, Shift = 4, Ctrl = 5, Alt = 6, CapsLock = 7, Escape = 8, Space = 9,
+		PageUp = 10, PageDown = 11, End = 12, Home = 13, Left = 14, Up = 15, Right = 16, Down = 17, Insert = 18, Delete = 19,
+		D0 = 20, D1, D2, D3, D4, D5, D6, D7, D8, D9,
+		A = 30, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z,
+		Unknown = 255
+	}
+
+	public class GestureEventArgs : RoutedEventArgs
+	{
+		public bool Handled { get; set; }
+		public Point GetPosition(UIElement relativeTo) => new Point();
+	}
+
+	public class MouseButtonEventArgs : RoutedEventArgs
+	{
+		public bool Handled { get; set; }
+		public Point GetPosition(UIElement relativeTo) => new Point();
+	}
+
+	public class KeyEventArgs : RoutedEventArgs
+	{
+		public KeyEventArgs(Key key) { Key = key; }
+		public Key Key { get; }
+		public int PlatformKeyCode => (int)Key;
+		public bool Handled { get; set; }
+	}
+
+	public sealed class ManipulationDelta
+	{
+		public Point Scale { get; set; } = new Point(1, 1);
+		public Point Translation { get; set; }
+	}
+
+	public sealed class ManipulationStartedEventArgs : RoutedEventArgs
+	{
+		public bool Handled { get; set; }
+	}
+
+	public sealed class ManipulationDeltaEventArgs : RoutedEventArgs
+	{
+		public ManipulationDelta DeltaManipulation { get; set; } = new ManipulationDelta();
+		public ManipulationDelta CumulativeManipulation { get; set; } = new ManipulationDelta();
+		public bool Handled { get; set; }
+	}
+
+	public sealed class ManipulationCompletedEventArgs : RoutedEventArgs
+	{
+		public bool Handled { get; set; }
+	}
+
+	public static class FocusManager
+	{
+		/// <summary>The control that has the focus (set by Control.Focus).</summary>
+		public static object GetFocusedElement() => Focused;
+		internal static UIElement Focused;
+
+		internal static void SetFocus(UIElement element)
+		{
+			if (Focused == element)
+			{
+				return;
+			}
+			var old = Focused;
+			Focused = element;
+			old?.RaiseLostFocus();
+			element?.RaiseGotFocus();
+		}
+	}
+}

@@ -1,0 +1,264 @@
+// Stand-in for the Windows Phone 8 platform, not the app: the WebBrowser control. It fetches pages with
+// HttpClient and runs no script: it raises ScriptNotify for the page's window.external.notify('…')
+// literals, and lets the host tap the page's links and notifying elements (Links, TapLink).
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Navigation;
+
+namespace Microsoft.Phone.Controls
+{
+	public class NavigatingEventArgs : CancelEventArgs
+	{
+		public NavigatingEventArgs(Uri uri)
+		{
+			Uri = uri;
+		}
+
+		public Uri Uri { get; }
+	}
+
+	public class NotifyEventArgs : EventArgs
+	{
+		public NotifyEventArgs(string value)
+		{
+			Value = value;
+		}
+
+		public string Value { get; }
+	}
+
+	public sealed class WebBrowser : Control
+	{
+		// One cookie store for every browser of the app, as on the phone.
+		static readonly HttpClient http = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() });
+		static readonly Regex notifyCall = new Regex(@"window\.external\.notify\s*\(\s*(""(?:[^""\\]|\\.)*""|'(?:[^'\\]|\\.)*')\s*\)", RegexOptions.Singleline);
+		static readonly Regex scriptBlock = new Regex(@"<script\b[^>]*>(.*?)</script\s*>", RegexOptions.Singleline | RegexOptions.IgnoreCase);
+		static readonly Regex hidden = new Regex(@"<script\b.*?</script\s*>|<style\b.*?</style\s*>|<!--.*?-->", RegexOptions.Singleline | RegexOptions.IgnoreCase);
+		static readonly Regex tag = new Regex(@"<([a-zA-Z][\w-]*)((?:\s+[^\s=>/]+(?:\s*=\s*(?:""[^""]*""|'[^']*'|[^\s>]+))?)*)\s*(/?)>");
+		static readonly Regex attribute = new Regex(@"([^\s=/]+)(?:\s*=\s*(?:""([^""]*)""|'([^']*)'|([^\s>]+)))?");
+
+		static int pending;
+		int generation;	// the latest navigation; older ones are dropped
+		Uri source;
+		string html = "";
+		readonly List<Target> targets = new List<Target>();
+
+		sealed class Target
+		{
+			public string Label, Href, Notify;
+		}
+
+		public event EventHandler<NavigatingEventArgs> Navigating;
+		public event EventHandler<NavigationEventArgs> Navigated;
+		public event LoadCompletedEventHandler LoadCompleted;
+		public event NavigationFailedEventHandler NavigationFailed;
+		public event EventHandler<NotifyEventArgs> ScriptNotify;
+
+		/// <summary>The loaded page's URI; setting it navigates.</summary>
+		public Uri Source
+		{
+			get { return source; }
+			set { Navigate(value); }
+		}
+
+		public bool IsScriptEnabled { get; set; }
+		/// <summary>Every InvokeScript call, as "name(arg, …)".</summary>
+		public List<string> Scripts { get; } = new List<string>();
+		/// <summary>The loaded page's links and notifying elements, in document order.</summary>
+		public IReadOnlyList<string> Links { get { return targets.Select(t => t.Label).ToList(); } }
+
+		/// <summary>Fetches under way in all browsers (for the host, to wait for pages).</summary>
+		public static int PendingFetches { get { return pending; } }
+
+		public void Navigate(Uri uri)
+		{
+			Navigate(uri, null, null);
+		}
+
+		/// <summary>Navigating, then (for http and https) the fetch, Navigated and LoadCompleted, or NavigationFailed.</summary>
+		public void Navigate(Uri uri, byte[] postData, string additionalHeaders)
+		{
+			if (uri == null)
+				throw new ArgumentNullException(nameof(uri));
+			int gen = Interlocked.Increment(ref generation);
+			Post(() =>
+			{
+				if (gen != generation)
+					return;
+				NavigatingEventArgs e = new NavigatingEventArgs(uri);
+				Navigating?.Invoke(this, e);
+				if (e.Cancel || gen != generation || !uri.IsAbsoluteUri || (uri.Scheme != "http" && uri.Scheme != "https"))
+					return;
+				if (!PhoneStandIn.Device.NetworkAvailable)
+					NavigationFailed?.Invoke(this, new NavigationFailedEventArgs(uri, new WebException("No network")));
+				else
+				{
+					Interlocked.Increment(ref pending);
+					Task.Run(() => Fetch(gen, uri, postData, additionalHeaders));
+				}
+			});
+		}
+
+		async Task Fetch(int gen, Uri uri, byte[] postData, string additionalHeaders)
+		{
+			Uri final = uri;
+			string page = null;
+			Exception error = null;
+			try
+			{
+				HttpRequestMessage request = new HttpRequestMessage(postData == null ? HttpMethod.Get : HttpMethod.Post, uri);
+				if (postData != null)
+					request.Content = new ByteArrayContent(postData);
+				foreach (string line in (additionalHeaders ?? "").Split('\n'))
+				{
+					int colon = line.IndexOf(':');
+					if (colon > 0 && !request.Headers.TryAddWithoutValidation(line.Substring(0, colon).Trim(), line.Substring(colon + 1).Trim()))
+						request.Content?.Headers.TryAddWithoutValidation(line.Substring(0, colon).Trim(), line.Substring(colon + 1).Trim());
+				}
+				using (HttpResponseMessage response = await http.SendAsync(request))
+				{
+					final = response.RequestMessage.RequestUri;
+					response.EnsureSuccessStatusCode();
+					page = await response.Content.ReadAsStringAsync();
+				}
+			}
+			catch (Exception ex)
+			{
+				error = ex;
+			}
+			Post(() =>
+			{
+				Interlocked.Decrement(ref pending);
+				if (gen != generation)
+					return;
+				if (error != null)
+					NavigationFailed?.Invoke(this, new NavigationFailedEventArgs(final, error));
+				else
+					Show(final, page);
+			});
+		}
+
+		/// <summary>Shows html as a page with no URI (Source and the events' Uri are null).</summary>
+		public void NavigateToString(string html)
+		{
+			int gen = Interlocked.Increment(ref generation);
+			Post(() =>
+			{
+				if (gen == generation)
+					Show(null, html);
+			});
+		}
+
+		public string SaveToString()
+		{
+			return html;
+		}
+
+		/// <summary>Runs nothing: records and reports the call, returns null.</summary>
+		public object InvokeScript(string scriptName, params string[] args)
+		{
+			string call = scriptName + "(" + string.Join(", ", args) + ")";
+			Scripts.Add(call);
+			PhoneStandIn.Device.Report("script: " + Regex.Replace(call, @"\s+", " "));
+			return null;
+		}
+
+		/// <summary>Taps Links[index]: raises its notify, then follows its href through Navigating.</summary>
+		public void TapLink(int index)
+		{
+			Target t = targets[index];
+			if (t.Notify != null)
+				Post(() => ScriptNotify?.Invoke(this, new NotifyEventArgs(t.Notify)));
+			if (t.Href != null && !t.Href.StartsWith("#"))
+				Navigate(new Uri(Source ?? new Uri("about:blank"), t.Href));
+		}
+
+		static void Post(Action action)
+		{
+			Deployment.Current.Dispatcher.BeginInvoke(action);
+		}
+
+		void Show(Uri uri, string page)
+		{
+			source = uri;
+			html = page ?? "";
+			Scan();
+			Navigated?.Invoke(this, new NavigationEventArgs(null, uri));
+			LoadCompleted?.Invoke(this, new NavigationEventArgs(null, uri));
+			foreach (Match script in scriptBlock.Matches(html))
+				foreach (Match call in notifyCall.Matches(script.Groups[1].Value))
+					ScriptNotify?.Invoke(this, new NotifyEventArgs(Unquote(call.Groups[1].Value)));
+		}
+
+		// Finds <a href> and elements whose onclick notifies, outside scripts, styles and comments.
+		void Scan()
+		{
+			targets.Clear();
+			string body = hidden.Replace(html, "");
+			foreach (Match m in tag.Matches(body))
+			{
+				string name = m.Groups[1].Value.ToLowerInvariant();
+				Dictionary<string, string> attrs = new Dictionary<string, string>();
+				foreach (Match a in attribute.Matches(m.Groups[2].Value))
+					attrs[a.Groups[1].Value.ToLowerInvariant()] = WebUtility.HtmlDecode(a.Groups[2].Value + a.Groups[3].Value + a.Groups[4].Value);
+				attrs.TryGetValue("href", out string href);
+				attrs.TryGetValue("onclick", out string onclick);
+				Match call = onclick == null ? Match.Empty : notifyCall.Match(onclick);
+				if ((name != "a" || href == null) && !call.Success)
+					continue;
+				Target t = new Target { Href = name == "a" ? href : null, Notify = call.Success ? Unquote(call.Groups[1].Value) : null };
+				string text = "";
+				if (m.Groups[3].Value == "")
+				{
+					Match end = new Regex("</" + name + @"\s*>", RegexOptions.IgnoreCase).Match(body, m.Index + m.Length);
+					if (end.Success)
+						text = WebUtility.HtmlDecode(Regex.Replace(body.Substring(m.Index + m.Length, end.Index - m.Index - m.Length), "<[^>]*>", " "));
+				}
+				text = Regex.Replace(text, @"\s+", " ").Trim();
+				t.Label = new[] { text, attrs.GetValueOrDefault("alt"), attrs.GetValueOrDefault("title"), t.Href, t.Notify }.FirstOrDefault(s => !string.IsNullOrEmpty(s)) ?? "";
+				targets.Add(t);
+			}
+		}
+
+		// A JavaScript string literal, quotes included, to its value.
+		static string Unquote(string literal)
+		{
+			StringBuilder b = new StringBuilder();
+			for (int i = 1; i < literal.Length - 1; i++)
+			{
+				char c = literal[i];
+				if (c != '\\')
+				{
+					b.Append(c);
+					continue;
+				}
+				c = literal[++i];
+				switch (c)
+				{
+					case 'n': b.Append('\n'); break;
+					case 'r': b.Append('\r'); break;
+					case 't': b.Append('\t'); break;
+					case 'b': b.Append('\b'); break;
+					case 'f': b.Append('\f'); break;
+					case 'v': b.Append('\v'); break;
+					case '0': b.Append('\0'); break;
+					case 'u': b.Append((char)Convert.ToInt32(literal.Substring(i + 1, 4), 16)); i += 4; break;
+					case 'x': b.Append((char)Convert.ToInt32(literal.Substring(i + 1, 2), 16)); i += 2; break;
+					case '\r': case '\n': break;	// line continuation
+					default: b.Append(c); break;
+				}
+			}
+			return b.ToString();
+		}
+	}
+}
