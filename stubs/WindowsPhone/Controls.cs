@@ -300,7 +300,8 @@ namespace System.Windows.Controls
 			if (dp == TextProperty)
 			{
 				SelectionStart = Math.Min(SelectionStart, Text.Length);
-				TextChanged?.Invoke(this, new TextChangedEventArgs { OriginalSource = this });
+				// As in Silverlight, TextChanged comes asynchronously, after the change.
+				Dispatcher.BeginInvoke(() => TextChanged?.Invoke(this, new TextChangedEventArgs { OriginalSource = this }));
 			}
 		}
 
@@ -416,6 +417,7 @@ namespace System.Windows.Controls
 		{
 			UIElement.SetParent(child, null);
 			child = content as UIElement ?? template?.LoadContent() as UIElement;
+			NameScope = (child as FrameworkElement)?.NameScope;
 			UIElement.SetParent(child, this);
 		}
 	}

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Globalization;
 using System.Reflection;
+using System.Windows.Controls;
 
 namespace System.Windows.Data
 {
@@ -25,6 +26,7 @@ namespace System.Windows.Data
 		DependencyProperty targetProperty;
 		readonly List<Action> unhooks = new List<Action>();
 		bool updating;
+		bool applied;
 
 		public Binding() { }
 		public Binding(string path) { Path = new PropertyPath(path); }
@@ -42,7 +44,12 @@ namespace System.Windows.Data
 		{
 			target = element;
 			targetProperty = dp;
-			if (Mode == BindingMode.TwoWay)
+			if (Mode == BindingMode.TwoWay && element is TextBox box && dp == TextBox.TextProperty)
+			{
+				// As in Silverlight, a text box updates its source when it loses the focus.
+				box.LostFocus += (s, e) => WriteBack(box.Text);
+			}
+			else if (Mode == BindingMode.TwoWay)
 			{
 				element.ValueChanged += (d, e) =>
 				{
@@ -58,9 +65,10 @@ namespace System.Windows.Data
 		object Root => Source ?? (ElementName != null ? target.FindName(ElementName)
 			: targetProperty == FrameworkElement.DataContextProperty ? (target.Parent as FrameworkElement)?.DataContext : target.DataContext);
 
+		/// <summary>Re-reads a binding that depends on the element's place: its DataContext or, for ElementName, its name scopes.</summary>
 		internal void RefreshIfInherited()
 		{
-			if (Source == null && ElementName == null)
+			if (Source == null)
 			{
 				Refresh();
 			}
@@ -76,7 +84,7 @@ namespace System.Windows.Data
 			}
 			unhooks.Clear();
 			object v = Root;
-			bool found = true;
+			bool found = v != null;
 			foreach (var step in Steps)
 			{
 				if (v == null)
@@ -96,10 +104,21 @@ namespace System.Windows.Data
 				unhooks.ForEach(u => u());
 				unhooks.Clear();
 			}
-			object value = found ? v : FallbackValue;
-			if (Converter != null)
+			object value;
+			if (found)
 			{
-				value = Converter.Convert(value, targetProperty.PropertyType, ConverterParameter, ConverterCulture ?? CultureInfo.CurrentCulture);
+				value = Converter == null ? v : Converter.Convert(v, targetProperty.PropertyType, ConverterParameter, ConverterCulture ?? CultureInfo.CurrentCulture);
+				applied = true;
+			}
+			else if (FallbackValue != null || applied)
+			{
+				// The path can't be read (no DataContext yet, or a null on the way): no conversion,
+				// the fallback or, once a value was shown, the property's default.
+				value = FallbackValue ?? targetProperty.Metadata.DefaultValue;
+			}
+			else
+			{
+				return;
 			}
 			updating = true;
 			try

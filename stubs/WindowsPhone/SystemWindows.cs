@@ -536,10 +536,7 @@ namespace System.Windows
 		}
 
 		/// <summary>Fills the component from its XAML (the app's embedded resource).</summary>
-		public static void LoadComponent(object component, Uri resourceLocator)
-		{
-			// Phase 1: nothing is loaded yet.
-		}
+		public static void LoadComponent(object component, Uri resourceLocator) => XamlLoader.Load(component, resourceLocator);
 
 		/// <summary>Serves an embedded resource of the app assembly by pack URI.</summary>
 		public static StreamResourceInfo GetResourceStream(Uri uriResource)
