@@ -203,6 +203,9 @@ namespace SyneTor
                 }
                 else if (app.WasStoned)
                 {
+                    // A tombstone ends the process, so the stored RLZ code is read again for the
+                    // reloaded and later searches.
+                    ConfigManager.FetchRLZ ();
                     viewModel.ReloadAllPages();
                     app.WasStoned = false;
                 }

@@ -1,6 +1,7 @@
 // Replacement for the remote services (not the real service): a plain HTTP/1.1 server on 127.0.0.1.
-// Usage: dotnet SearchServer.dll --port N [--latest VERSION] [--account EMAIL] [--words FILE]
-// (--port 0 picks a free port). Prints "listening on http://127.0.0.1:N/" when ready.
+// Usage: dotnet SearchServer.dll --port N [--latest VERSION] [--account EMAIL] [--words FILE] [--log FILE]
+// (--port 0 picks a free port; --log appends each request's method and target to FILE). Prints
+// "listening on http://127.0.0.1:N/" when ready.
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -13,6 +14,7 @@ namespace SearchServer
 		public static string Latest;
 		public static string Account = "user@example.com";
 		public static string Words = "/usr/share/dict/american-english";
+		public static string Log;
 		public static string Base => "http://127.0.0.1:" + Port + "/";
 
 		static async Task Main(string[] args)
@@ -26,6 +28,7 @@ namespace SearchServer
 					case "--latest": Latest = v; break;
 					case "--account": Account = v; break;
 					case "--words": Words = v; break;
+					case "--log": Log = v; break;
 				}
 			}
 			var listener = new TcpListener(IPAddress.Loopback, Port);
@@ -50,6 +53,13 @@ namespace SearchServer
 					Request req;
 					while ((req = await Request.Read(c)) != null)
 					{
+						if (Log != null)
+						{
+							lock (typeof(Program))
+							{
+								File.AppendAllText(Log, req.Method + " " + req.Path + (req.RawQuery == "" ? "" : "?" + req.RawQuery) + "\n");
+							}
+						}
 						if (req.Path == "/m/voice-search/up")
 						{
 							await Voice.Up(req, c);

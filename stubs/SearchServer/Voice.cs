@@ -1,5 +1,5 @@
 // Replacement for the remote services (not the real service): the voice protocol. Audio from the
-// S3Requests of "up" is recognised by Debian's pocketsphinx_continuous as it comes in, and each new
+// S3Requests of "up" is streamed into Debian's pocketsphinx_continuous as it comes in, and each new
 // hypothesis goes back on "down" (same pair) as an S3Response with the recogniser event.
 using System.Buffers.Binary;
 using System.Collections.Concurrent;
@@ -17,9 +17,9 @@ namespace SearchServer
 		class Session
 		{
 			public readonly Channel<byte[]> Out = Channel.CreateUnbounded<byte[]>();
-			public readonly MemoryStream Audio = new();
+			public readonly Channel<byte[]> Audio = Channel.CreateUnbounded<byte[]>();
 			public int Rate = 16000;
-			public volatile bool Ended, Complete;
+			public volatile bool Complete;
 		}
 
 		static readonly ConcurrentDictionary<string, Session> sessions = new();
@@ -53,10 +53,7 @@ namespace SearchServer
 					}
 					if (Extensible.TryGetValue(r, AudioDataTag, out S3AudioData data) && data.audio != null)
 					{
-						lock (s.Audio)
-						{
-							s.Audio.Write(data.audio);
-						}
+						s.Audio.Writer.TryWrite(data.audio);
 					}
 					if (r.end_of_data)
 					{
@@ -68,7 +65,7 @@ namespace SearchServer
 			}
 			finally
 			{
-				s.Ended = true;
+				s.Audio.Writer.TryComplete();
 				await recognising;
 				sessions.TryRemove(req.Get("pair") ?? "", out _);
 			}
@@ -93,39 +90,50 @@ namespace SearchServer
 			await stream.WriteAsync("0\r\n\r\n"u8.ToArray());
 		}
 
-		// Runs the recogniser whenever half a second more audio came in, and once at the end; sends changed hypotheses, then the status.
+		// One pocketsphinx_continuous per session reads the audio (raw 16 kHz) on stdin as it comes in and
+		// prints a hypothesis whenever an utterance ends. The first audio brings an empty hypothesis (the
+		// recogniser is listening), each utterance its text, starting where the previous one was printed;
+		// the status follows when the upload ends.
 		static async Task Recognise(Session s)
 		{
-			string last = null;
-			long done = 0;
 			bool ok = true;
 			try
 			{
-				while (true)
+				var psi = new ProcessStartInfo("pocketsphinx_continuous") { RedirectStandardInput = true, RedirectStandardOutput = true };
+				foreach (string a in new[] { "-infile", "/dev/stdin", "-logfn", "/dev/null" })
 				{
-					bool ended = s.Ended;
-					byte[] pcm;
-					lock (s.Audio)
-					{
-						pcm = s.Audio.ToArray();
-					}
-					if (!ended && pcm.Length - done < s.Rate)
-					{
-						await Task.Delay(100);
-						continue;
-					}
-					done = pcm.Length;
-					string text = await Sphinx(To16k(pcm, s.Rate));
-					if (text != last)
-					{
-						last = text;
-						Send(s, Partial(text, pcm.Length * 500000L / s.Rate));
-					}
-					if (ended)
-					{
-						break;
-					}
+					psi.ArgumentList.Add(a);
 				}
+				using var p = Process.Start(psi);
+				long fed = 0;
+				var reading = Task.Run(async () =>
+				{
+					long start = 0;
+					string line;
+					while ((line = await p.StandardOutput.ReadLineAsync()) != null)
+					{
+						long end = Interlocked.Read(ref fed);
+						if (line.Trim() != "")
+						{
+							Send(s, Partial(line.Trim(), start, end));
+						}
+						start = end;
+					}
+				});
+				await foreach (byte[] audio in s.Audio.Reader.ReadAllAsync())
+				{
+					if (Interlocked.Read(ref fed) == 0)
+					{
+						Send(s, Partial("", 0, 0));
+					}
+					byte[] pcm = To16k(audio, s.Rate);
+					await p.StandardInput.BaseStream.WriteAsync(pcm);
+					await p.StandardInput.BaseStream.FlushAsync();
+					Interlocked.Add(ref fed, pcm.Length);
+				}
+				p.StandardInput.Close();
+				await reading;
+				await p.WaitForExitAsync();
 			}
 			catch (Exception e)
 			{
@@ -136,9 +144,10 @@ namespace SearchServer
 			s.Out.Writer.Complete();
 		}
 
-		static S3Response Partial(string text, long endUsec)
+		// start and end in bytes of 16 kHz audio.
+		static S3Response Partial(string text, long start, long end)
 		{
-			var partial = new greco.PartialResult { start_time_usec = 0, end_time_usec = endUsec };
+			var partial = new greco.PartialResult { start_time_usec = start * 1000000 / 32000, end_time_usec = end * 1000000 / 32000 };
 			partial.part.Add(new greco.PartialPart { text = text });
 			var r = new S3Response { status = S3Response.S3Status.IN_PROGRESS };
 			Extensible.AppendValue(r, RecognizerEventTag, new RecognizerEvent { recognition_event = new greco.RecognitionEvent { partial_result = partial } });
@@ -150,44 +159,6 @@ namespace SearchServer
 			var m = new MemoryStream();
 			Serializer.Serialize(m, r);
 			s.Out.Writer.TryWrite(m.ToArray());
-		}
-
-		// pocketsphinx_continuous on a 16 kHz mono WAV of the audio; its output lines joined.
-		static async Task<string> Sphinx(byte[] pcm)
-		{
-			string f = Path.Combine(Path.GetTempPath(), "searchserver-" + Guid.NewGuid() + ".wav");
-			try
-			{
-				using (var w = new BinaryWriter(File.Create(f)))
-				{
-					w.Write("RIFF"u8);
-					w.Write(36 + pcm.Length);
-					w.Write("WAVEfmt "u8);
-					w.Write(16);
-					w.Write((short)1);
-					w.Write((short)1);
-					w.Write(16000);
-					w.Write(32000);
-					w.Write((short)2);
-					w.Write((short)16);
-					w.Write("data"u8);
-					w.Write(pcm.Length);
-					w.Write(pcm);
-				}
-				var psi = new ProcessStartInfo("pocketsphinx_continuous") { RedirectStandardOutput = true };
-				foreach (string a in new[] { "-infile", f, "-logfn", "/dev/null" })
-				{
-					psi.ArgumentList.Add(a);
-				}
-				using var p = Process.Start(psi);
-				string o = await p.StandardOutput.ReadToEndAsync();
-				await p.WaitForExitAsync();
-				return string.Join(" ", o.Split('\n', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries));
-			}
-			finally
-			{
-				File.Delete(f);
-			}
 		}
 
 		// 16-bit LE mono PCM at rate, linearly resampled to 16 kHz.

@@ -163,7 +163,62 @@ namespace System.Windows.Controls
 		public Stretch Stretch { get; set; } = Stretch.Uniform;
 		public event EventHandler<RoutedEventArgs> ImageOpened;
 		public event EventHandler<ExceptionRoutedEventArgs> ImageFailed;
-		internal void RaiseImageOpened() => ImageOpened?.Invoke(this, new RoutedEventArgs { OriginalSource = this });
+		static readonly Net.Http.HttpClient http = new Net.Http.HttpClient();
+		int generation;	// the latest Source; older loads are dropped
+
+		/// <summary>A new Source is loaded (http and https fetched, others taken as the app's own), then ImageOpened or ImageFailed is raised on the UI thread.</summary>
+		internal override void OnValueChanged(DependencyProperty dp, object oldValue, object newValue)
+		{
+			base.OnValueChanged(dp, oldValue, newValue);
+			Uri uri = (newValue as Media.Imaging.BitmapImage)?.UriSource;
+			if (dp != SourceProperty || uri == null)
+			{
+				return;
+			}
+			int gen = ++generation;
+			if (!uri.IsAbsoluteUri || (uri.Scheme != "http" && uri.Scheme != "https"))
+			{
+				Dispatcher.BeginInvoke(() => Done(gen, null));
+				return;
+			}
+			System.Threading.Interlocked.Increment(ref Microsoft.Phone.Controls.WebBrowser.pending);
+			System.Threading.Tasks.Task.Run(async () =>
+			{
+				Exception error = PhoneStandIn.Device.NetworkAvailable ? null : new Net.WebException("No network");
+				try
+				{
+					if (error == null)
+					{
+						(await http.GetAsync(uri)).EnsureSuccessStatusCode();
+					}
+				}
+				catch (Exception e)
+				{
+					error = e;
+				}
+				Dispatcher.BeginInvoke(() =>
+				{
+					System.Threading.Interlocked.Decrement(ref Microsoft.Phone.Controls.WebBrowser.pending);
+					Done(gen, error);
+				});
+			});
+		}
+
+		void Done(int gen, Exception error)
+		{
+			if (gen != generation)
+			{
+				return;
+			}
+			if (error == null)
+			{
+				ImageOpened?.Invoke(this, new RoutedEventArgs { OriginalSource = this });
+			}
+			else
+			{
+				ImageFailed?.Invoke(this, new ExceptionRoutedEventArgs { OriginalSource = this, ErrorException = error });
+			}
+		}
 	}
 
 	public class ExceptionRoutedEventArgs : RoutedEventArgs

@@ -74,6 +74,18 @@ namespace System.Windows.Input
 			Focused = element;
 			old?.RaiseLostFocus();
 			element?.RaiseGotFocus();
+			if (element is System.Windows.Controls.TextBox || old is System.Windows.Controls.TextBox)
+			{
+				// The keyboard opens for a text box and closes otherwise; the phone moves the root frame up by its height meanwhile.
+				var group = (Application.Current?.RootVisual as UIElement)?.RenderTransform as System.Windows.Media.TransformGroup;
+				if (group != null && group.Children.Count > 0 && group.Children[0] is System.Windows.Media.TranslateTransform t)
+				{
+					t.Y = element is System.Windows.Controls.TextBox ? -KeyboardHeight : 0;
+				}
+			}
 		}
+
+		/// <summary>The portrait keyboard's height in pixels.</summary>
+		internal const double KeyboardHeight = 336;
 	}
 }

@@ -61,6 +61,9 @@ namespace Microsoft.Phone.Controls
 
 	public class PhoneApplicationFrame : Frame
 	{
+		/// <summary>As on the phone: a TransformGroup whose first child, a TranslateTransform, moves the frame up while the keyboard is open.</summary>
+		public PhoneApplicationFrame() { RenderTransform = new System.Windows.Media.TransformGroup { Children = { new System.Windows.Media.TranslateTransform() } }; }
+
 		public PageOrientation Orientation => (Content as PhoneApplicationPage)?.Orientation ?? PageOrientation.PortraitUp;
 		public event EventHandler<OrientationChangedEventArgs> OrientationChanged;
 		public event EventHandler<CancelEventArgs> BackKeyPress;

@@ -402,11 +402,13 @@ namespace PhoneStandIn
 					TapOn(child);
 					return;
 				}
+				// As on the phone the touch moves the focus before the item is selected.
+				Touch(list.Containers[i]);
 				if (list is Selector selector)
 				{
 					selector.SelectedIndex = i;
 				}
-				TapOn(list.Containers[i]);
+				list.Containers[i].RaiseTap();
 				return;
 			}
 			foreach (ContextMenu menu in ContextMenu.Open.ToList())
@@ -439,12 +441,17 @@ namespace PhoneStandIn
 		/// <summary>A touch on the element: as in Silverlight the control under the finger (not a page or user control) takes the focus first.</summary>
 		static void TapOn(UIElement element)
 		{
+			Touch(element);
+			element.RaiseTap();
+		}
+
+		static void Touch(UIElement element)
+		{
 			Control control = element.SelfAndAncestors().OfType<Control>().FirstOrDefault();
 			if (control != null && !(control is UserControl) && control.IsTabStop)
 			{
 				control.Focus();
 			}
-			element.RaiseTap();
 		}
 
 		void Gesture(UIElement element, string[] args)
@@ -456,6 +463,8 @@ namespace PhoneStandIn
 					listener.RaiseTap(element);
 					break;
 				case "doubletap":
+					// As in the toolkit, the first of the two taps is a Tap.
+					listener.RaiseTap(element);
 					listener.RaiseDoubleTap(element);
 					break;
 				case "drag":
@@ -518,7 +527,8 @@ namespace PhoneStandIn
 		string BuildScreen()
 		{
 			StringBuilder b = new StringBuilder();
-			b.AppendLine("page: " + (frame?.CurrentSource == null ? "(none)" : Mapped(frame.CurrentSource)));
+			bool landscape = ((frame?.Content as PhoneApplicationPage)?.Orientation & PageOrientation.Landscape) == PageOrientation.Landscape;
+			b.AppendLine("page: " + (frame?.CurrentSource == null ? "(none)" : Mapped(frame.CurrentSource)) + (landscape ? " (landscape)" : ""));
 			if (dormant)
 			{
 				b.AppendLine("(deactivated)");
@@ -539,6 +549,10 @@ namespace PhoneStandIn
 				{
 					b.AppendLine("appbar menu: " + string.Join(" | ", bar.MenuItems.OfType<IApplicationBarMenuItem>().Select(BarText)));
 				}
+				if (bar.Mode == ApplicationBarMode.Minimized)
+				{
+					b.AppendLine("appbar mode: minimized");
+				}
 			}
 			foreach (ContextMenu menu in ContextMenu.Open)
 			{
@@ -552,7 +566,7 @@ namespace PhoneStandIn
 			return item.Text + (item.IsEnabled ? "" : " (disabled)");
 		}
 
-		/// <summary>One line per visible named element, indented under its named ancestors; lists and web views with their items.</summary>
+		/// <summary>One line per visible named element, indented under its named ancestors; lists and web views with their items (a web view also with its page's text).</summary>
 		static void Walk(UIElement element, StringBuilder b, int depth)
 		{
 			if (element.Visibility == Visibility.Collapsed)
@@ -582,6 +596,10 @@ namespace PhoneStandIn
 			{
 				text += " (disabled)";
 			}
+			if (!double.IsNaN(e.Height))
+			{
+				text += " (height " + e.Height.ToString(CultureInfo.InvariantCulture) + ")";
+			}
 			b.AppendLine(indent + e.Name + " (" + e.GetType().Name + ")" + (string.IsNullOrWhiteSpace(text) ? "" : ": " + text.Trim()));
 			if (e is ItemsControl list)
 			{
@@ -600,12 +618,25 @@ namespace PhoneStandIn
 			}
 			if (e is WebBrowser browser)
 			{
+				string shown = PageText(browser.SaveToString());
+				if (shown != "")
+				{
+					b.AppendLine(indent + "  text: " + shown);
+				}
 				IReadOnlyList<string> links = browser.Links;
 				for (int i = 0; i < links.Count; i++)
 				{
 					b.AppendLine(indent + "  [" + i + "] " + links[i]);
 				}
 			}
+		}
+
+		/// <summary>What a page shows: its body's text without scripts, styles, comments and tags.</summary>
+		static string PageText(string html)
+		{
+			Match body = Regex.Match(html, @"<body\b[^>]*>(.*)</body\s*>", RegexOptions.Singleline | RegexOptions.IgnoreCase);
+			string text = Regex.Replace(body.Success ? body.Groups[1].Value : html, @"<script\b.*?</script\s*>|<style\b.*?</style\s*>|<!--.*?-->|<[^>]*>", " ", RegexOptions.Singleline | RegexOptions.IgnoreCase);
+			return Regex.Replace(System.Net.WebUtility.HtmlDecode(text), @"\s+", " ").Trim();
 		}
 
 		static string Text(FrameworkElement e)

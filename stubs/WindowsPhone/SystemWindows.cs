@@ -295,7 +295,10 @@ namespace System.Windows
 		/// <summary>Children for VisualTreeHelper, Loaded and name lookup.</summary>
 		internal virtual IEnumerable<UIElement> VisualChildren { get { yield break; } }
 
-		/// <summary>Puts a child under a parent (or takes it out with null), refreshing its inherited bindings.</summary>
+		/// <summary>
+		/// Puts a child under a parent, refreshing its inherited bindings, or takes it out with null:
+		/// then it keeps the values it shows (a page left for another keeps its text boxes and lists).
+		/// </summary>
 		internal static void SetParent(UIElement child, DependencyObject parent)
 		{
 			if (child == null)
@@ -303,7 +306,10 @@ namespace System.Windows
 				return;
 			}
 			child.ParentObject = parent;
-			(child as FrameworkElement)?.RefreshBindings();
+			if (parent != null)
+			{
+				(child as FrameworkElement)?.RefreshBindings();
+			}
 		}
 
 		internal IEnumerable<UIElement> SelfAndAncestors()

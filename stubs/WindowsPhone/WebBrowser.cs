@@ -47,7 +47,7 @@ namespace Microsoft.Phone.Controls
 		static readonly Regex tag = new Regex(@"<([a-zA-Z][\w-]*)((?:\s+[^\s=>/]+(?:\s*=\s*(?:""[^""]*""|'[^']*'|[^\s>]+))?)*)\s*(/?)>");
 		static readonly Regex attribute = new Regex(@"([^\s=/]+)(?:\s*=\s*(?:""([^""]*)""|'([^']*)'|([^\s>]+)))?");
 
-		static int pending;
+		internal static int pending;	// also counts Image loads
 		int generation;	// the latest navigation; older ones are dropped
 		Uri source;
 		string html = "";
@@ -77,7 +77,7 @@ namespace Microsoft.Phone.Controls
 		/// <summary>The loaded page's links and notifying elements, in document order.</summary>
 		public IReadOnlyList<string> Links { get { return targets.Select(t => t.Label).ToList(); } }
 
-		/// <summary>Fetches under way in all browsers (for the host, to wait for pages).</summary>
+		/// <summary>Fetches under way in all browsers and images (for the host, to wait for pages).</summary>
 		public static int PendingFetches { get { return pending; } }
 
 		public void Navigate(Uri uri)

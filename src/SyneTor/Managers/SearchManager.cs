@@ -92,8 +92,8 @@ namespace SyneTor.Managers
         #region Private Functions
 
         /// <summary>
-        /// Yields at most one Geo-Position header; a null location is treated the same as
-        /// GeoCoordinate.Unknown, so no header is sent.
+        /// Yields at most one Geo-Position header, only while location search is on; a null
+        /// location is treated the same as GeoCoordinate.Unknown, so no header is sent.
         /// </summary>
         private List<Header> getGeoPositionHeader()
         {
@@ -101,7 +101,7 @@ namespace SyneTor.Managers
 
             GeoCoordinate position = this.location == null ? GeoCoordinate.Unknown : this.location;
             string positionValue = null;
-            if (position != null && position != GeoCoordinate.Unknown)
+            if (SettingsManager.sharedInstance().LocationSearch && position != null && position != GeoCoordinate.Unknown)
             {
                 // Invariant culture keeps the decimal point as "." whatever the device locale,
                 // e.g. "47.6;-122.3", so the ";" separator stays unambiguous.

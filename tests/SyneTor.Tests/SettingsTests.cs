@@ -1,0 +1,289 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows;
+using PhoneStandIn;
+using SyneTor.Location;
+using SyneTor.Managers;
+using Xunit;
+
+namespace SyneTor.Tests
+{
+	/// <summary>Issue "Settings": safe search, location, history and about, and what they change in searches.</summary>
+	public class SettingsTests
+	{
+		const string Position = "48.8566,2.3522";
+
+		static PhoneHost Phone(TempStorage storage, Server server, params string[] answers)
+		{
+			return new PhoneHost(new PhoneHostOptions { StorageFolder = storage.Folder, ServerUrl = server.Url, Position = Position, Answers = answers.ToList() });
+		}
+
+		/// <summary>Launches past the welcome page (turning location on there when asked) to the main page.</summary>
+		static void Start(PhoneHost phone, bool location = false)
+		{
+			phone.Launch();
+			if (location)
+			{
+				phone.Do("toggle LocationToggle");
+			}
+			Assert.StartsWith("page: /View/MainPage.xaml", phone.Do("tap btnAccept"));
+		}
+
+		/// <summary>From the main page: Settings, then the row's section of SubSettings.</summary>
+		static string Open(PhoneHost phone, string row)
+		{
+			Assert.StartsWith("page: /View/settings/Settings.xaml", phone.Do("tap Settings"));
+			return phone.Do("tap " + row);
+		}
+
+		/// <summary>Types and submits a search; the screen once the results page shows.</summary>
+		static string Search(PhoneHost phone, string query)
+		{
+			phone.Do("type txtSearch " + query);
+			phone.Do("key txtSearch Enter");
+			Assert.True(phone.WaitFor(s => s.Contains("text: Web results for " + query + " "), TimeSpan.FromSeconds(5)), phone.Screen());
+			return phone.Screen();
+		}
+
+		/// <summary>Types into the box and waits for the server to get the suggestions request; its target.</summary>
+		static string Suggest(PhoneHost phone, string log, string text)
+		{
+			phone.Do("type txtSearch " + text);
+			string line = null;
+			Assert.True(phone.WaitFor(_ => (line = File.ReadLines(log).LastOrDefault(l => l.StartsWith("GET /complete/search?") && l.Contains("&q=" + text + "&"))) != null, TimeSpan.FromSeconds(5)));
+			return line;
+		}
+
+		/// <summary>The file in the storage folder where the server writes the requests it gets.</summary>
+		static string RequestLog(TempStorage storage)
+		{
+			return Path.Combine(Directory.CreateDirectory(storage.Folder).FullName, "requests.log");
+		}
+
+		static int Scripts(PhoneHost phone)
+		{
+			return phone.Log.Count(l => l.StartsWith("script: eval(") && l.Contains("document.cookie"));
+		}
+
+		[Fact]
+		public void SafeSearchSetsSafeParameterAndSummary()
+		{
+			using (var storage = new TempStorage())
+			using (var server = new Server())
+			using (PhoneHost phone = Phone(storage, server))
+			{
+				Start(phone);
+				Open(phone, "SafeRow");
+				Assert.Contains("SafeSearchUseToggle (ToggleSwitch): on", phone.Do("toggle SafeSearchUseToggle"));
+				Assert.Contains("SafeRow (Button): Safe search Active", phone.Do("back"));
+				phone.Do("back");
+				Assert.Contains("SafeSearch: on;", Search(phone, "bakery"));
+
+				Open(phone, "SafeRow");
+				phone.Do("toggle SafeSearchUseToggle");
+				Assert.Contains("SafeRow (Button): Safe search Not active", phone.Do("back"));
+				phone.Do("back");
+				Assert.Contains("SafeSearch: images;", Search(phone, "bread"));
+				TempStorage.NoExceptions(phone);
+			}
+		}
+
+		[Fact]
+		public void LocationOnSendsPositionAndClearsCookiesFirst()
+		{
+			using (var storage = new TempStorage())
+			using (var server = new Server("--log", RequestLog(storage)))
+			using (PhoneHost phone = Phone(storage, server))
+			{
+				string log = RequestLog(storage);
+				Start(phone);
+				Open(phone, "LocationRow");
+				Assert.Contains("LocationUseToggle (ToggleSwitch): on", phone.Do("toggle LocationUseToggle"));
+				Assert.Contains("LocationRow (Button): Location On", phone.Do("back"));
+				phone.Do("back");
+
+				Assert.Contains("&sll=48.8566,2.3522&", Suggest(phone, log, "bak"));
+				Assert.Equal(0, Scripts(phone));
+				// The first search after the change: cookies cleared, then the position sent with it.
+				string screen = Search(phone, "bakery");
+				Assert.Equal(1, Scripts(phone));
+				Assert.Contains("Location: 48.8566;2.3522 ", screen);
+				Assert.Contains("action=devloc;", screen);
+				// Later searches send it too, without clearing cookies again.
+				Assert.Contains("Location: 48.8566;2.3522 ", Search(phone, "cake"));
+				Assert.Equal(1, Scripts(phone));
+				TempStorage.NoExceptions(phone);
+			}
+		}
+
+		[Fact]
+		public void LocationOffSendsNoPositionAndClearsCookies()
+		{
+			using (var storage = new TempStorage())
+			using (var server = new Server("--log", RequestLog(storage)))
+			using (PhoneHost phone = Phone(storage, server))
+			{
+				string log = RequestLog(storage);
+				Start(phone, location: true);
+				Assert.Contains("Location: 48.8566;2.3522 ", Search(phone, "bakery"));
+				Assert.Equal(1, Scripts(phone));
+
+				Open(phone, "LocationRow");
+				Assert.Contains("LocationUseToggle (ToggleSwitch): off", phone.Do("toggle LocationUseToggle"));
+				Assert.Contains("LocationRow (Button): Location Off", phone.Do("back"));
+				phone.Do("back");
+				Assert.DoesNotContain("sll=", Suggest(phone, log, "bak"));
+				string screen = Search(phone, "cake");
+				Assert.Equal(2, Scripts(phone));
+				Assert.Contains("Location: not sent ", screen);
+				Assert.DoesNotContain("devloc", screen);
+				TempStorage.NoExceptions(phone);
+			}
+		}
+
+		[Fact]
+		public void HistoryOffKeepsSearchesOut()
+		{
+			using (var storage = new TempStorage())
+			using (var server = new Server())
+			using (PhoneHost phone = Phone(storage, server))
+			{
+				Start(phone);
+				Search(phone, "bakery");
+				Open(phone, "HistoryRow");
+				Assert.Contains("SearchHistoryToggle (ToggleSwitch): off", phone.Do("toggle SearchHistoryToggle"));
+				Assert.Contains("HistoryRow (Button): Search history Off", phone.Do("back"));
+				phone.Do("back");
+				Search(phone, "cake");
+
+				Open(phone, "HistoryRow");
+				phone.Do("toggle SearchHistoryToggle");
+				phone.Do("back");
+				phone.Do("back");
+				string screen = phone.Do("type txtSearch");
+				Assert.Contains("lstHistory (ListBox): 1 items", screen);
+				Assert.Contains("[0] bakery", screen);
+				TempStorage.NoExceptions(phone);
+			}
+		}
+
+		[Fact]
+		public void ClearHistoryAsksFirstAndClearsOnOk()
+		{
+			using (var storage = new TempStorage())
+			using (var server = new Server())
+			using (PhoneHost phone = Phone(storage, server, "Cancel", "OK"))
+			{
+				Start(phone);
+				Search(phone, "bakery");
+				Assert.Contains("btnClearHistory (Button): Clear search history\n", Open(phone, "HistoryRow").Replace("\r", ""));
+				Assert.Contains("btnClearHistory (Button): Clear search history\n", phone.Do("tap btnClearHistory").Replace("\r", ""));
+				Assert.Contains("btnClearHistory (Button): Clear search history (disabled)", phone.Do("tap btnClearHistory"));
+				Assert.Equal(2, phone.Log.Count(l => l.StartsWith("MessageBox: Clear history")));
+
+				phone.Do("back");
+				phone.Do("back");
+				Assert.DoesNotContain("lstHistory", phone.Do("type txtSearch"));
+				TempStorage.NoExceptions(phone);
+			}
+		}
+
+		[Fact]
+		public void AboutShowsVersionCopyrightAndOpensLinks()
+		{
+			using (var storage = new TempStorage())
+			using (var server = new Server())
+			using (PhoneHost phone = Phone(storage, server))
+			{
+				Start(phone);
+				Assembly app = typeof(App).Assembly;
+				string screen = Open(phone, "AboutRow");
+				Assert.Contains("txtVersion (TextBlock): " + app.GetName().Version, screen);
+				Assert.Contains("txtCopyright (TextBlock): " + app.GetCustomAttribute<AssemblyCopyrightAttribute>().Copyright, screen);
+
+				phone.Do("tap lnkPrivacy");
+				phone.Do("tap lnkSupport");
+				string[] opened = phone.Log.Where(l => l.StartsWith("WebBrowserTask: ")).ToArray();
+				Assert.Equal(2, opened.Length);
+				Assert.StartsWith("WebBrowserTask: " + server.Url, opened[0]);
+				TempStorage.NoExceptions(phone);
+			}
+		}
+
+		[Fact]
+		public void SettingsHoldAfterCloseAndRelaunch()
+		{
+			using (var storage = new TempStorage())
+			using (var server = new Server())
+			{
+				using (PhoneHost phone = Phone(storage, server))
+				{
+					Start(phone);
+					Open(phone, "SafeRow");
+					phone.Do("toggle SafeSearchUseToggle");
+					phone.Do("back");
+					phone.Do("tap LocationRow");
+					phone.Do("toggle LocationUseToggle");
+					phone.Do("back");
+					phone.Do("back");
+					Search(phone, "bakery");
+					Open(phone, "HistoryRow");
+					phone.Do("toggle SearchHistoryToggle");
+					phone.Do("close");
+					TempStorage.NoExceptions(phone);
+				}
+				using (PhoneHost phone = Phone(storage, server))
+				{
+					Assert.StartsWith("page: /View/MainPage.xaml", phone.Launch());
+					string screen = phone.Do("tap Settings");
+					Assert.Contains("SafeRow (Button): Safe search Active", screen);
+					Assert.Contains("LocationRow (Button): Location On", screen);
+					Assert.Contains("HistoryRow (Button): Search history Off", screen);
+					Assert.Contains("48.8566", storage.Setting("LastLocation"));
+					Assert.Contains("bakery", storage.Setting("RequestedListData"));
+					TempStorage.NoExceptions(phone);
+				}
+			}
+		}
+
+		[Fact]
+		public void SafeSearchModesMapToSafeParameter()
+		{
+			Assert.Equal("images", SettingsManager.SafeModeValues[SettingsManager.SearchModeKey.SearchModeDefaultLegacy]);
+			Assert.Equal("images", SettingsManager.SafeModeValues[SettingsManager.SearchModeKey.SearchModeDefault]);
+			Assert.Equal("on", SettingsManager.SafeModeValues[SettingsManager.SearchModeKey.SearchModeStrict]);
+			Assert.Equal(Enum.GetValues<SettingsManager.SearchModeKey>().Length, SettingsManager.SafeModeValues.Count);
+		}
+
+		[Fact]
+		public void LocationProviderReportsNoneAfterTimeoutWhenNoPositionComes()
+		{
+			// The stand-in's UI thread of this (test) load context, as the host starts it for a run.
+			using (var stop = new CancellationTokenSource())
+			{
+				typeof(System.Windows.Threading.Dispatcher).GetMethod("Start", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Deployment.Current.Dispatcher, new object[] { stop.Token });
+				try
+				{
+					Device.Position = null;
+					var provider = new LocationProvider();
+					var reported = new TaskCompletionSource<LocationInfo>();
+					provider.LocationUpdated += l => reported.TrySetResult(l);
+					Stopwatch clock = Stopwatch.StartNew();
+					Deployment.Current.Dispatcher.BeginInvoke(() => provider.UpdateLocation());
+					Assert.True(reported.Task.Wait(TimeSpan.FromSeconds(8)));
+					Assert.Null(reported.Task.Result);
+					Assert.InRange(clock.Elapsed.TotalSeconds, 4.5, 8);
+				}
+				finally
+				{
+					stop.Cancel();
+				}
+			}
+		}
+	}
+}

@@ -1,0 +1,182 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Xml.Linq;
+using PhoneStandIn;
+using SyneTor.InfraStructure.Utilities.DataStorage;
+using SyneTor.Managers;
+using Xunit;
+
+namespace SyneTor.Tests
+{
+	/// <summary>Issue "Start-up exchanges and sign-in": update check, RLZ, search domain, sign in and out.</summary>
+	public class StartupExchangeTests
+	{
+		static readonly TimeSpan Timeout = TimeSpan.FromSeconds(20);
+
+		/// <summary>A phone on the storage folder, pointed at the server, answering message boxes in turn.</summary>
+		static PhoneHost Phone(TempStorage storage, string server, params string[] answers)
+		{
+			return new PhoneHost(new PhoneHostOptions { StorageFolder = storage.Folder, ServerUrl = server, Answers = answers.ToList() });
+		}
+
+		/// <summary>Launches and, on a first run, accepts the welcome page; returns once the sign-in check has answered.</summary>
+		static void Start(PhoneHost phone)
+		{
+			if (phone.Launch().StartsWith("page: /View/WelcomePage.xaml"))
+			{
+				phone.Do("tap btnAccept");
+			}
+			Assert.True(phone.WaitFor(s => s.Contains("SignIn (Button)") || s.Contains("Email (Button)"), Timeout));
+		}
+
+		static bool Logged(PhoneHost phone, string start)
+		{
+			return phone.Log.Any(l => l.StartsWith(start));
+		}
+
+		[Fact]
+		public void NewerVersionAsksAndOkOpensMarketplaceWhileCancelDoesNothing()
+		{
+			string productId = (string)XDocument.Load(Path.Combine(AppContext.BaseDirectory, "WMAppManifest.xml")).Descendants("App").First().Attribute("ProductID");
+			using (var server = new Server("--latest", "99.0"))
+			using (var storage = new TempStorage())
+			{
+				using (PhoneHost phone = Phone(storage, server.Url, "OK"))
+				{
+					Start(phone);
+					Assert.True(phone.WaitFor(_ => Logged(phone, "MarketplaceDetailTask: " + productId), Timeout));
+					Assert.Contains("MessageBox: Update: A new version of SyneTor is available. Update now?", phone.Log);
+					TempStorage.NoExceptions(phone);
+				}
+				using (PhoneHost phone = Phone(storage, server.Url, "Cancel"))
+				{
+					Start(phone);
+					Assert.True(phone.WaitFor(_ => Logged(phone, "MessageBox: Update: "), Timeout));
+					phone.Screen();
+					Assert.False(Logged(phone, "MarketplaceDetailTask"));
+					TempStorage.NoExceptions(phone);
+				}
+			}
+		}
+
+		[Fact]
+		public void RlzCodeIsFetchedOnceStoredAndSentWithSearches()
+		{
+			using (var server = new Server())
+			using (var storage = new TempStorage())
+			{
+				string code;
+				using (PhoneHost phone = Phone(storage, server.Url))
+				{
+					Start(phone);
+					Assert.True(phone.WaitFor(_ => storage.Setting("googleRLZ") != null, Timeout));
+					code = storage.Setting("googleRLZ");
+					Assert.Matches("^[A-Z0-9]{15}$", code);
+					phone.Do("type txtSearch weather");
+					Assert.Contains("&rlz=" + code + "&", phone.Do("key txtSearch Enter"));
+					TempStorage.NoExceptions(phone);
+				}
+				// The stored code is used on later launches: no new ping replaces it.
+				string settings = Path.Combine(storage.Folder, "settings.xml");
+				File.WriteAllText(settings, File.ReadAllText(settings).Replace(code, "STOREDRLZCODE15"));
+				using (PhoneHost phone = Phone(storage, server.Url))
+				{
+					Start(phone);
+					phone.Do("type txtSearch weather");
+					Assert.Contains("&rlz=STOREDRLZCODE15&", phone.Do("key txtSearch Enter"));
+					Assert.Equal("STOREDRLZCODE15", storage.Setting("googleRLZ"));
+					TempStorage.NoExceptions(phone);
+				}
+			}
+		}
+
+		[Fact]
+		public void DomainCheckReplyBecomesTheSearchDomain()
+		{
+			using (var server = new Server())
+			using (var storage = new TempStorage())
+			using (PhoneHost phone = Phone(storage, server.Url.Replace("127.0.0.1", "localhost")))
+			{
+				// The exchanges go to localhost; the domain check answers with the server's 127.0.0.1 base.
+				Start(phone);
+				phone.Do("type txtSearch weather");
+				Assert.Contains("webView (WebBrowser): " + server.Url + "search?", phone.Do("key txtSearch Enter"));
+				// No --latest: the update check finds nothing and asks nothing.
+				Assert.False(Logged(phone, "MessageBox:"));
+				TempStorage.NoExceptions(phone);
+			}
+		}
+
+		[Fact]
+		public void SignInShowsTheAccountAndSignOutShowsTheButtonAgain()
+		{
+			using (var server = new Server("--account", "me@example.com"))
+			using (var storage = new TempStorage())
+			using (PhoneHost phone = Phone(storage, server.Url))
+			{
+				Start(phone);
+				Assert.Contains("SignIn (Button): Sign in", phone.Screen());
+
+				phone.Do("tap SignIn");
+				Assert.True(phone.WaitFor(s => s.Contains("Email (Button): me@example.com") && !s.Contains("SignIn (Button)") && !s.Contains("SignInBrowser"), Timeout));
+
+				Assert.Contains("menu: Sign out", phone.Do("tap Email"));
+				phone.Do("tap Sign out");
+				Assert.True(phone.WaitFor(s => s.Contains("SignIn (Button): Sign in") && !s.Contains("Email (Button)"), Timeout));
+				TempStorage.NoExceptions(phone);
+			}
+		}
+
+		/// <summary>The rules the update check and the RLZ ping rest on (ConfigManager's statics, so not run alongside other tests).</summary>
+		[Collection("StartupExchangeRules")]
+		public class ConfigManagerRules
+		{
+			static object Call(string method, params object[] args)
+			{
+				return typeof(ConfigManager).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, args);
+			}
+
+			[Fact]
+			public void UpdateNeedsAHigherMajorOrSameMajorAndHigherMinor()
+			{
+				Assert.True((bool)Call("compareVersions", new Version(1, 5), new Version(2, 0)));
+				Assert.True((bool)Call("compareVersions", new Version(1, 5), new Version(1, 6)));
+				Assert.False((bool)Call("compareVersions", new Version(2, 0), new Version(1, 9)));
+				Assert.False((bool)Call("compareVersions", new Version(1, 5), new Version(1, 5, 9)));
+				// The 404 of a server without --latest reaches the check as an empty body.
+				Assert.False((bool)Call("isUpdateAvailable", ""));
+			}
+
+			[Fact]
+			public void RlzReplyGivesTheFifteenCharactersAfterThePrefix()
+			{
+				try
+				{
+					Call("rlzService_ResponseReceived", "status: 0\nrlzMI: ABCDEFGHIJ12345\n");
+					Assert.Equal("ABCDEFGHIJ12345", ConfigManager.RLZCode);
+					Assert.Equal("ABCDEFGHIJ12345", PersistentDataStorage.Select<string>("googleRLZ"));
+
+					// A short code, or a failed ping's empty body, gives none and stores nothing.
+					PersistentDataStorage.Remove("googleRLZ");
+					Call("rlzService_ResponseReceived", "rlzMI: ABCDEFGHIJ1234");
+					Assert.Null(ConfigManager.RLZCode);
+					Call("rlzService_ResponseReceived", "");
+					Assert.Null(ConfigManager.RLZCode);
+					Assert.False(PersistentDataStorage.Contains("googleRLZ"));
+				}
+				finally
+				{
+					ConfigManager.RLZCode = null;
+					PersistentDataStorage.Remove("googleRLZ");
+				}
+			}
+		}
+	}
+
+	[CollectionDefinition("StartupExchangeRules", DisableParallelization = true)]
+	public class StartupExchangeRulesCollection
+	{
+	}
+}
