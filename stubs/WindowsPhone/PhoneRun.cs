@@ -264,8 +264,9 @@ namespace PhoneStandIn
 
 		/// <summary>
 		/// Waits until the app is idle for 200 ms (long enough for a loopback request): the UI queue
-		/// empty, no page fetch under way and no short one-shot style timer (0.1 s to 1 s, such as a
-		/// debounce) running; at most a few seconds.
+		/// empty, no page fetch under way and no short timer (0.1 s to 1 s, such as a debounce) waiting
+		/// for its first tick (one that ticks on, such as a session's timeout monitor, is not waited
+		/// for); at most a few seconds.
 		/// </summary>
 		string Settle()
 		{
@@ -274,7 +275,7 @@ namespace PhoneStandIn
 			while (quiet < 4 && clock.Elapsed < SettleLimit)
 			{
 				bool idle = Dispatcher.Current.WaitIdle(SettleLimit - clock.Elapsed) && WebBrowser.PendingFetches == 0
-					&& !Dispatcher.Current.Timers.Any(t => t.IsEnabled && t.Interval >= TimeSpan.FromSeconds(0.1) && t.Interval <= TimeSpan.FromSeconds(1));
+					&& !Dispatcher.Current.Timers.Any(t => t.IsEnabled && !t.Ticked && t.Interval >= TimeSpan.FromSeconds(0.1) && t.Interval <= TimeSpan.FromSeconds(1));
 				quiet = idle ? quiet + 1 : 0;
 				Thread.Sleep(50);
 			}

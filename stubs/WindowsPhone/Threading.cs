@@ -264,12 +264,15 @@ namespace System.Windows.Threading
 			}
 		}
 		public bool IsEnabled { get; private set; }
+		/// <summary>True once it has ticked since its last Start (it repeats rather than waits).</summary>
+		internal bool Ticked;
 		public event EventHandler Tick;
 
 		public void Start()
 		{
 			Due = Dispatcher.Current.Now + interval;
 			IsEnabled = true;
+			Ticked = false;
 			Dispatcher.Current.AddTimer(this);
 		}
 
@@ -283,6 +286,7 @@ namespace System.Windows.Threading
 		{
 			if (IsEnabled)
 			{
+				Ticked = true;
 				Tick?.Invoke(this, EventArgs.Empty);
 			}
 		}

@@ -73,6 +73,8 @@ namespace Windows.Networking.Sockets
 
 		async Task Connect(string host, int port, bool ssl)
 		{
+			// As on the phone the action completes later, never within the call, even on loopback.
+			await Task.Yield();
 			await client.ConnectAsync(host, port).ConfigureAwait(false);
 			Stream s = client.GetStream();
 			if (ssl)
