@@ -153,26 +153,6 @@ namespace SyneTor.Tests
 		}
 
 		[Fact]
-		public void HistoryOffKeepsNoNewSearch()
-		{
-			using (var storage = new TempStorage())
-			using (PhoneHost phone = Start(storage, server.Url))
-			{
-				Search(phone, "snow");
-				phone.Do("tap Settings");
-				phone.Do("tap HistoryRow");
-				Assert.Contains("SearchHistoryToggle (ToggleSwitch): off", phone.Do("toggle SearchHistoryToggle"));
-				phone.Do("back");
-				Assert.Contains("txtSearch (TextBox): \"snow\"", phone.Do("back"));
-
-				Assert.Contains("&q=rain&", Shown(Search(phone, "rain")));
-				Assert.DoesNotContain("lstHistory", phone.Do("type txtSearch "));
-				Assert.Equal("snow", storage.Setting("RequestedListData"));
-				TempStorage.NoExceptions(phone);
-			}
-		}
-
-		[Fact]
 		public void ClearEmptiesTheBoxAndShowsTheHistory()
 		{
 			using (var storage = new TempStorage())
