@@ -26,8 +26,9 @@
 // "NAME (Type): text" (a text box's text in quotes, a toggle's on/off, a button's content, a web
 // view's URI; "(height N)" for a set height), a web view's page text as "text: ...", list items and
 // web-view links as "[i] text" under their element, then "appbar: ..." and "appbar menu: ..." with
-// the app bar's texts ("appbar mode: minimized" when it is) and "menu: ..." for an open context menu. What happens meanwhile (navigations, message boxes, launchers, exceptions,
-// "app closed") is reported as lines to Output and Log.
+// the app bar's texts ("appbar mode: minimized" when it is) and "menu: ..." for an open context
+// menu. What happens meanwhile (navigations, message boxes, launchers, exceptions, "app closed") is
+// reported as lines to Output and Log.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
