@@ -12,23 +12,8 @@ using System.Windows.Navigation;
 namespace System.Windows.Controls
 {
 	public delegate void TextChangedEventHandler(object sender, TextChangedEventArgs e);
-	public delegate void SelectionChangedEventHandler(object sender, SelectionChangedEventArgs e);
-
-	public enum Orientation { Vertical, Horizontal }
-	public enum ScrollBarVisibility { Disabled, Auto, Hidden, Visible }
 
 	public class TextChangedEventArgs : RoutedEventArgs { }
-
-	public class SelectionChangedEventArgs : RoutedEventArgs
-	{
-		public SelectionChangedEventArgs(IList removedItems, IList addedItems)
-		{
-			RemovedItems = removedItems;
-			AddedItems = addedItems;
-		}
-		public IList AddedItems { get; }
-		public IList RemovedItems { get; }
-	}
 
 	/// <summary>Children of a panel; adding sets the child's parent.</summary>
 	public class UIElementCollection : Collection<UIElement>
@@ -87,70 +72,29 @@ namespace System.Windows.Controls
 	{
 		public static readonly DependencyProperty RowProperty = DependencyProperty.RegisterAttached("Row", typeof(int), typeof(Grid), null);
 		public static readonly DependencyProperty ColumnProperty = DependencyProperty.RegisterAttached("Column", typeof(int), typeof(Grid), null);
-		public static readonly DependencyProperty RowSpanProperty = DependencyProperty.RegisterAttached("RowSpan", typeof(int), typeof(Grid), new PropertyMetadata(1));
-		public static readonly DependencyProperty ColumnSpanProperty = DependencyProperty.RegisterAttached("ColumnSpan", typeof(int), typeof(Grid), new PropertyMetadata(1));
 		public RowDefinitionCollection RowDefinitions { get; } = new RowDefinitionCollection();
 		public ColumnDefinitionCollection ColumnDefinitions { get; } = new ColumnDefinitionCollection();
-		public static int GetRow(FrameworkElement element) => (int)element.GetValue(RowProperty);
 		public static void SetRow(FrameworkElement element, int value) => element.SetValue(RowProperty, value);
-		public static int GetColumn(FrameworkElement element) => (int)element.GetValue(ColumnProperty);
 		public static void SetColumn(FrameworkElement element, int value) => element.SetValue(ColumnProperty, value);
-		public static int GetRowSpan(FrameworkElement element) => (int)element.GetValue(RowSpanProperty);
-		public static void SetRowSpan(FrameworkElement element, int value) => element.SetValue(RowSpanProperty, value);
-		public static int GetColumnSpan(FrameworkElement element) => (int)element.GetValue(ColumnSpanProperty);
-		public static void SetColumnSpan(FrameworkElement element, int value) => element.SetValue(ColumnSpanProperty, value);
 	}
 
-	public class StackPanel : Panel
-	{
-		public Orientation Orientation { get; set; }
-	}
+	public class StackPanel : Panel { }
 
-	public class Canvas : Panel
-	{
-		public static readonly DependencyProperty LeftProperty = DependencyProperty.RegisterAttached("Left", typeof(double), typeof(Canvas), null);
-		public static readonly DependencyProperty TopProperty = DependencyProperty.RegisterAttached("Top", typeof(double), typeof(Canvas), null);
-		public static readonly DependencyProperty ZIndexProperty = DependencyProperty.RegisterAttached("ZIndex", typeof(int), typeof(Canvas), null);
-		public static double GetLeft(UIElement element) => (double)element.GetValue(LeftProperty);
-		public static void SetLeft(UIElement element, double length) => element.SetValue(LeftProperty, length);
-		public static double GetTop(UIElement element) => (double)element.GetValue(TopProperty);
-		public static void SetTop(UIElement element, double length) => element.SetValue(TopProperty, length);
-		public static int GetZIndex(UIElement element) => (int)element.GetValue(ZIndexProperty);
-		public static void SetZIndex(UIElement element, int value) => element.SetValue(ZIndexProperty, value);
-	}
+	public class Canvas : Panel { }
 
 	public class Border : FrameworkElement
 	{
 		public static readonly DependencyProperty BackgroundProperty = DependencyProperty.Register("Background", typeof(Brush), typeof(Border), null);
-		public static readonly DependencyProperty BorderBrushProperty = DependencyProperty.Register("BorderBrush", typeof(Brush), typeof(Border), null);
 		UIElement child;
-		public UIElement Child
-		{
-			get => child;
-			set
-			{
-				UIElement.SetParent(child, null);
-				child = value;
-				UIElement.SetParent(child, this);
-			}
-		}
+		public UIElement Child { get => child; set => UIElement.SetChild(ref child, value, this); }
 		public Brush Background { get => (Brush)GetValue(BackgroundProperty); set => SetValue(BackgroundProperty, value); }
-		public Brush BorderBrush { get => (Brush)GetValue(BorderBrushProperty); set => SetValue(BorderBrushProperty, value); }
-		public Thickness BorderThickness { get; set; }
-		public CornerRadius CornerRadius { get; set; }
-		public Thickness Padding { get; set; }
 		internal override IEnumerable<UIElement> VisualChildren { get { if (child != null) yield return child; } }
 	}
 
 	public class TextBlock : FrameworkElement
 	{
 		public static readonly DependencyProperty TextProperty = DependencyProperty.Register("Text", typeof(string), typeof(TextBlock), new PropertyMetadata(""));
-		public static readonly DependencyProperty ForegroundProperty = DependencyProperty.Register("Foreground", typeof(Brush), typeof(TextBlock), null);
-		public static readonly DependencyProperty FontSizeProperty = DependencyProperty.Register("FontSize", typeof(double), typeof(TextBlock), new PropertyMetadata(20.0));
 		public string Text { get => (string)GetValue(TextProperty); set => SetValue(TextProperty, value); }
-		public Brush Foreground { get => (Brush)GetValue(ForegroundProperty); set => SetValue(ForegroundProperty, value); }
-		public double FontSize { get => (double)GetValue(FontSizeProperty); set => SetValue(FontSizeProperty, value); }
-		public FontFamily FontFamily { get; set; }
 		public TextWrapping TextWrapping { get; set; } = TextWrapping.NoWrap;
 		public TextTrimming TextTrimming { get; set; }
 		public TextAlignment TextAlignment { get; set; } = TextAlignment.Left;
@@ -162,11 +106,14 @@ namespace System.Windows.Controls
 		public ImageSource Source { get => (ImageSource)GetValue(SourceProperty); set => SetValue(SourceProperty, value); }
 		public Stretch Stretch { get; set; } = Stretch.Uniform;
 		public event EventHandler<RoutedEventArgs> ImageOpened;
-		public event EventHandler<ExceptionRoutedEventArgs> ImageFailed;
 		static readonly Net.Http.HttpClient http = new Net.Http.HttpClient();
 		int generation;	// the latest Source; older loads are dropped
 
-		/// <summary>A new Source is loaded (http and https fetched, others taken as the app's own), then ImageOpened or ImageFailed is raised on the UI thread.</summary>
+		/// <summary>
+		/// A new Source is loaded (http and https fetched, others read from the app's resources), then
+		/// ImageOpened is raised on the UI thread. One that fails to load raises nothing (ImageFailed on
+		/// the phone, which the app does not handle).
+		/// </summary>
 		internal override void OnValueChanged(DependencyProperty dp, object oldValue, object newValue)
 		{
 			base.OnValueChanged(dp, oldValue, newValue);
@@ -178,71 +125,50 @@ namespace System.Windows.Controls
 			int gen = ++generation;
 			if (!uri.IsAbsoluteUri || (uri.Scheme != "http" && uri.Scheme != "https"))
 			{
-				Dispatcher.BeginInvoke(() => Done(gen, null));
+				var resource = Application.GetResourceStream(uri);
+				resource?.Stream.Dispose();
+				Dispatcher.BeginInvoke(() => Done(gen, resource != null));
 				return;
 			}
 			System.Threading.Interlocked.Increment(ref Microsoft.Phone.Controls.WebBrowser.pending);
 			System.Threading.Tasks.Task.Run(async () =>
 			{
-				Exception error = PhoneStandIn.Device.NetworkAvailable ? null : new Net.WebException("No network");
+				bool loaded = false;
 				try
 				{
-					if (error == null)
+					if (PhoneStandIn.Device.NetworkAvailable)
 					{
-						(await http.GetAsync(uri)).EnsureSuccessStatusCode();
+						using (var response = await http.GetAsync(uri))
+						{
+							loaded = response.IsSuccessStatusCode;
+						}
 					}
 				}
-				catch (Exception e)
+				catch (Exception)
 				{
-					error = e;
+					// Not loaded (see above).
 				}
 				Dispatcher.BeginInvoke(() =>
 				{
 					System.Threading.Interlocked.Decrement(ref Microsoft.Phone.Controls.WebBrowser.pending);
-					Done(gen, error);
+					Done(gen, loaded);
 				});
 			});
 		}
 
-		void Done(int gen, Exception error)
+		void Done(int gen, bool loaded)
 		{
-			if (gen != generation)
-			{
-				return;
-			}
-			if (error == null)
+			if (gen == generation && loaded)
 			{
 				ImageOpened?.Invoke(this, new RoutedEventArgs { OriginalSource = this });
-			}
-			else
-			{
-				ImageFailed?.Invoke(this, new ExceptionRoutedEventArgs { OriginalSource = this, ErrorException = error });
 			}
 		}
 	}
 
-	public class ExceptionRoutedEventArgs : RoutedEventArgs
-	{
-		public Exception ErrorException { get; internal set; }
-	}
-
 	public class Control : FrameworkElement
 	{
-		public static readonly DependencyProperty BackgroundProperty = DependencyProperty.Register("Background", typeof(Brush), typeof(Control), null);
-		public static readonly DependencyProperty ForegroundProperty = DependencyProperty.Register("Foreground", typeof(Brush), typeof(Control), null);
-		public static readonly DependencyProperty BorderBrushProperty = DependencyProperty.Register("BorderBrush", typeof(Brush), typeof(Control), null);
-		public static readonly DependencyProperty FontSizeProperty = DependencyProperty.Register("FontSize", typeof(double), typeof(Control), new PropertyMetadata(20.0));
 		public static readonly DependencyProperty IsEnabledProperty = DependencyProperty.Register("IsEnabled", typeof(bool), typeof(Control), new PropertyMetadata(true));
-		public Brush Background { get => (Brush)GetValue(BackgroundProperty); set => SetValue(BackgroundProperty, value); }
-		public Brush Foreground { get => (Brush)GetValue(ForegroundProperty); set => SetValue(ForegroundProperty, value); }
-		public Brush BorderBrush { get => (Brush)GetValue(BorderBrushProperty); set => SetValue(BorderBrushProperty, value); }
-		public double FontSize { get => (double)GetValue(FontSizeProperty); set => SetValue(FontSizeProperty, value); }
 		public bool IsEnabled { get => (bool)GetValue(IsEnabledProperty); set => SetValue(IsEnabledProperty, value); }
-		public FontFamily FontFamily { get; set; }
-		public Thickness BorderThickness { get; set; }
-		public Thickness Padding { get; set; }
-		public HorizontalAlignment HorizontalContentAlignment { get; set; }
-		public VerticalAlignment VerticalContentAlignment { get; set; }
 		public bool IsTabStop { get; set; } = true;
 
 		public bool Focus()
@@ -259,25 +185,14 @@ namespace System.Windows.Controls
 	public class UserControl : Control
 	{
 		UIElement content;
-		public UIElement Content
-		{
-			get => content;
-			set
-			{
-				UIElement.SetParent(content, null);
-				content = value;
-				UIElement.SetParent(content, this);
-			}
-		}
+		public UIElement Content { get => content; set => UIElement.SetChild(ref content, value, this); }
 		internal override IEnumerable<UIElement> VisualChildren { get { if (content != null) yield return content; } }
 	}
 
 	public class Page : UserControl
 	{
 		public NavigationService NavigationService { get; internal set; }
-		public NavigationContext NavigationContext { get; internal set; }
 		protected internal virtual void OnNavigatedTo(NavigationEventArgs e) { }
-		protected internal virtual void OnNavigatingFrom(NavigatingCancelEventArgs e) { }
 		protected internal virtual void OnNavigatedFrom(NavigationEventArgs e) { }
 	}
 
@@ -285,7 +200,6 @@ namespace System.Windows.Controls
 	{
 		public static readonly DependencyProperty ContentProperty = DependencyProperty.Register("Content", typeof(object), typeof(ContentControl), null);
 		public object Content { get => GetValue(ContentProperty); set => SetValue(ContentProperty, value); }
-		public DataTemplate ContentTemplate { get; set; }
 		internal override IEnumerable<UIElement> VisualChildren { get { if (Content is UIElement u) yield return u; } }
 
 		internal override void OnValueChanged(DependencyProperty dp, object oldValue, object newValue)
@@ -302,32 +216,14 @@ namespace System.Windows.Controls
 		}
 	}
 
-	public class ScrollViewer : ContentControl
-	{
-		public ScrollBarVisibility VerticalScrollBarVisibility { get; set; } = ScrollBarVisibility.Visible;
-		public ScrollBarVisibility HorizontalScrollBarVisibility { get; set; } = ScrollBarVisibility.Disabled;
-		public double VerticalOffset { get; private set; }
-		public double HorizontalOffset { get; private set; }
-		public void ScrollToVerticalOffset(double offset) => VerticalOffset = offset;
-		public void ScrollToHorizontalOffset(double offset) => HorizontalOffset = offset;
-	}
-
 	public class Button : ButtonBase { }
 
-	public class HyperlinkButton : ButtonBase
-	{
-		public Uri NavigateUri { get; set; }
-		public string TargetName { get; set; }
-	}
+	public class HyperlinkButton : ButtonBase { }
 
 	public class ProgressBar : Control
 	{
 		public static readonly DependencyProperty IsIndeterminateProperty = DependencyProperty.Register("IsIndeterminate", typeof(bool), typeof(ProgressBar), null);
-		public static readonly DependencyProperty ValueProperty = DependencyProperty.Register("Value", typeof(double), typeof(ProgressBar), null);
 		public bool IsIndeterminate { get => (bool)GetValue(IsIndeterminateProperty); set => SetValue(IsIndeterminateProperty, value); }
-		public double Value { get => (double)GetValue(ValueProperty); set => SetValue(ValueProperty, value); }
-		public double Minimum { get; set; }
-		public double Maximum { get; set; } = 100;
 	}
 
 	public class TextBox : Control
@@ -336,10 +232,6 @@ namespace System.Windows.Controls
 		public string Text { get => (string)GetValue(TextProperty) ?? ""; set => SetValue(TextProperty, value ?? ""); }
 		public int SelectionStart { get; set; }
 		public int SelectionLength { get; set; }
-		public int MaxLength { get; set; }
-		public bool AcceptsReturn { get; set; }
-		public TextWrapping TextWrapping { get; set; } = TextWrapping.NoWrap;
-		public TextAlignment TextAlignment { get; set; } = TextAlignment.Left;
 		public event TextChangedEventHandler TextChanged;
 
 		public void Select(int start, int length)
@@ -347,7 +239,6 @@ namespace System.Windows.Controls
 			SelectionStart = start;
 			SelectionLength = length;
 		}
-		public void SelectAll() => Select(0, Text.Length);
 
 		internal override void OnValueChanged(DependencyProperty dp, object oldValue, object newValue)
 		{
@@ -404,7 +295,6 @@ namespace System.Windows.Controls
 		public ItemCollection Items { get; }
 		public IEnumerable ItemsSource { get => (IEnumerable)GetValue(ItemsSourceProperty); set => SetValue(ItemsSourceProperty, value); }
 		public DataTemplate ItemTemplate { get => (DataTemplate)GetValue(ItemTemplateProperty); set => SetValue(ItemTemplateProperty, value); }
-		public string DisplayMemberPath { get; set; }
 		/// <summary>The containers, one per current item.</summary>
 		internal List<FrameworkElement> Containers { get; } = new List<FrameworkElement>();
 		internal override IEnumerable<UIElement> VisualChildren => Containers;
@@ -470,10 +360,9 @@ namespace System.Windows.Controls
 
 		void Build()
 		{
-			UIElement.SetParent(child, null);
-			child = content as UIElement ?? template?.LoadContent() as UIElement;
-			NameScope = (child as FrameworkElement)?.NameScope;
-			UIElement.SetParent(child, this);
+			var built = content as UIElement ?? template?.LoadContent() as UIElement;
+			NameScope = (built as FrameworkElement)?.NameScope;
+			UIElement.SetChild(ref child, built, this);
 		}
 	}
 
@@ -482,51 +371,27 @@ namespace System.Windows.Controls
 		public object Header { get; set; }
 	}
 
-	public class ListBoxItem : ContentControl
-	{
-		public bool IsSelected { get; set; }
-	}
-
-	public class ListBox : Selector
-	{
-		public ScrollViewer ScrollViewer => null;
-		public void ScrollIntoView(object item) { }
-	}
+	public class ListBox : Selector { }
 
 	public class Frame : ContentControl
 	{
 		/// <summary>Pages of the back stack, newest last.</summary>
 		internal readonly List<JournalEntry> Journal = new List<JournalEntry>();
-		UriMapperBase mapper;
 
 		public Frame() { NavigationService = new NavigationService(this); }
 
 		internal NavigationService NavigationService { get; }
-		public UriMapperBase UriMapper { get => mapper; set => mapper = value; }
-		public Uri Source { get; internal set; }
+		public UriMapperBase UriMapper { get; set; }
 		public Uri CurrentSource { get; internal set; }
 		public bool CanGoBack => Journal.Count > 0;
-		public bool CanGoForward => false;
-		public IEnumerable<JournalEntry> BackStack
-		{
-			get
-			{
-				for (int i = Journal.Count - 1; i >= 0; i--)
-				{
-					yield return Journal[i];
-				}
-			}
-		}
 
 		public event NavigatedEventHandler Navigated;
-		public event NavigatingCancelEventHandler Navigating;
 		public event NavigationFailedEventHandler NavigationFailed;
-		public event NavigationStoppedEventHandler NavigationStopped;
 
 		/// <summary>Starts a navigation; it completes later on the UI dispatcher, as on the phone.</summary>
 		public bool Navigate(Uri source)
 		{
-			Dispatcher.BeginInvoke(() => NavigateNow(source, NavigationMode.New, null));
+			Dispatcher.BeginInvoke(() => NavigateNow(source, null));
 			return true;
 		}
 
@@ -538,17 +403,13 @@ namespace System.Windows.Controls
 			}
 			Dispatcher.BeginInvoke(() =>
 			{
-				if (Journal.Count > 0)
+				var entry = RemoveBackEntry();
+				if (entry != null)
 				{
-					var entry = Journal[Journal.Count - 1];
-					Journal.RemoveAt(Journal.Count - 1);
-					NavigateNow(entry.Source, NavigationMode.Back, entry);
+					NavigateNow(entry.Source, entry);
 				}
 			});
 		}
-
-		public void GoForward() => throw new InvalidOperationException("Cannot go forward.");
-		public void StopLoading() { }
 
 		public JournalEntry RemoveBackEntry()
 		{
@@ -561,19 +422,11 @@ namespace System.Windows.Controls
 			return entry;
 		}
 
-		/// <summary>Navigated (frame), then the page's OnNavigatedTo, then Loaded.</summary>
-		internal void NavigateNow(Uri source, NavigationMode mode, JournalEntry back)
+		/// <summary>Navigated (frame), then the page's OnNavigatedTo, then Loaded. Going back (an entry taken from the journal) reuses its page when it still has one.</summary>
+		void NavigateNow(Uri source, JournalEntry back)
 		{
 			Uri mapped = UriMapper?.MapUri(source) ?? source;
 			var oldPage = Content as Page;
-			var navigating = new NavigatingCancelEventArgs(source, mode);
-			Navigating?.Invoke(this, navigating);
-			oldPage?.OnNavigatingFrom(navigating);
-			if (navigating.Cancel)
-			{
-				NavigationStopped?.Invoke(this, new NavigationEventArgs(null, source));
-				return;
-			}
 			object page;
 			try
 			{
@@ -591,22 +444,19 @@ namespace System.Windows.Controls
 			}
 			if (oldPage != null)
 			{
-				oldPage.OnNavigatedFrom(new NavigationEventArgs(page, source) { NavigationMode = mode, IsNavigationInitiator = true });
-				oldPage.RaiseUnloaded();
-				if (mode == NavigationMode.New)
+				oldPage.OnNavigatedFrom(new NavigationEventArgs(source));
+				if (back == null)
 				{
 					Journal.Add(new JournalEntry(CurrentSource, oldPage));
 				}
 			}
-			Source = source;
 			CurrentSource = source;
 			if (page is Page p)
 			{
 				p.NavigationService = NavigationService;
-				p.NavigationContext = new NavigationContext(mapped);
 			}
 			Content = page;
-			var e = new NavigationEventArgs(page, source) { NavigationMode = mode, IsNavigationInitiator = true };
+			var e = new NavigationEventArgs(source);
 			Navigated?.Invoke(this, e);
 			(page as Page)?.OnNavigatedTo(e);
 			Dispatcher.BeginInvoke(() => (page as FrameworkElement)?.RaiseLoaded());
@@ -634,21 +484,18 @@ namespace System.Windows.Controls
 
 namespace System.Windows.Controls.Primitives
 {
-	public enum ClickMode { Release, Press, Hover }
-
 	public class ButtonBase : ContentControl
 	{
 		public static readonly DependencyProperty CommandProperty = DependencyProperty.Register("Command", typeof(ICommand), typeof(ButtonBase), null);
 		public static readonly DependencyProperty CommandParameterProperty = DependencyProperty.Register("CommandParameter", typeof(object), typeof(ButtonBase), null);
 		public ICommand Command { get => (ICommand)GetValue(CommandProperty); set => SetValue(CommandProperty, value); }
 		public object CommandParameter { get => GetValue(CommandParameterProperty); set => SetValue(CommandParameterProperty, value); }
-		public ClickMode ClickMode { get; set; }
 		public event RoutedEventHandler Click;
 
 		internal override void OnTapped() => OnClick();
 
 		/// <summary>Raises Click, then runs Command when it can execute.</summary>
-		protected virtual void OnClick()
+		void OnClick()
 		{
 			if (!IsEnabled)
 			{
@@ -671,8 +518,8 @@ namespace System.Windows.Controls.Primitives
 
 		public object SelectedItem { get => GetValue(SelectedItemProperty); set => SetValue(SelectedItemProperty, value); }
 		public int SelectedIndex { get => (int)GetValue(SelectedIndexProperty); set => SetValue(SelectedIndexProperty, value); }
-		public event SelectionChangedEventHandler SelectionChanged;
 
+		/// <summary>Keeps SelectedItem and SelectedIndex in step.</summary>
 		internal override void OnValueChanged(DependencyProperty dp, object oldValue, object newValue)
 		{
 			base.OnValueChanged(dp, oldValue, newValue);
@@ -684,26 +531,21 @@ namespace System.Windows.Controls.Primitives
 			syncing = true;
 			try
 			{
-				object oldItem = dp == SelectedItemProperty ? oldValue : ItemAt(items, (int)oldValue);
 				if (dp == SelectedItemProperty)
 				{
 					SelectedIndex = items.IndexOf(newValue);
 				}
 				else
 				{
-					SelectedItem = ItemAt(items, (int)newValue);
+					int i = (int)newValue;
+					SelectedItem = i >= 0 && i < items.Count ? items[i] : null;
 				}
-				var added = SelectedItem == null ? new object[0] : new[] { SelectedItem };
-				var removed = oldItem == null ? new object[0] : new[] { oldItem };
-				SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(removed, added) { OriginalSource = this });
 			}
 			finally
 			{
 				syncing = false;
 			}
 		}
-
-		static object ItemAt(List<object> items, int i) => i >= 0 && i < items.Count ? items[i] : null;
 
 		internal override void OnItemsChanged()
 		{

@@ -8,7 +8,7 @@ using System.Windows.Controls;
 
 namespace System.Windows.Data
 {
-	public enum BindingMode { OneWay = 1, OneTime = 2, TwoWay = 3 }
+	public enum BindingMode { OneWay = 1, TwoWay = 3 }
 
 	public interface IValueConverter
 	{
@@ -17,8 +17,8 @@ namespace System.Windows.Data
 	}
 
 	/// <summary>
-	/// Reads a dotted path from Source, ElementName or the target's DataContext into a target property,
-	/// following INotifyPropertyChanged and dependency property changes on every step; TwoWay writes back.
+	/// Reads a dotted path from Source or the target's DataContext into a target property, following
+	/// INotifyPropertyChanged and dependency property changes on every step; TwoWay writes back.
 	/// </summary>
 	public class Binding
 	{
@@ -35,10 +35,7 @@ namespace System.Windows.Data
 		public BindingMode Mode { get; set; } = BindingMode.OneWay;
 		public IValueConverter Converter { get; set; }
 		public object ConverterParameter { get; set; }
-		public CultureInfo ConverterCulture { get; set; }
 		public object Source { get; set; }
-		public string ElementName { get; set; }
-		public object FallbackValue { get; set; }
 
 		internal void Attach(FrameworkElement element, DependencyProperty dp)
 		{
@@ -62,10 +59,9 @@ namespace System.Windows.Data
 			Refresh();
 		}
 
-		object Root => Source ?? (ElementName != null ? target.FindName(ElementName)
-			: targetProperty == FrameworkElement.DataContextProperty ? (target.Parent as FrameworkElement)?.DataContext : target.DataContext);
+		object Root => Source ?? target.DataContext;
 
-		/// <summary>Re-reads a binding that depends on the element's place: its DataContext or, for ElementName, its name scopes.</summary>
+		/// <summary>Re-reads a binding that depends on the element's place (its DataContext).</summary>
 		internal void RefreshIfInherited()
 		{
 			if (Source == null)
@@ -73,7 +69,7 @@ namespace System.Windows.Data
 				Refresh();
 			}
 		}
-		string[] Steps => string.IsNullOrEmpty(Path?.Path) || Path.Path == "." ? new string[0] : Path.Path.Split('.');
+		string[] Steps => string.IsNullOrEmpty(Path?.Path) ? new string[0] : Path.Path.Split('.');
 
 		/// <summary>Re-reads the source (also after the target's DataContext changes).</summary>
 		internal void Refresh()
@@ -99,22 +95,17 @@ namespace System.Windows.Data
 					break;
 				}
 			}
-			if (Mode == BindingMode.OneTime && unhooks.Count > 0)
-			{
-				unhooks.ForEach(u => u());
-				unhooks.Clear();
-			}
 			object value;
 			if (found)
 			{
-				value = Converter == null ? v : Converter.Convert(v, targetProperty.PropertyType, ConverterParameter, ConverterCulture ?? CultureInfo.CurrentCulture);
+				value = Converter == null ? v : Converter.Convert(v, targetProperty.PropertyType, ConverterParameter, CultureInfo.CurrentCulture);
 				applied = true;
 			}
-			else if (FallbackValue != null || applied)
+			else if (applied)
 			{
-				// The path can't be read (no DataContext yet, or a null on the way): no conversion,
-				// the fallback or, once a value was shown, the property's default.
-				value = FallbackValue ?? targetProperty.Metadata.DefaultValue;
+				// The path can't be read (no DataContext yet, or a null on the way): no conversion;
+				// once a value was shown, the property's default.
+				value = targetProperty.Metadata.DefaultValue;
 			}
 			else
 			{
@@ -181,13 +172,13 @@ namespace System.Windows.Data
 			}
 			if (Converter != null)
 			{
-				value = Converter.ConvertBack(value, p.PropertyType, ConverterParameter, ConverterCulture ?? CultureInfo.CurrentCulture);
+				value = Converter.ConvertBack(value, p.PropertyType, ConverterParameter, CultureInfo.CurrentCulture);
 			}
 			p.SetValue(v, Coerce(value, p.PropertyType));
 		}
 
 		/// <summary>Plain conversions a binding does between source and target types.</summary>
-		internal static object Coerce(object value, Type type)
+		static object Coerce(object value, Type type)
 		{
 			if (value == null || type.IsInstanceOfType(value))
 			{
@@ -210,8 +201,9 @@ namespace System.Windows.Data
 			{
 				return System.Convert.ChangeType(value, t, CultureInfo.InvariantCulture);
 			}
-			catch (Exception)
+			catch (Exception e) when (e is InvalidCastException || e is FormatException || e is OverflowException)
 			{
+				// As in Silverlight, a value the binding cannot convert shows as the default.
 				return type.IsValueType ? Activator.CreateInstance(type) : null;
 			}
 		}

@@ -16,7 +16,9 @@ namespace Microsoft.Phone.Info
 		public static object GetValue(string propertyName)
 		{
 			if (propertyName == "ApplicationWorkingSetLimit")
+			{
 				return DeviceStatus.ApplicationMemoryUsageLimit;
+			}
 			throw new ArgumentOutOfRangeException(nameof(propertyName));
 		}
 	}
@@ -24,12 +26,12 @@ namespace Microsoft.Phone.Info
 	/// <summary>A 1 GB phone on battery.</summary>
 	public static class DeviceStatus
 	{
-		public static PowerSource PowerSource { get { return PowerSource.Battery; } }
-		public static long ApplicationCurrentMemoryUsage { get { return GC.GetTotalMemory(false); } }
-		public static long ApplicationMemoryUsageLimit { get { return 314572800L; } }
-		public static long DeviceTotalMemory { get { return 1073741824L; } }
-		public static string DeviceManufacturer { get { return "StandIn"; } }
-		public static string DeviceName { get { return "PhoneStandIn"; } }
+		public static PowerSource PowerSource => PowerSource.Battery;
+		public static long ApplicationCurrentMemoryUsage => GC.GetTotalMemory(false);
+		public static long ApplicationMemoryUsageLimit => 314572800L;
+		public static long DeviceTotalMemory => 1073741824L;
+		public static string DeviceManufacturer => "StandIn";
+		public static string DeviceName => "PhoneStandIn";
 	}
 }
 
@@ -37,11 +39,11 @@ namespace Microsoft.Phone.Net.NetworkInformation
 {
 	public static class DeviceNetworkInformation
 	{
-		public static bool IsNetworkAvailable { get { return PhoneStandIn.Device.NetworkAvailable; } }
-		public static bool IsWiFiEnabled { get { return PhoneStandIn.Device.NetworkAvailable; } }
-		public static bool IsCellularDataEnabled { get { return PhoneStandIn.Device.NetworkAvailable; } }
-		public static bool IsCellularDataRoamingEnabled { get { return false; } }
-		public static string CellularMobileOperator { get { return "StandIn"; } }
+		public static bool IsNetworkAvailable => PhoneStandIn.Device.NetworkAvailable;
+		public static bool IsWiFiEnabled => PhoneStandIn.Device.NetworkAvailable;
+		public static bool IsCellularDataEnabled => PhoneStandIn.Device.NetworkAvailable;
+		public static bool IsCellularDataRoamingEnabled => false;
+		public static string CellularMobileOperator => "StandIn";
 	}
 }
 

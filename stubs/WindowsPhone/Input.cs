@@ -15,53 +15,31 @@ namespace System.Windows.Input
 		Unknown = 255
 	}
 
-	public class GestureEventArgs : RoutedEventArgs
-	{
-		public bool Handled { get; set; }
-		public Point GetPosition(UIElement relativeTo) => new Point();
-	}
+	public class GestureEventArgs : RoutedEventArgs { }
 
-	public class MouseButtonEventArgs : RoutedEventArgs
-	{
-		public bool Handled { get; set; }
-		public Point GetPosition(UIElement relativeTo) => new Point();
-	}
+	public class MouseButtonEventArgs : RoutedEventArgs { }
 
 	public class KeyEventArgs : RoutedEventArgs
 	{
 		public KeyEventArgs(Key key) { Key = key; }
 		public Key Key { get; }
-		public int PlatformKeyCode => (int)Key;
-		public bool Handled { get; set; }
 	}
 
 	public sealed class ManipulationDelta
 	{
-		public Point Scale { get; set; } = new Point(1, 1);
-		public Point Translation { get; set; }
+		public Point Scale { get; } = new Point(1, 1);
+		public Point Translation { get; }
 	}
 
-	public sealed class ManipulationStartedEventArgs : RoutedEventArgs
-	{
-		public bool Handled { get; set; }
-	}
-
+	/// <summary>Declared for the app's handler; nothing raises it (no page is drawn to scroll).</summary>
 	public sealed class ManipulationDeltaEventArgs : RoutedEventArgs
 	{
-		public ManipulationDelta DeltaManipulation { get; set; } = new ManipulationDelta();
-		public ManipulationDelta CumulativeManipulation { get; set; } = new ManipulationDelta();
-		public bool Handled { get; set; }
+		public ManipulationDelta DeltaManipulation { get; } = new ManipulationDelta();
 	}
 
-	public sealed class ManipulationCompletedEventArgs : RoutedEventArgs
-	{
-		public bool Handled { get; set; }
-	}
-
-	public static class FocusManager
+	internal static class FocusManager
 	{
 		/// <summary>The control that has the focus (set by Control.Focus).</summary>
-		public static object GetFocusedElement() => Focused;
 		internal static UIElement Focused;
 
 		internal static void SetFocus(UIElement element)

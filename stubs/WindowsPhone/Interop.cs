@@ -13,8 +13,8 @@ namespace System.Windows.Interop
 	/// <summary>The screen: 480x800 in portrait, as the phone's default resolution.</summary>
 	public class Content
 	{
-		public double ActualWidth { get; internal set; } = 480;
-		public double ActualHeight { get; internal set; } = 800;
+		public double ActualWidth { get; } = 480;
+		public double ActualHeight { get; } = 800;
 	}
 
 	public class Settings
@@ -29,12 +29,7 @@ namespace System.Windows.Resources
 {
 	public class StreamResourceInfo
 	{
-		public StreamResourceInfo(Stream stream, string contentType)
-		{
-			Stream = stream;
-			ContentType = contentType;
-		}
+		internal StreamResourceInfo(Stream stream) { Stream = stream; }
 		public Stream Stream { get; }
-		public string ContentType { get; }
 	}
 }

@@ -2,7 +2,6 @@
 // settings.xml in the folder the host names (PhoneStandIn.Device.StorageFolder), or in memory only.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Loader;
@@ -22,40 +21,23 @@ namespace System.IO.IsolatedStorage
 		}
 
 		/// <summary>Loaded from the storage folder on first use.</summary>
-		public static IsolatedStorageSettings ApplicationSettings
-		{
-			get { return applicationSettings ?? (applicationSettings = new IsolatedStorageSettings(Load())); }
-		}
+		public static IsolatedStorageSettings ApplicationSettings => applicationSettings ??= new IsolatedStorageSettings(Load());
 
-		/// <summary>Saves the settings if the app has used them; the phone does so on Deactivated and Closing.</summary>
-		public static void SaveApplicationSettings()
-		{
-			applicationSettings?.Save();
-		}
+		/// <summary>Host hook: saves the settings if the app has used them; the phone does so on Deactivated and Closing.</summary>
+		internal static void SaveApplicationSettings() => applicationSettings?.Save();
 
 		public object this[string key]
 		{
-			get { return values[key]; }
-			set { values[key] = value; }
+			get => values[key];
+			set => values[key] = value;
 		}
 
-		public ICollection<string> Keys { get { return values.Keys; } }
-		public bool Contains(string key) { return values.ContainsKey(key); }
-		public void Add(string key, object value) { values.Add(key, value); }
-		public bool Remove(string key) { return values.Remove(key); }
-		public void Clear() { values.Clear(); }
+		public bool Contains(string key) => values.ContainsKey(key);
+		public void Add(string key, object value) => values.Add(key, value);
+		public bool Remove(string key) => values.Remove(key);
+		public void Clear() => values.Clear();
 
-		public bool TryGetValue<T>(string key, out T value)
-		{
-			bool found = values.TryGetValue(key, out object v) && v is T;
-			value = found ? (T)v : default(T);
-			return found;
-		}
-
-		static string FilePath
-		{
-			get { return PhoneStandIn.Device.StorageFolder == null ? null : Path.Combine(PhoneStandIn.Device.StorageFolder, "settings.xml"); }
-		}
+		static string FilePath => PhoneStandIn.Device.StorageFolder == null ? null : Path.Combine(PhoneStandIn.Device.StorageFolder, "settings.xml");
 
 		// File layout: <Settings><Type>assembly-qualified name</Type>...<the dictionary/></Settings>;
 		// the types are the values' runtime types, given to the serializer as known types.
@@ -63,14 +45,18 @@ namespace System.IO.IsolatedStorage
 		{
 			string path = FilePath;
 			if (path == null)
+			{
 				return;
+			}
 			Directory.CreateDirectory(Path.GetDirectoryName(path));
 			List<Type> types = values.Values.Where(v => v != null).Select(v => v.GetType()).Distinct().ToList();
 			using (XmlWriter w = XmlWriter.Create(path, new XmlWriterSettings { Indent = true }))
 			{
 				w.WriteStartElement("Settings");
 				foreach (Type t in types)
+				{
 					w.WriteElementString("Type", t.AssemblyQualifiedName);
+				}
 				new DataContractSerializer(typeof(Dictionary<string, object>), types).WriteObject(w, values);
 				w.WriteEndElement();
 			}
@@ -80,13 +66,17 @@ namespace System.IO.IsolatedStorage
 		{
 			string path = FilePath;
 			if (path == null || !File.Exists(path))
+			{
 				return new Dictionary<string, object>();
+			}
 			using (XmlReader r = XmlReader.Create(path))
 			{
 				r.ReadStartElement("Settings");
 				List<Type> types = new List<Type>();
 				while (r.IsStartElement("Type"))
+				{
 					types.Add(Type.GetType(r.ReadElementContentAsString(), FindAssembly, null, true));
+				}
 				return (Dictionary<string, object>)new DataContractSerializer(typeof(Dictionary<string, object>), types).ReadObject(r);
 			}
 		}

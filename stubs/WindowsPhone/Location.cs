@@ -22,29 +22,27 @@ namespace System.Device.Location
 
 		public double Latitude { get; set; }
 		public double Longitude { get; set; }
-		public bool IsUnknown { get { return Equals(Unknown); } }
+		public bool IsUnknown => Equals(Unknown);
 
 		public bool Equals(GeoCoordinate other)
 		{
 			return other is not null && Latitude.Equals(other.Latitude) && Longitude.Equals(other.Longitude);
 		}
 
-		public override bool Equals(object obj) { return Equals(obj as GeoCoordinate); }
-		public override int GetHashCode() { return HashCode.Combine(Latitude, Longitude); }
-		public override string ToString() { return IsUnknown ? "Unknown" : Latitude + ", " + Longitude; }
-		public static bool operator ==(GeoCoordinate left, GeoCoordinate right) { return left is null ? right is null : left.Equals(right); }
-		public static bool operator !=(GeoCoordinate left, GeoCoordinate right) { return !(left == right); }
+		public override bool Equals(object obj) => Equals(obj as GeoCoordinate);
+		public override int GetHashCode() => HashCode.Combine(Latitude, Longitude);
+		public override string ToString() => IsUnknown ? "Unknown" : Latitude + ", " + Longitude;
+		public static bool operator ==(GeoCoordinate left, GeoCoordinate right) => left is null ? right is null : left.Equals(right);
+		public static bool operator !=(GeoCoordinate left, GeoCoordinate right) => !(left == right);
 	}
 
 	public class GeoPosition<T>
 	{
-		public GeoPosition(DateTimeOffset timestamp, T position)
+		public GeoPosition(T location)
 		{
-			Timestamp = timestamp;
-			Location = position;
+			Location = location;
 		}
 
-		public DateTimeOffset Timestamp { get; set; }
 		public T Location { get; set; }
 	}
 
@@ -71,7 +69,6 @@ namespace System.Device.Location
 
 		public event EventHandler<GeoPositionChangedEventArgs<GeoCoordinate>> PositionChanged;
 		public GeoPositionPermission Permission { get; private set; } = GeoPositionPermission.Unknown;
-		public GeoPosition<GeoCoordinate> Position { get; private set; } = new GeoPosition<GeoCoordinate>(DateTimeOffset.MinValue, GeoCoordinate.Unknown);
 
 		/// <summary>Reports the host's position on the UI thread soon after.</summary>
 		public void Start()
@@ -81,10 +78,10 @@ namespace System.Device.Location
 			System.Windows.Deployment.Current.Dispatcher.BeginInvoke(() =>
 			{
 				double[] p = PhoneStandIn.Device.Position;
-				if (!started || p == null)
-					return;
-				Position = new GeoPosition<GeoCoordinate>(DateTimeOffset.Now, new GeoCoordinate(p[0], p[1]));
-				PositionChanged?.Invoke(this, new GeoPositionChangedEventArgs<GeoCoordinate>(Position));
+				if (started && p != null)
+				{
+					PositionChanged?.Invoke(this, new GeoPositionChangedEventArgs<GeoCoordinate>(new GeoPosition<GeoCoordinate>(new GeoCoordinate(p[0], p[1]))));
+				}
 			});
 		}
 

@@ -1,8 +1,6 @@
 // Stand-in for the Windows Phone 8 platform (System.Windows.Media and Media.Imaging), not the app.
 using System;
-using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using System.Globalization;
 using System.Linq;
 
 namespace System.Windows.Media
@@ -20,32 +18,17 @@ namespace System.Windows.Media
 		public static bool operator !=(Color color1, Color color2) => !color1.Equals(color2);
 		public override bool Equals(object o) => o is Color c && c.A == A && c.R == R && c.G == G && c.B == B;
 		public override int GetHashCode() => (A << 24) | (R << 16) | (G << 8) | B;
-		public override string ToString() => "#" + A.ToString("X2") + R.ToString("X2") + G.ToString("X2") + B.ToString("X2");
 	}
 
+	/// <summary>The named colours the app and its XAML use.</summary>
 	public static class Colors
 	{
 		public static Color Black => Color.FromArgb(255, 0, 0, 0);
-		public static Color Blue => Color.FromArgb(255, 0, 0, 255);
-		public static Color Brown => Color.FromArgb(255, 165, 42, 42);
-		public static Color Cyan => Color.FromArgb(255, 0, 255, 255);
-		public static Color DarkGray => Color.FromArgb(255, 169, 169, 169);
 		public static Color Gray => Color.FromArgb(255, 128, 128, 128);
-		public static Color Green => Color.FromArgb(255, 0, 128, 0);
-		public static Color LightGray => Color.FromArgb(255, 211, 211, 211);
-		public static Color Magenta => Color.FromArgb(255, 255, 0, 255);
-		public static Color Orange => Color.FromArgb(255, 255, 165, 0);
-		public static Color Purple => Color.FromArgb(255, 128, 0, 128);
-		public static Color Red => Color.FromArgb(255, 255, 0, 0);
 		public static Color Transparent => Color.FromArgb(0, 255, 255, 255);
-		public static Color White => Color.FromArgb(255, 255, 255, 255);
-		public static Color Yellow => Color.FromArgb(255, 255, 255, 0);
 	}
 
-	public class Brush : DependencyObject
-	{
-		public double Opacity { get; set; } = 1;
-	}
+	public class Brush : DependencyObject { }
 
 	public class SolidColorBrush : Brush
 	{
@@ -53,14 +36,6 @@ namespace System.Windows.Media
 		public SolidColorBrush() { }
 		public SolidColorBrush(Color color) { Color = color; }
 		public Color Color { get => (Color)GetValue(ColorProperty); set => SetValue(ColorProperty, value); }
-		public override string ToString() => Color.ToString();
-	}
-
-	public class FontFamily
-	{
-		public FontFamily(string familyName) { Source = familyName; }
-		public string Source { get; }
-		public override string ToString() => Source;
 	}
 
 	public class ImageSource : DependencyObject { }
@@ -72,12 +47,7 @@ namespace System.Windows.Media
 		public Rect Rect { get; set; }
 	}
 
-	public sealed class EllipseGeometry : Geometry
-	{
-		public Point Center { get; set; }
-		public double RadiusX { get; set; }
-		public double RadiusY { get; set; }
-	}
+	public sealed class EllipseGeometry : Geometry { }
 
 	public class Transform : DependencyObject { }
 
@@ -85,23 +55,13 @@ namespace System.Windows.Media
 
 	public sealed class TransformGroup : Transform
 	{
-		public TransformCollection Children { get; set; } = new TransformCollection();
+		public TransformCollection Children { get; } = new TransformCollection();
 	}
 
 	public sealed class TranslateTransform : Transform
 	{
-		public static readonly DependencyProperty XProperty = DependencyProperty.Register("X", typeof(double), typeof(TranslateTransform), null);
 		public static readonly DependencyProperty YProperty = DependencyProperty.Register("Y", typeof(double), typeof(TranslateTransform), null);
-		public double X { get => (double)GetValue(XProperty); set => SetValue(XProperty, value); }
 		public double Y { get => (double)GetValue(YProperty); set => SetValue(YProperty, value); }
-	}
-
-	public sealed class ScaleTransform : Transform
-	{
-		public double ScaleX { get; set; } = 1;
-		public double ScaleY { get; set; } = 1;
-		public double CenterX { get; set; }
-		public double CenterY { get; set; }
 	}
 
 	public sealed class CompositeTransform : Transform
@@ -114,32 +74,21 @@ namespace System.Windows.Media
 		public double ScaleY { get => (double)GetValue(ScaleYProperty); set => SetValue(ScaleYProperty, value); }
 		public double TranslateX { get => (double)GetValue(TranslateXProperty); set => SetValue(TranslateXProperty, value); }
 		public double TranslateY { get => (double)GetValue(TranslateYProperty); set => SetValue(TranslateYProperty, value); }
-		public double Rotation { get; set; }
-		public double CenterX { get; set; }
-		public double CenterY { get; set; }
 	}
 
 	public static class VisualTreeHelper
 	{
 		public static int GetChildrenCount(DependencyObject reference) => (reference as UIElement)?.VisualChildren.Count() ?? 0;
 		public static DependencyObject GetChild(DependencyObject reference, int childIndex) => ((UIElement)reference).VisualChildren.ElementAt(childIndex);
-		public static DependencyObject GetParent(DependencyObject reference) => (reference as UIElement)?.ParentObject;
 	}
 }
 
 namespace System.Windows.Media.Imaging
 {
-	public class BitmapSource : ImageSource
+	public sealed class BitmapImage : ImageSource
 	{
-		public int PixelWidth { get; internal set; }
-		public int PixelHeight { get; internal set; }
-	}
-
-	public sealed class BitmapImage : BitmapSource
-	{
-		public BitmapImage() { }
 		public BitmapImage(Uri uriSource) { UriSource = uriSource; }
-		public Uri UriSource { get; set; }
-		public override string ToString() => UriSource?.OriginalString ?? "";
+		public Uri UriSource { get; }
+		public override string ToString() => UriSource.OriginalString;
 	}
 }

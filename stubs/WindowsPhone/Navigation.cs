@@ -1,44 +1,19 @@
 // Stand-in for the Windows Phone 8 platform (System.Windows.Navigation), not the app.
 using System;
-using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using System.ComponentModel;
 using System.Windows.Controls;
 
 namespace System.Windows.Navigation
 {
 	public delegate void NavigatedEventHandler(object sender, NavigationEventArgs e);
-	public delegate void NavigatingCancelEventHandler(object sender, NavigatingCancelEventArgs e);
 	public delegate void NavigationFailedEventHandler(object sender, NavigationFailedEventArgs e);
-	public delegate void NavigationStoppedEventHandler(object sender, NavigationEventArgs e);
 	public delegate void LoadCompletedEventHandler(object sender, NavigationEventArgs e);
-
-	public enum NavigationMode { New, Back, Forward, Refresh, Reset }
 
 	public class NavigationEventArgs : EventArgs
 	{
-		public NavigationEventArgs(object content, Uri uri)
-		{
-			Content = content;
-			Uri = uri;
-		}
-		public object Content { get; }
+		public NavigationEventArgs(Uri uri) { Uri = uri; }
 		public Uri Uri { get; }
-		public NavigationMode NavigationMode { get; set; }
-		public bool IsNavigationInitiator { get; set; } = true;
-	}
-
-	public class NavigatingCancelEventArgs : CancelEventArgs
-	{
-		public NavigatingCancelEventArgs(Uri uri, NavigationMode mode)
-		{
-			Uri = uri;
-			NavigationMode = mode;
-		}
-		public Uri Uri { get; }
-		public NavigationMode NavigationMode { get; }
-		public bool IsCancelable => true;
-		public bool IsNavigationInitiator => true;
+		public bool IsNavigationInitiator { get; internal set; } = true;
 	}
 
 	public class NavigationFailedEventArgs : EventArgs
@@ -65,40 +40,14 @@ namespace System.Windows.Navigation
 		internal object Page { get; }
 	}
 
-	public sealed class NavigationContext
-	{
-		internal NavigationContext(Uri uri)
-		{
-			var q = new Dictionary<string, string>();
-			string s = uri.OriginalString;
-			int i = s.IndexOf('?');
-			if (i >= 0)
-			{
-				foreach (var pair in s.Substring(i + 1).Split('&', StringSplitOptions.RemoveEmptyEntries))
-				{
-					int eq = pair.IndexOf('=');
-					q[Uri.UnescapeDataString(eq < 0 ? pair : pair.Substring(0, eq))] = eq < 0 ? "" : Uri.UnescapeDataString(pair.Substring(eq + 1));
-				}
-			}
-			QueryString = q;
-		}
-		public IDictionary<string, string> QueryString { get; }
-	}
-
 	public sealed class NavigationService
 	{
 		readonly Frame frame;
 		internal NavigationService(Frame frame) { this.frame = frame; }
 		public bool CanGoBack => frame.CanGoBack;
-		public bool CanGoForward => false;
-		public Uri Source => frame.Source;
-		public Uri CurrentSource => frame.CurrentSource;
-		public IEnumerable<JournalEntry> BackStack => frame.BackStack;
 		public bool Navigate(Uri source) => frame.Navigate(source);
 		public void GoBack() => frame.GoBack();
 		public JournalEntry RemoveBackEntry() => frame.RemoveBackEntry();
-		public event NavigatedEventHandler Navigated { add => frame.Navigated += value; remove => frame.Navigated -= value; }
-		public event NavigationFailedEventHandler NavigationFailed { add => frame.NavigationFailed += value; remove => frame.NavigationFailed -= value; }
 	}
 
 	public abstract class UriMapperBase

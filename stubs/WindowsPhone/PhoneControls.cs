@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Controls.Primitives;
-using System.Windows.Input;
 using Microsoft.Phone.Shell;
 
 namespace Microsoft.Phone.Controls
@@ -30,13 +28,11 @@ namespace Microsoft.Phone.Controls
 		public SupportedPageOrientation SupportedOrientations { get; set; } = SupportedPageOrientation.Portrait;
 		public PageOrientation Orientation { get => (PageOrientation)GetValue(OrientationProperty); set => SetValue(OrientationProperty, value); }
 		public IApplicationBar ApplicationBar { get; set; }
-		public IDictionary<string, object> State { get; } = new Dictionary<string, object>();
 		public event EventHandler<OrientationChangedEventArgs> OrientationChanged;
-		public event EventHandler<CancelEventArgs> BackKeyPress;
 
 		protected virtual void OnOrientationChanged(OrientationChangedEventArgs e) => OrientationChanged?.Invoke(this, e);
 
-		protected virtual void OnBackKeyPress(CancelEventArgs e) => BackKeyPress?.Invoke(this, e);
+		protected virtual void OnBackKeyPress(CancelEventArgs e) { }
 
 		/// <summary>Host hook: the phone turns; a page that supports it follows.</summary>
 		internal void ChangeOrientation(PageOrientation orientation)
@@ -64,23 +60,10 @@ namespace Microsoft.Phone.Controls
 		/// <summary>As on the phone: a TransformGroup whose first child, a TranslateTransform, moves the frame up while the keyboard is open.</summary>
 		public PhoneApplicationFrame() { RenderTransform = new System.Windows.Media.TransformGroup { Children = { new System.Windows.Media.TranslateTransform() } }; }
 
-		public PageOrientation Orientation => (Content as PhoneApplicationPage)?.Orientation ?? PageOrientation.PortraitUp;
-		public event EventHandler<OrientationChangedEventArgs> OrientationChanged;
-		public event EventHandler<CancelEventArgs> BackKeyPress;
-		public event EventHandler<ObscuredEventArgs> Obscured;
-		public event EventHandler Unobscured;
-
 		/// <summary>Host hook: the Back key. True when the app handled it (page cancelled or went back); false means the app closes.</summary>
 		internal bool PressBack()
 		{
-			var page = Content as PhoneApplicationPage;
-			if (page != null && page.RaiseBackKeyPress())
-			{
-				return true;
-			}
-			var e = new CancelEventArgs();
-			BackKeyPress?.Invoke(this, e);
-			if (e.Cancel)
+			if ((Content as PhoneApplicationPage)?.RaiseBackKeyPress() == true)
 			{
 				return true;
 			}
@@ -91,13 +74,6 @@ namespace Microsoft.Phone.Controls
 			GoBack();
 			return true;
 		}
-
-		internal void RaiseOrientationChanged(PageOrientation o) => OrientationChanged?.Invoke(this, new OrientationChangedEventArgs(o));
-	}
-
-	public class ObscuredEventArgs : EventArgs
-	{
-		public bool IsLocked { get; internal set; }
 	}
 
 	// Toolkit.
@@ -105,35 +81,16 @@ namespace Microsoft.Phone.Controls
 	public class ToggleSwitch : ContentControl
 	{
 		public static readonly DependencyProperty IsCheckedProperty = DependencyProperty.Register("IsChecked", typeof(bool?), typeof(ToggleSwitch), new PropertyMetadata(false));
-		public static readonly DependencyProperty HeaderProperty = DependencyProperty.Register("Header", typeof(object), typeof(ToggleSwitch), null);
 		public bool? IsChecked { get => (bool?)GetValue(IsCheckedProperty); set => SetValue(IsCheckedProperty, value); }
-		public object Header { get => GetValue(HeaderProperty); set => SetValue(HeaderProperty, value); }
-		public DataTemplate HeaderTemplate { get; set; }
-		public event EventHandler<RoutedEventArgs> Checked;
-		public event EventHandler<RoutedEventArgs> Unchecked;
-		public event EventHandler<RoutedEventArgs> Indeterminate;
-		public event EventHandler<RoutedEventArgs> Click;
+		public object Header { get; set; }
 
-		internal override void OnValueChanged(DependencyProperty dp, object oldValue, object newValue)
-		{
-			base.OnValueChanged(dp, oldValue, newValue);
-			if (dp == IsCheckedProperty)
-			{
-				var e = new RoutedEventArgs { OriginalSource = this };
-				var handler = (bool?)newValue == true ? Checked : (bool?)newValue == false ? Unchecked : Indeterminate;
-				handler?.Invoke(this, e);
-			}
-		}
-
-		/// <summary>A tap flips the switch, then raises Click.</summary>
+		/// <summary>A tap flips the switch.</summary>
 		internal override void OnTapped()
 		{
-			if (!IsEnabled)
+			if (IsEnabled)
 			{
-				return;
+				IsChecked = IsChecked != true;
 			}
-			IsChecked = IsChecked != true;
-			Click?.Invoke(this, new RoutedEventArgs { OriginalSource = this });
 		}
 	}
 
@@ -141,10 +98,6 @@ namespace Microsoft.Phone.Controls
 	{
 		public static readonly DependencyProperty IsOpenProperty = DependencyProperty.Register("IsOpen", typeof(bool), typeof(ContextMenu), null);
 		public bool IsOpen { get => (bool)GetValue(IsOpenProperty); set => SetValue(IsOpenProperty, value); }
-		public bool IsZoomEnabled { get; set; } = true;
-		public bool IsFadeEnabled { get; set; } = true;
-		public event RoutedEventHandler Opened;
-		public event RoutedEventHandler Closed;
 
 		/// <summary>Menus open now, for the host to show and to tap their items.</summary>
 		internal static readonly List<ContextMenu> Open = new List<ContextMenu>();
@@ -154,16 +107,13 @@ namespace Microsoft.Phone.Controls
 			base.OnValueChanged(dp, oldValue, newValue);
 			if (dp == IsOpenProperty)
 			{
-				var e = new RoutedEventArgs { OriginalSource = this };
 				if ((bool)newValue)
 				{
 					Open.Add(this);
-					Opened?.Invoke(this, e);
 				}
 				else
 				{
 					Open.Remove(this);
-					Closed?.Invoke(this, e);
 				}
 			}
 		}
@@ -171,13 +121,9 @@ namespace Microsoft.Phone.Controls
 
 	public class MenuItem : HeaderedItemsControl
 	{
-		public static readonly DependencyProperty CommandProperty = DependencyProperty.Register("Command", typeof(ICommand), typeof(MenuItem), null);
-		public static readonly DependencyProperty CommandParameterProperty = DependencyProperty.Register("CommandParameter", typeof(object), typeof(MenuItem), null);
-		public ICommand Command { get => (ICommand)GetValue(CommandProperty); set => SetValue(CommandProperty, value); }
-		public object CommandParameter { get => GetValue(CommandParameterProperty); set => SetValue(CommandParameterProperty, value); }
 		public event RoutedEventHandler Click;
 
-		/// <summary>A tap raises Click, runs Command and closes the menu it is in.</summary>
+		/// <summary>A tap raises Click and closes the menu it is in.</summary>
 		internal override void OnTapped()
 		{
 			if (!IsEnabled)
@@ -185,10 +131,6 @@ namespace Microsoft.Phone.Controls
 				return;
 			}
 			Click?.Invoke(this, new RoutedEventArgs { OriginalSource = this });
-			if (Command != null && Command.CanExecute(CommandParameter))
-			{
-				Command.Execute(CommandParameter);
-			}
 			if (Parent is ContextMenu menu)
 			{
 				menu.IsOpen = false;
@@ -196,44 +138,28 @@ namespace Microsoft.Phone.Controls
 		}
 	}
 
-	public static class ContextMenuService
-	{
-		public static readonly DependencyProperty ContextMenuProperty = DependencyProperty.RegisterAttached("ContextMenu", typeof(ContextMenu), typeof(ContextMenuService), null);
-		public static ContextMenu GetContextMenu(DependencyObject element) => (ContextMenu)element.GetValue(ContextMenuProperty);
-		public static void SetContextMenu(DependencyObject element, ContextMenu value) => element.SetValue(ContextMenuProperty, value);
-	}
-
+	/// <summary>The host's gestures name no point: every finger is at the element's origin.</summary>
 	public class GestureEventArgs : EventArgs
 	{
-		internal Point Position;
-		public bool Handled { get; set; }
-		public object OriginalSource { get; internal set; }
-		public Point GetPosition(UIElement relativeTo) => Position;
+		public Point GetPosition(UIElement relativeTo) => new Point();
 	}
 
 	public class DragDeltaGestureEventArgs : GestureEventArgs
 	{
 		public double HorizontalChange { get; internal set; }
 		public double VerticalChange { get; internal set; }
-		public Orientation Direction { get; internal set; }
 	}
 
 	public class MultiTouchGestureEventArgs : GestureEventArgs
 	{
-		internal Point Position2;
-		public Point GetPosition(UIElement relativeTo, int index) => index == 0 ? Position : Position2;
+		public Point GetPosition(UIElement relativeTo, int index) => new Point();
 	}
 
-	public class PinchStartedGestureEventArgs : MultiTouchGestureEventArgs
-	{
-		public double Distance { get; internal set; }
-		public double Angle { get; internal set; }
-	}
+	public class PinchStartedGestureEventArgs : MultiTouchGestureEventArgs { }
 
 	public class PinchGestureEventArgs : MultiTouchGestureEventArgs
 	{
 		public double DistanceRatio { get; internal set; } = 1;
-		public double TotalAngleDelta { get; internal set; }
 	}
 
 	/// <summary>Toolkit gestures on an element; the host raises them.</summary>
@@ -241,23 +167,21 @@ namespace Microsoft.Phone.Controls
 	{
 		public event EventHandler<GestureEventArgs> Tap;
 		public event EventHandler<GestureEventArgs> DoubleTap;
-		public event EventHandler<GestureEventArgs> Hold;
-		public event EventHandler<GestureEventArgs> GestureBegin;
 		public event EventHandler<GestureEventArgs> GestureCompleted;
 		public event EventHandler<DragDeltaGestureEventArgs> DragDelta;
 		public event EventHandler<PinchStartedGestureEventArgs> PinchStarted;
 		public event EventHandler<PinchGestureEventArgs> PinchDelta;
 		public event EventHandler<PinchGestureEventArgs> PinchCompleted;
 
-		internal void RaiseTap(object source) => Tap?.Invoke(source, new GestureEventArgs { OriginalSource = source });
-		internal void RaiseDoubleTap(object source) => DoubleTap?.Invoke(source, new GestureEventArgs { OriginalSource = source });
-		internal void RaiseGestureCompleted(object source) => GestureCompleted?.Invoke(source, new GestureEventArgs { OriginalSource = source });
-		internal void RaiseDragDelta(object source, double dx, double dy) => DragDelta?.Invoke(source, new DragDeltaGestureEventArgs { OriginalSource = source, HorizontalChange = dx, VerticalChange = dy });
+		internal void RaiseTap(object source) => Tap?.Invoke(source, new GestureEventArgs());
+		internal void RaiseDoubleTap(object source) => DoubleTap?.Invoke(source, new GestureEventArgs());
+		internal void RaiseGestureCompleted(object source) => GestureCompleted?.Invoke(source, new GestureEventArgs());
+		internal void RaiseDragDelta(object source, double dx, double dy) => DragDelta?.Invoke(source, new DragDeltaGestureEventArgs { HorizontalChange = dx, VerticalChange = dy });
 		internal void RaisePinch(object source, double ratio)
 		{
-			PinchStarted?.Invoke(source, new PinchStartedGestureEventArgs { OriginalSource = source });
-			PinchDelta?.Invoke(source, new PinchGestureEventArgs { OriginalSource = source, DistanceRatio = ratio });
-			PinchCompleted?.Invoke(source, new PinchGestureEventArgs { OriginalSource = source, DistanceRatio = ratio });
+			PinchStarted?.Invoke(source, new PinchStartedGestureEventArgs());
+			PinchDelta?.Invoke(source, new PinchGestureEventArgs { DistanceRatio = ratio });
+			PinchCompleted?.Invoke(source, new PinchGestureEventArgs { DistanceRatio = ratio });
 		}
 	}
 
@@ -284,9 +208,6 @@ namespace Microsoft.Phone.Controls
 		event EventHandler Completed;
 		void Begin();
 		void Stop();
-		void Pause();
-		void Resume();
-		System.Windows.Media.Animation.ClockState GetCurrentState();
 	}
 
 	public enum SlideTransitionMode
@@ -294,15 +215,10 @@ namespace Microsoft.Phone.Controls
 		SlideUpFadeIn, SlideUpFadeOut, SlideDownFadeIn, SlideDownFadeOut, SlideLeftFadeIn, SlideLeftFadeOut, SlideRightFadeIn, SlideRightFadeOut
 	}
 
-	public abstract class TransitionElement : DependencyObject
-	{
-		public abstract ITransition GetTransition(UIElement element);
-	}
-
-	public class SlideTransition : TransitionElement
+	public class SlideTransition
 	{
 		public SlideTransitionMode Mode { get; set; }
-		public override ITransition GetTransition(UIElement element) => new Transition();
+		public ITransition GetTransition(UIElement element) => new Transition();
 
 		/// <summary>No timing: Begin queues Completed on the UI dispatcher.</summary>
 		sealed class Transition : ITransition
@@ -311,9 +227,6 @@ namespace Microsoft.Phone.Controls
 			public event EventHandler Completed { add => board.Completed += value; remove => board.Completed -= value; }
 			public void Begin() => board.Begin();
 			public void Stop() => board.Stop();
-			public void Pause() { }
-			public void Resume() { }
-			public System.Windows.Media.Animation.ClockState GetCurrentState() => board.GetCurrentState();
 		}
 	}
 }

@@ -56,14 +56,12 @@ namespace PhoneStandIn
 		public List<string> Answers = new List<string>();
 		/// <summary>Receives each reported line as it happens (navigations, message boxes, launchers, exceptions).</summary>
 		public Action<string> Output;
-		/// <summary>Folder holding the app and this stand-in; the stand-in's own folder by default.</summary>
-		public string AppFolder;
-		/// <summary>The app's assembly name.</summary>
-		public string AppAssembly = "SyneTor";
 	}
 
 	public sealed class PhoneHost : IDisposable
 	{
+		/// <summary>The app's assembly, installed beside this stand-in.</summary>
+		const string AppAssembly = "SyneTor";
 		readonly PhoneHostOptions options;
 		readonly string folder;
 		readonly List<string> log = new List<string>();
@@ -76,7 +74,7 @@ namespace PhoneStandIn
 		public PhoneHost(PhoneHostOptions options)
 		{
 			this.options = options;
-			folder = options.AppFolder ?? Path.GetDirectoryName(typeof(PhoneHost).Assembly.Location);
+			folder = Path.GetDirectoryName(typeof(PhoneHost).Assembly.Location);
 		}
 
 		/// <summary>Every line reported so far.</summary>
@@ -188,7 +186,7 @@ namespace PhoneStandIn
 			Type type = standIn.GetType("PhoneStandIn.PhoneRun", true);
 			object[] args =
 			{
-				new Action<string>(Report), Path.Combine(folder, options.AppAssembly + ".dll"), options.StorageFolder, options.ServerUrl,
+				new Action<string>(Report), Path.Combine(folder, AppAssembly + ".dll"), options.StorageFolder, options.ServerUrl,
 				options.MicrophoneWav, options.Position, options.Offline, options.Answers.ToArray()
 			};
 			run = Activator.CreateInstance(type, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, args, null);

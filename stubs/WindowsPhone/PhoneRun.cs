@@ -4,7 +4,6 @@
 // an Action<string> for the lines it reports).
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Diagnostics;
 using System.Globalization;
 using System.IO;
@@ -175,7 +174,7 @@ namespace PhoneStandIn
 						dormant = false;
 						OnUi(() => service.RaiseActivated(true));
 						// Back from the other app: the page shown before is navigated to again.
-						OnUi(() => (frame.Content as Page)?.OnNavigatedTo(new NavigationEventArgs(frame.Content, frame.CurrentSource) { NavigationMode = NavigationMode.Back, IsNavigationInitiator = false }));
+						OnUi(() => (frame.Content as Page)?.OnNavigatedTo(new NavigationEventArgs(frame.CurrentSource) { IsNavigationInitiator = false }));
 						Report("app activated");
 						break;
 					case "tombstone":
@@ -216,7 +215,7 @@ namespace PhoneStandIn
 		/// <summary>Dormant: the page is left for another app, Deactivated, settings saved.</summary>
 		void Deactivate()
 		{
-			OnUi(() => (frame.Content as Page)?.OnNavigatedFrom(new NavigationEventArgs(null, new Uri("app://external/")) { NavigationMode = NavigationMode.New, IsNavigationInitiator = false }));
+			OnUi(() => (frame.Content as Page)?.OnNavigatedFrom(new NavigationEventArgs(new Uri("app://external/")) { IsNavigationInitiator = false }));
 			OnUi(() => service.RaiseDeactivated());
 			OnUi(IsolatedStorageSettings.SaveApplicationSettings);
 			dormant = true;
@@ -254,10 +253,7 @@ namespace PhoneStandIn
 				}
 				catch (Exception e)
 				{
-					if (Application.Current == null || !Application.Current.RaiseUnhandledException(e))
-					{
-						Report("exception: " + e);
-					}
+					Dispatcher.Current.RaiseUnhandled(e);
 				}
 			});
 		}
@@ -341,10 +337,6 @@ namespace PhoneStandIn
 					PageOrientation o = args[0] == "portrait" ? PageOrientation.PortraitUp : args[0] == "landscape" ? PageOrientation.LandscapeLeft : throw new CommandException("orient portrait|landscape");
 					PhoneApplicationPage page = frame.Content as PhoneApplicationPage ?? throw new CommandException("no page");
 					page.ChangeOrientation(o);
-					if (page.Orientation == o)
-					{
-						frame.RaiseOrientationChanged(o);
-					}
 					break;
 				}
 				case "gesture":
@@ -426,12 +418,11 @@ namespace PhoneStandIn
 			IApplicationBar bar = (frame.Content as PhoneApplicationPage)?.ApplicationBar;
 			if (bar != null && bar.IsVisible)
 			{
-				foreach (object o in bar.Buttons.Cast<object>().Concat(bar.MenuItems.Cast<object>()))
+				foreach (ApplicationBarMenuItem item in bar.Buttons.OfType<ApplicationBarMenuItem>().Concat(bar.MenuItems.OfType<ApplicationBarMenuItem>()))
 				{
-					if (string.Equals((o as IApplicationBarMenuItem)?.Text, target, StringComparison.OrdinalIgnoreCase))
+					if (string.Equals(item.Text, target, StringComparison.OrdinalIgnoreCase))
 					{
-						(o as ApplicationBarIconButton)?.RaiseClick();
-						(o as ApplicationBarMenuItem)?.RaiseClick();
+						item.RaiseClick();
 						return;
 					}
 				}
@@ -544,11 +535,11 @@ namespace PhoneStandIn
 			{
 				if (bar.Buttons.Count > 0)
 				{
-					b.AppendLine("appbar: " + string.Join(" | ", bar.Buttons.OfType<IApplicationBarMenuItem>().Select(BarText)));
+					b.AppendLine("appbar: " + string.Join(" | ", bar.Buttons.OfType<ApplicationBarMenuItem>().Select(i => i.Text)));
 				}
 				if (bar.IsMenuEnabled && bar.MenuItems.Count > 0)
 				{
-					b.AppendLine("appbar menu: " + string.Join(" | ", bar.MenuItems.OfType<IApplicationBarMenuItem>().Select(BarText)));
+					b.AppendLine("appbar menu: " + string.Join(" | ", bar.MenuItems.OfType<ApplicationBarMenuItem>().Select(i => i.Text)));
 				}
 				if (bar.Mode == ApplicationBarMode.Minimized)
 				{
@@ -560,11 +551,6 @@ namespace PhoneStandIn
 				b.AppendLine("menu: " + string.Join(" | ", menu.Items.Select(i => (i as MenuItem)?.Header ?? i)));
 			}
 			return b.ToString();
-		}
-
-		static string BarText(IApplicationBarMenuItem item)
-		{
-			return item.Text + (item.IsEnabled ? "" : " (disabled)");
 		}
 
 		/// <summary>One line per visible named element, indented under its named ancestors; lists and web views with their items (a web view also with its page's text).</summary>

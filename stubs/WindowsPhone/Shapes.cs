@@ -11,16 +11,9 @@ namespace System.Windows.Shapes
 		public Brush Fill { get => (Brush)GetValue(FillProperty); set => SetValue(FillProperty, value); }
 		public Brush Stroke { get => (Brush)GetValue(StrokeProperty); set => SetValue(StrokeProperty, value); }
 		public double StrokeThickness { get; set; } = 1;
-		public Stretch Stretch { get; set; }
 	}
 
 	public sealed class Ellipse : Shape { }
-
-	public sealed class Rectangle : Shape
-	{
-		public double RadiusX { get; set; }
-		public double RadiusY { get; set; }
-	}
 
 	public sealed class Line : Shape
 	{

@@ -3,8 +3,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
-using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Input;
 using System.Windows.Interop;
@@ -21,7 +19,6 @@ namespace System.Windows
 	public class PropertyMetadata
 	{
 		public PropertyMetadata(object defaultValue) : this(defaultValue, null) { }
-		public PropertyMetadata(PropertyChangedCallback propertyChangedCallback) : this(null, propertyChangedCallback) { }
 		public PropertyMetadata(object defaultValue, PropertyChangedCallback propertyChangedCallback)
 		{
 			DefaultValue = defaultValue;
@@ -33,13 +30,10 @@ namespace System.Windows
 
 	public sealed class DependencyProperty
 	{
-		public static readonly object UnsetValue = new object();
 		DependencyProperty() { }
 		public string Name { get; private set; }
 		public Type PropertyType { get; private set; }
-		public Type OwnerType { get; private set; }
 		internal PropertyMetadata Metadata { get; private set; }
-		internal bool IsAttached { get; private set; }
 
 		public static DependencyProperty Register(string name, Type propertyType, Type ownerType, PropertyMetadata typeMetadata)
 		{
@@ -48,27 +42,19 @@ namespace System.Windows
 			{
 				meta.DefaultValue = Activator.CreateInstance(propertyType);
 			}
-			return new DependencyProperty { Name = name, PropertyType = propertyType, OwnerType = ownerType, Metadata = meta };
+			return new DependencyProperty { Name = name, PropertyType = propertyType, Metadata = meta };
 		}
-		public static DependencyProperty RegisterAttached(string name, Type propertyType, Type ownerType, PropertyMetadata defaultMetadata)
-		{
-			var dp = Register(name, propertyType, ownerType, defaultMetadata);
-			dp.IsAttached = true;
-			return dp;
-		}
-		public override string ToString() => OwnerType.Name + "." + Name;
+		public static DependencyProperty RegisterAttached(string name, Type propertyType, Type ownerType, PropertyMetadata defaultMetadata) => Register(name, propertyType, ownerType, defaultMetadata);
 	}
 
 	public sealed class DependencyPropertyChangedEventArgs
 	{
-		internal DependencyPropertyChangedEventArgs(DependencyProperty property, object oldValue, object newValue)
+		internal DependencyPropertyChangedEventArgs(DependencyProperty property, object newValue)
 		{
 			Property = property;
-			OldValue = oldValue;
 			NewValue = newValue;
 		}
 		public DependencyProperty Property { get; }
-		public object OldValue { get; }
 		public object NewValue { get; }
 	}
 
@@ -80,21 +66,13 @@ namespace System.Windows
 		internal event Action<DependencyObject, DependencyPropertyChangedEventArgs> ValueChanged;
 
 		public Dispatcher Dispatcher => Dispatcher.Current;
-		public bool CheckAccess() => Dispatcher.CheckAccess();
 
 		public object GetValue(DependencyProperty dp)
 		{
 			object v;
-			return values.TryGetValue(dp, out v) ? v : GetDefault(dp);
+			return values.TryGetValue(dp, out v) ? v : dp.Metadata.DefaultValue;
 		}
 		internal bool HasLocalValue(DependencyProperty dp) => values.ContainsKey(dp);
-		internal virtual object GetDefault(DependencyProperty dp) => dp.Metadata.DefaultValue;
-
-		public object ReadLocalValue(DependencyProperty dp)
-		{
-			object v;
-			return values.TryGetValue(dp, out v) ? v : DependencyProperty.UnsetValue;
-		}
 
 		public void SetValue(DependencyProperty dp, object value)
 		{
@@ -106,20 +84,9 @@ namespace System.Windows
 			}
 		}
 
-		public void ClearValue(DependencyProperty dp)
-		{
-			object old = GetValue(dp);
-			values.Remove(dp);
-			object now = GetValue(dp);
-			if (!Equals(old, now))
-			{
-				OnValueChanged(dp, old, now);
-			}
-		}
-
 		internal virtual void OnValueChanged(DependencyProperty dp, object oldValue, object newValue)
 		{
-			var e = new DependencyPropertyChangedEventArgs(dp, oldValue, newValue);
+			var e = new DependencyPropertyChangedEventArgs(dp, newValue);
 			dp.Metadata.PropertyChangedCallback?.Invoke(this, e);
 			ValueChanged?.Invoke(this, e);
 		}
@@ -130,11 +97,7 @@ namespace System.Windows
 		public object OriginalSource { get; internal set; }
 	}
 
-	public class SizeChangedEventArgs : RoutedEventArgs
-	{
-		public Size NewSize { get; internal set; }
-		public Size PreviousSize { get; internal set; }
-	}
+	public class SizeChangedEventArgs : RoutedEventArgs { }
 
 	public enum Visibility { Visible, Collapsed }
 	public enum HorizontalAlignment { Left, Center, Right, Stretch }
@@ -144,21 +107,13 @@ namespace System.Windows
 	public enum TextTrimming { None, WordEllipsis }
 	public enum TextAlignment { Center, Left, Right, Justify }
 	public enum MessageBoxButton { OK, OKCancel }
-	public enum MessageBoxResult { None = 0, OK = 1, Cancel = 2, Yes = 6, No = 7 }
+	public enum MessageBoxResult { None = 0, OK = 1, Cancel = 2 }
 
 	public struct Point
 	{
 		public Point(double x, double y) { X = x; Y = y; }
 		public double X { get; set; }
 		public double Y { get; set; }
-		public override string ToString() => X + "," + Y;
-	}
-
-	public struct Size
-	{
-		public Size(double width, double height) { Width = width; Height = height; }
-		public double Width { get; set; }
-		public double Height { get; set; }
 	}
 
 	public struct Rect
@@ -178,20 +133,6 @@ namespace System.Windows
 		public double Top { get; set; }
 		public double Right { get; set; }
 		public double Bottom { get; set; }
-		public override string ToString() => Left + "," + Top + "," + Right + "," + Bottom;
-	}
-
-	public struct CornerRadius
-	{
-		public CornerRadius(double uniformRadius) : this(uniformRadius, uniformRadius, uniformRadius, uniformRadius) { }
-		public CornerRadius(double topLeft, double topRight, double bottomRight, double bottomLeft)
-		{
-			TopLeft = topLeft; TopRight = topRight; BottomRight = bottomRight; BottomLeft = bottomLeft;
-		}
-		public double TopLeft { get; set; }
-		public double TopRight { get; set; }
-		public double BottomRight { get; set; }
-		public double BottomLeft { get; set; }
 	}
 
 	public struct GridLength
@@ -201,18 +142,12 @@ namespace System.Windows
 		public static GridLength Auto => new GridLength(1, GridUnitType.Auto);
 		public double Value { get; }
 		public GridUnitType GridUnitType { get; }
-		public bool IsAuto => GridUnitType == GridUnitType.Auto;
-		public bool IsStar => GridUnitType == GridUnitType.Star;
-		public override string ToString() => IsAuto ? "Auto" : IsStar ? Value + "*" : Value.ToString();
 	}
 
 	public struct Duration
 	{
-		public Duration(TimeSpan timeSpan) { TimeSpan = timeSpan; HasTimeSpan = true; }
-		public static Duration Automatic => new Duration();
+		public Duration(TimeSpan timeSpan) { TimeSpan = timeSpan; }
 		public TimeSpan TimeSpan { get; }
-		public bool HasTimeSpan { get; }
-		public static implicit operator Duration(TimeSpan timeSpan) => new Duration(timeSpan);
 	}
 
 	public sealed class PropertyPath
@@ -221,20 +156,8 @@ namespace System.Windows
 		public string Path { get; }
 	}
 
-	public class Style
-	{
-		public Style() { Setters = new List<Setter>(); }
-		public Style(Type targetType) : this() { TargetType = targetType; }
-		public Type TargetType { get; set; }
-		public Style BasedOn { get; set; }
-		public IList<Setter> Setters { get; }
-	}
-
-	public class Setter
-	{
-		public DependencyProperty Property { get; set; }
-		public object Value { get; set; }
-	}
+	/// <summary>A theme style; it sets nothing, as nothing is drawn.</summary>
+	public class Style { }
 
 	public class DataTemplate
 	{
@@ -243,7 +166,7 @@ namespace System.Windows
 		public DependencyObject LoadContent() => Factory?.Invoke();
 	}
 
-	public class ResourceDictionary : IEnumerable
+	public class ResourceDictionary
 	{
 		readonly Dictionary<object, object> items = new Dictionary<object, object>();
 		public object this[object key]
@@ -255,40 +178,29 @@ namespace System.Windows
 			}
 			set { items[key] = value; }
 		}
-		public int Count => items.Count;
 		public void Add(object key, object value) => items.Add(key, value);
 		public bool Contains(object key) => items.ContainsKey(key);
-		public bool Remove(object key) => items.Remove(key);
-		internal IEnumerable<object> Values => items.Values;
-		public IEnumerator GetEnumerator() => items.GetEnumerator();
 	}
 
 	public class UIElement : DependencyObject
 	{
 		public static readonly DependencyProperty VisibilityProperty = DependencyProperty.Register("Visibility", typeof(Visibility), typeof(UIElement), null);
 		public static readonly DependencyProperty OpacityProperty = DependencyProperty.Register("Opacity", typeof(double), typeof(UIElement), new PropertyMetadata(1.0));
-		public static readonly DependencyProperty IsHitTestVisibleProperty = DependencyProperty.Register("IsHitTestVisible", typeof(bool), typeof(UIElement), new PropertyMetadata(true));
 		public static readonly DependencyProperty RenderTransformProperty = DependencyProperty.Register("RenderTransform", typeof(Transform), typeof(UIElement), null);
 
 		public Visibility Visibility { get => (Visibility)GetValue(VisibilityProperty); set => SetValue(VisibilityProperty, value); }
 		public double Opacity { get => (double)GetValue(OpacityProperty); set => SetValue(OpacityProperty, value); }
-		public bool IsHitTestVisible { get => (bool)GetValue(IsHitTestVisibleProperty); set => SetValue(IsHitTestVisibleProperty, value); }
 		public Transform RenderTransform { get => (Transform)GetValue(RenderTransformProperty); set => SetValue(RenderTransformProperty, value); }
 		public Point RenderTransformOrigin { get; set; }
 		public Geometry Clip { get; set; }
 
 		public event EventHandler<GestureEventArgs> Tap;
-		public event EventHandler<GestureEventArgs> DoubleTap;
-		public event EventHandler<GestureEventArgs> Hold;
 		public event MouseButtonEventHandler MouseLeftButtonDown;
-		public event MouseButtonEventHandler MouseLeftButtonUp;
 		public event RoutedEventHandler GotFocus;
 		public event RoutedEventHandler LostFocus;
 		public event KeyEventHandler KeyDown;
 		public event KeyEventHandler KeyUp;
-		public event EventHandler<ManipulationStartedEventArgs> ManipulationStarted;
 		public event EventHandler<ManipulationDeltaEventArgs> ManipulationDelta;
-		public event EventHandler<ManipulationCompletedEventArgs> ManipulationCompleted;
 
 		/// <summary>The element's logical/visual parent (set by panels, content and borders).</summary>
 		internal DependencyObject ParentObject;
@@ -312,6 +224,14 @@ namespace System.Windows
 			}
 		}
 
+		/// <summary>Puts value in a single-child slot of parent (a border's child, a user control's content), taking out the one there.</summary>
+		internal static void SetChild(ref UIElement slot, UIElement value, DependencyObject parent)
+		{
+			SetParent(slot, null);
+			slot = value;
+			SetParent(value, parent);
+		}
+
 		internal IEnumerable<UIElement> SelfAndAncestors()
 		{
 			for (DependencyObject d = this; d != null; d = (d as UIElement)?.ParentObject)
@@ -327,64 +247,33 @@ namespace System.Windows
 		internal void RaiseTap()
 		{
 			var down = new MouseButtonEventArgs { OriginalSource = this };
-			foreach (var u in SelfAndAncestors())
-			{
-				u.MouseLeftButtonDown?.Invoke(u, down);
-				if (down.Handled)
-				{
-					break;
-				}
-			}
-			var up = new MouseButtonEventArgs { OriginalSource = this };
-			foreach (var u in SelfAndAncestors())
-			{
-				u.MouseLeftButtonUp?.Invoke(u, up);
-				if (up.Handled)
-				{
-					break;
-				}
-			}
+			Bubble(u => u.MouseLeftButtonDown?.Invoke(u, down));
 			var tap = new GestureEventArgs { OriginalSource = this };
-			foreach (var u in SelfAndAncestors())
-			{
-				u.Tap?.Invoke(u, tap);
-				if (tap.Handled)
-				{
-					break;
-				}
-			}
+			Bubble(u => u.Tap?.Invoke(u, tap));
 			OnTapped();
 		}
 		internal virtual void OnTapped() { }
-
-		internal void RaiseDoubleTap() => DoubleTap?.Invoke(this, new GestureEventArgs { OriginalSource = this });
 
 		/// <summary>Host hook: a key pressed and released on this element, bubbling.</summary>
 		internal void RaiseKey(Key key)
 		{
 			var down = new KeyEventArgs(key) { OriginalSource = this };
-			foreach (var u in SelfAndAncestors())
-			{
-				u.KeyDown?.Invoke(u, down);
-				if (down.Handled)
-				{
-					break;
-				}
-			}
+			Bubble(u => u.KeyDown?.Invoke(u, down));
 			OnKeyPressed(key);
 			var up = new KeyEventArgs(key) { OriginalSource = this };
-			foreach (var u in SelfAndAncestors())
-			{
-				u.KeyUp?.Invoke(u, up);
-				if (up.Handled)
-				{
-					break;
-				}
-			}
+			Bubble(u => u.KeyUp?.Invoke(u, up));
 		}
 		internal virtual void OnKeyPressed(Key key) { }
 
-		internal void RaiseManipulationDelta(ManipulationDeltaEventArgs e) => ManipulationDelta?.Invoke(this, e);
+		/// <summary>Raises a routed event on this element, then on each ancestor (the app marks none handled).</summary>
+		void Bubble(Action<UIElement> raise)
+		{
+			foreach (var u in SelfAndAncestors())
+			{
+				raise(u);
+			}
+		}
+
 		internal void RaiseGotFocus() => GotFocus?.Invoke(this, new RoutedEventArgs { OriginalSource = this });
 		internal void RaiseLostFocus() => LostFocus?.Invoke(this, new RoutedEventArgs { OriginalSource = this });
 	}
@@ -392,16 +281,13 @@ namespace System.Windows
 	public class FrameworkElement : UIElement
 	{
 		public static readonly DependencyProperty DataContextProperty = DependencyProperty.Register("DataContext", typeof(object), typeof(FrameworkElement), null);
-		public static readonly DependencyProperty WidthProperty = DependencyProperty.Register("Width", typeof(double), typeof(FrameworkElement), new PropertyMetadata(double.NaN));
 		public static readonly DependencyProperty HeightProperty = DependencyProperty.Register("Height", typeof(double), typeof(FrameworkElement), new PropertyMetadata(double.NaN));
 		public static readonly DependencyProperty MarginProperty = DependencyProperty.Register("Margin", typeof(Thickness), typeof(FrameworkElement), null);
 		public static readonly DependencyProperty HorizontalAlignmentProperty = DependencyProperty.Register("HorizontalAlignment", typeof(HorizontalAlignment), typeof(FrameworkElement), new PropertyMetadata(HorizontalAlignment.Stretch));
 		public static readonly DependencyProperty VerticalAlignmentProperty = DependencyProperty.Register("VerticalAlignment", typeof(VerticalAlignment), typeof(FrameworkElement), new PropertyMetadata(VerticalAlignment.Stretch));
 		public static readonly DependencyProperty StyleProperty = DependencyProperty.Register("Style", typeof(Style), typeof(FrameworkElement), null);
-		public static readonly DependencyProperty TagProperty = DependencyProperty.Register("Tag", typeof(object), typeof(FrameworkElement), null);
 
 		ResourceDictionary resources;
-		internal double actualWidth, actualHeight;
 		/// <summary>Names registered by the XAML loader for FindName (set on the root of a loaded XAML).</summary>
 		internal Dictionary<string, object> NameScope;
 		internal readonly Dictionary<DependencyProperty, Binding> Bindings = new Dictionary<DependencyProperty, Binding>();
@@ -413,23 +299,17 @@ namespace System.Windows
 			get => HasLocalValue(DataContextProperty) ? GetValue(DataContextProperty) : (ParentObject as FrameworkElement)?.DataContext;
 			set => SetValue(DataContextProperty, value);
 		}
-		public double Width { get => (double)GetValue(WidthProperty); set => SetValue(WidthProperty, value); }
 		public double Height { get => (double)GetValue(HeightProperty); set => SetValue(HeightProperty, value); }
-		public double ActualWidth => double.IsNaN(Width) ? actualWidth : Width;
-		public double ActualHeight => double.IsNaN(Height) ? actualHeight : Height;
-		public double MinWidth { get; set; }
-		public double MinHeight { get; set; }
-		public double MaxWidth { get; set; } = double.PositiveInfinity;
-		public double MaxHeight { get; set; } = double.PositiveInfinity;
+		/// <summary>No layout: the height set (else 0) and no width.</summary>
+		public double ActualWidth => 0;
+		public double ActualHeight => double.IsNaN(Height) ? 0 : Height;
 		public Thickness Margin { get => (Thickness)GetValue(MarginProperty); set => SetValue(MarginProperty, value); }
 		public HorizontalAlignment HorizontalAlignment { get => (HorizontalAlignment)GetValue(HorizontalAlignmentProperty); set => SetValue(HorizontalAlignmentProperty, value); }
 		public VerticalAlignment VerticalAlignment { get => (VerticalAlignment)GetValue(VerticalAlignmentProperty); set => SetValue(VerticalAlignmentProperty, value); }
 		public Style Style { get => (Style)GetValue(StyleProperty); set => SetValue(StyleProperty, value); }
-		public object Tag { get => GetValue(TagProperty); set => SetValue(TagProperty, value); }
 		public ResourceDictionary Resources { get => resources ??= new ResourceDictionary(); set => resources = value; }
 
 		public event RoutedEventHandler Loaded;
-		public event RoutedEventHandler Unloaded;
 		public event SizeChangedEventHandler SizeChanged;
 		public event EventHandler LayoutUpdated;
 
@@ -487,18 +367,6 @@ namespace System.Windows
 				(c as FrameworkElement)?.RaiseLoaded();
 			}
 		}
-		internal void RaiseUnloaded() => Unloaded?.Invoke(this, new RoutedEventArgs { OriginalSource = this });
-
-		/// <summary>Host hook: gives the element a size, raising SizeChanged and LayoutUpdated.</summary>
-		internal void SetActualSize(double width, double height)
-		{
-			var old = new Size(ActualWidth, ActualHeight);
-			actualWidth = width;
-			actualHeight = height;
-			SizeChanged?.Invoke(this, new SizeChangedEventArgs { OriginalSource = this, PreviousSize = old, NewSize = new Size(ActualWidth, ActualHeight) });
-			LayoutUpdated?.Invoke(this, EventArgs.Empty);
-		}
-		internal void RaiseLayoutUpdated() => LayoutUpdated?.Invoke(this, EventArgs.Empty);
 	}
 
 	public class ApplicationUnhandledExceptionEventArgs : EventArgs
@@ -514,8 +382,6 @@ namespace System.Windows
 
 	public class Application
 	{
-		ResourceDictionary resources = new ResourceDictionary();
-
 		public Application()
 		{
 			Current = this;
@@ -524,14 +390,12 @@ namespace System.Windows
 		}
 
 		public static Application Current { get; private set; }
-		public ResourceDictionary Resources { get => resources; set => resources = value; }
+		public ResourceDictionary Resources { get; } = new ResourceDictionary();
 		public SilverlightHost Host { get; }
 		public UIElement RootVisual { get; set; }
 		public IList ApplicationLifetimeObjects { get; }
 
 		public event EventHandler<ApplicationUnhandledExceptionEventArgs> UnhandledException;
-		public event EventHandler Startup;
-		public event EventHandler Exit;
 
 		/// <summary>Gives an exception that escaped a UI callback to the app; true when the app handled it.</summary>
 		internal bool RaiseUnhandledException(Exception ex)
@@ -549,7 +413,7 @@ namespace System.Windows
 		{
 			string path = ResourcePath(uriResource);
 			Stream s = Current?.GetType().Assembly.GetManifestResourceStream(path);
-			return s == null ? null : new StreamResourceInfo(s, null);
+			return s == null ? null : new StreamResourceInfo(s);
 		}
 
 		/// <summary>"/App;component/a/b.xaml" or "/a/b.xaml" -> "a/b.xaml".</summary>

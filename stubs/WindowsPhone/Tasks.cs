@@ -20,14 +20,12 @@ namespace Microsoft.Phone.Tasks
 	{
 		public string Title { get; set; }
 		public Uri LinkUri { get; set; }
-		public string Message { get; set; }
 		public void Show() => Device.Report("ShareLinkTask: " + Title + " " + LinkUri);
 	}
 
 	public sealed class PhoneCallTask
 	{
 		public string PhoneNumber { get; set; }
-		public string DisplayName { get; set; }
 		public void Show() => Device.Report("PhoneCallTask: " + PhoneNumber);
 	}
 }

@@ -2,7 +2,6 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
-using System.Reflection;
 using System.Threading;
 
 namespace System.Windows.Threading
@@ -29,8 +28,6 @@ namespace System.Windows.Threading
 		/// <summary>Exceptions that escaped a UI callback and that the app did not handle.</summary>
 		internal event Action<Exception> Unhandled;
 
-		public bool CheckAccess() => thread == null || thread == Thread.CurrentThread;
-
 		public void BeginInvoke(Action a)
 		{
 			lock (queue)
@@ -39,18 +36,6 @@ namespace System.Windows.Threading
 				Monitor.PulseAll(queue);
 			}
 		}
-
-		public void BeginInvoke(Delegate d, params object[] args) => BeginInvoke(() =>
-		{
-			try
-			{
-				d.DynamicInvoke(args);
-			}
-			catch (TargetInvocationException e) when (e.InnerException != null)
-			{
-				Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
-			}
-		});
 
 		/// <summary>Host hook: starts a background UI thread that runs the queue until the token is cancelled.</summary>
 		internal Thread Start(CancellationToken token)
@@ -172,10 +157,16 @@ namespace System.Windows.Threading
 			}
 			catch (Exception e)
 			{
-				if (Application.Current == null || !Application.Current.RaiseUnhandledException(e))
-				{
-					Unhandled?.Invoke(e);
-				}
+				RaiseUnhandled(e);
+			}
+		}
+
+		/// <summary>An exception that escaped a UI callback: to Application.UnhandledException, then, unless the app handled it, to Unhandled.</summary>
+		internal void RaiseUnhandled(Exception e)
+		{
+			if (Application.Current == null || !Application.Current.RaiseUnhandledException(e))
+			{
+				Unhandled?.Invoke(e);
 			}
 		}
 

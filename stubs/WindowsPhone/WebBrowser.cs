@@ -67,40 +67,43 @@ namespace Microsoft.Phone.Controls
 		/// <summary>The loaded page's URI; setting it navigates.</summary>
 		public Uri Source
 		{
-			get { return source; }
-			set { Navigate(value); }
+			get => source;
+			set => Navigate(value);
 		}
 
 		public bool IsScriptEnabled { get; set; }
-		/// <summary>Every InvokeScript call, as "name(arg, …)".</summary>
-		public List<string> Scripts { get; } = new List<string>();
 		/// <summary>The loaded page's links and notifying elements, in document order.</summary>
-		public IReadOnlyList<string> Links { get { return targets.Select(t => t.Label).ToList(); } }
+		internal IReadOnlyList<string> Links => targets.Select(t => t.Label).ToList();
 
 		/// <summary>Fetches under way in all browsers and images (for the host, to wait for pages).</summary>
-		public static int PendingFetches { get { return pending; } }
+		internal static int PendingFetches => pending;
 
-		public void Navigate(Uri uri)
-		{
-			Navigate(uri, null, null);
-		}
+		public void Navigate(Uri uri) => Navigate(uri, null, null);
 
 		/// <summary>Navigating, then (for http and https) the fetch, Navigated and LoadCompleted, or NavigationFailed.</summary>
 		public void Navigate(Uri uri, byte[] postData, string additionalHeaders)
 		{
 			if (uri == null)
+			{
 				throw new ArgumentNullException(nameof(uri));
+			}
 			int gen = Interlocked.Increment(ref generation);
 			Post(() =>
 			{
 				if (gen != generation)
+				{
 					return;
+				}
 				NavigatingEventArgs e = new NavigatingEventArgs(uri);
 				Navigating?.Invoke(this, e);
 				if (e.Cancel || gen != generation || !uri.IsAbsoluteUri || (uri.Scheme != "http" && uri.Scheme != "https"))
+				{
 					return;
+				}
 				if (!PhoneStandIn.Device.NetworkAvailable)
+				{
 					NavigationFailed?.Invoke(this, new NavigationFailedEventArgs(uri, new WebException("No network")));
+				}
 				else
 				{
 					Interlocked.Increment(ref pending);
@@ -118,12 +121,16 @@ namespace Microsoft.Phone.Controls
 			{
 				HttpRequestMessage request = new HttpRequestMessage(postData == null ? HttpMethod.Get : HttpMethod.Post, uri);
 				if (postData != null)
+				{
 					request.Content = new ByteArrayContent(postData);
+				}
 				foreach (string line in (additionalHeaders ?? "").Split('\n'))
 				{
 					int colon = line.IndexOf(':');
 					if (colon > 0 && !request.Headers.TryAddWithoutValidation(line.Substring(0, colon).Trim(), line.Substring(colon + 1).Trim()))
+					{
 						request.Content?.Headers.TryAddWithoutValidation(line.Substring(0, colon).Trim(), line.Substring(colon + 1).Trim());
+					}
 				}
 				using (HttpResponseMessage response = await http.SendAsync(request))
 				{
@@ -140,11 +147,17 @@ namespace Microsoft.Phone.Controls
 			{
 				Interlocked.Decrement(ref pending);
 				if (gen != generation)
+				{
 					return;
+				}
 				if (error != null)
+				{
 					NavigationFailed?.Invoke(this, new NavigationFailedEventArgs(final, error));
+				}
 				else
+				{
 					Show(final, page);
+				}
 			});
 		}
 
@@ -155,49 +168,51 @@ namespace Microsoft.Phone.Controls
 			Post(() =>
 			{
 				if (gen == generation)
+				{
 					Show(null, html);
+				}
 			});
 		}
 
-		public string SaveToString()
-		{
-			return html;
-		}
+		public string SaveToString() => html;
 
-		/// <summary>Runs nothing: records and reports the call, returns null.</summary>
+		/// <summary>Runs nothing: reports the call, returns null.</summary>
 		public object InvokeScript(string scriptName, params string[] args)
 		{
-			string call = scriptName + "(" + string.Join(", ", args) + ")";
-			Scripts.Add(call);
-			PhoneStandIn.Device.Report("script: " + Regex.Replace(call, @"\s+", " "));
+			PhoneStandIn.Device.Report("script: " + Regex.Replace(scriptName + "(" + string.Join(", ", args) + ")", @"\s+", " "));
 			return null;
 		}
 
-		/// <summary>Taps Links[index]: raises its notify, then follows its href through Navigating.</summary>
-		public void TapLink(int index)
+		/// <summary>Host hook: taps Links[index], raising its notify, then following its href through Navigating.</summary>
+		internal void TapLink(int index)
 		{
 			Target t = targets[index];
 			if (t.Notify != null)
+			{
 				Post(() => ScriptNotify?.Invoke(this, new NotifyEventArgs(t.Notify)));
+			}
 			if (t.Href != null && !t.Href.StartsWith("#"))
+			{
 				Navigate(new Uri(Source ?? new Uri("about:blank"), t.Href));
+			}
 		}
 
-		static void Post(Action action)
-		{
-			Deployment.Current.Dispatcher.BeginInvoke(action);
-		}
+		static void Post(Action action) => Deployment.Current.Dispatcher.BeginInvoke(action);
 
 		void Show(Uri uri, string page)
 		{
 			source = uri;
 			html = page ?? "";
 			Scan();
-			Navigated?.Invoke(this, new NavigationEventArgs(null, uri));
-			LoadCompleted?.Invoke(this, new NavigationEventArgs(null, uri));
+			Navigated?.Invoke(this, new NavigationEventArgs(uri));
+			LoadCompleted?.Invoke(this, new NavigationEventArgs(uri));
 			foreach (Match script in scriptBlock.Matches(html))
+			{
 				foreach (Match call in notifyCall.Matches(script.Groups[1].Value))
+				{
 					ScriptNotify?.Invoke(this, new NotifyEventArgs(Unquote(call.Groups[1].Value)));
+				}
+			}
 		}
 
 		// Finds <a href> and elements whose onclick notifies, outside scripts, styles and comments.
@@ -210,19 +225,25 @@ namespace Microsoft.Phone.Controls
 				string name = m.Groups[1].Value.ToLowerInvariant();
 				Dictionary<string, string> attrs = new Dictionary<string, string>();
 				foreach (Match a in attribute.Matches(m.Groups[2].Value))
+				{
 					attrs[a.Groups[1].Value.ToLowerInvariant()] = WebUtility.HtmlDecode(a.Groups[2].Value + a.Groups[3].Value + a.Groups[4].Value);
+				}
 				attrs.TryGetValue("href", out string href);
 				attrs.TryGetValue("onclick", out string onclick);
 				Match call = onclick == null ? Match.Empty : notifyCall.Match(onclick);
 				if ((name != "a" || href == null) && !call.Success)
+				{
 					continue;
+				}
 				Target t = new Target { Href = name == "a" ? href : null, Notify = call.Success ? Unquote(call.Groups[1].Value) : null };
 				string text = "";
 				if (m.Groups[3].Value == "")
 				{
 					Match end = new Regex("</" + name + @"\s*>", RegexOptions.IgnoreCase).Match(body, m.Index + m.Length);
 					if (end.Success)
+					{
 						text = WebUtility.HtmlDecode(Regex.Replace(body.Substring(m.Index + m.Length, end.Index - m.Index - m.Length), "<[^>]*>", " "));
+					}
 				}
 				text = Regex.Replace(text, @"\s+", " ").Trim();
 				t.Label = new[] { text, attrs.GetValueOrDefault("alt"), attrs.GetValueOrDefault("title"), t.Href, t.Notify }.FirstOrDefault(s => !string.IsNullOrEmpty(s)) ?? "";

@@ -26,14 +26,14 @@ namespace Windows.Foundation
 	{
 		readonly Task task;
 		public AsyncTask(Task task) { this.task = task; }
-		public TaskAwaiter GetAwaiter() { return task.GetAwaiter(); }
+		public TaskAwaiter GetAwaiter() => task.GetAwaiter();
 	}
 
 	internal sealed class AsyncTask<TResult> : IAsyncOperation<TResult>
 	{
 		readonly Task<TResult> task;
 		public AsyncTask(Task<TResult> task) { this.task = task; }
-		public TaskAwaiter<TResult> GetAwaiter() { return task.GetAwaiter(); }
+		public TaskAwaiter<TResult> GetAwaiter() => task.GetAwaiter();
 	}
 }
 
@@ -63,8 +63,8 @@ namespace Windows.Networking.Sockets
 		readonly TcpClient client = new TcpClient();
 		Windows.Storage.Streams.NetStream stream;
 
-		public Windows.Storage.Streams.IInputStream InputStream { get { return stream; } }
-		public Windows.Storage.Streams.IOutputStream OutputStream { get { return stream; } }
+		public Windows.Storage.Streams.IInputStream InputStream => stream;
+		public Windows.Storage.Streams.IOutputStream OutputStream => stream;
 
 		public IAsyncAction ConnectAsync(Windows.Networking.HostName remoteHostName, string remoteServiceName, SocketProtectionLevel protectionLevel)
 		{
@@ -122,7 +122,7 @@ namespace Windows.Storage.Streams
 	{
 		public readonly Stream Stream;
 		public NetStream(Stream stream) { Stream = stream; }
-		public void Dispose() { Stream.Dispose(); }
+		public void Dispose() => Stream.Dispose();
 	}
 
 	public sealed class DataReader : IDisposable
@@ -137,7 +137,7 @@ namespace Windows.Storage.Streams
 
 		public ByteOrder ByteOrder { get; set; } = ByteOrder.BigEndian;
 		public UnicodeEncoding UnicodeEncoding { get; set; } = UnicodeEncoding.Utf8;
-		public uint UnconsumedBufferLength { get { return (uint)(buffer.Length - buffer.Position); } }
+		public uint UnconsumedBufferLength => (uint)(buffer.Length - buffer.Position);
 
 		/// <summary>Reads count more bytes into the buffer (fewer only at the end of the stream).</summary>
 		public IAsyncOperation<uint> LoadAsync(uint count)
@@ -153,7 +153,9 @@ namespace Windows.Storage.Streams
 			{
 				int n = await input.Stream.ReadAsync(data, got, (int)count - got).ConfigureAwait(false);
 				if (n == 0)
+				{
 					break;
+				}
 				got += n;
 			}
 			lock (buffer)
@@ -186,7 +188,9 @@ namespace Windows.Storage.Streams
 			lock (buffer)
 			{
 				if (UnconsumedBufferLength < value.Length)
+				{
 					throw new InvalidOperationException("The operation attempted to access data outside the valid range");
+				}
 				buffer.Read(value, 0, value.Length);
 			}
 		}
@@ -225,16 +229,18 @@ namespace Windows.Storage.Streams
 			return (uint)bytes.Length;
 		}
 
-		public void WriteByte(byte value) { buffer.WriteByte(value); }
-		public void WriteBytes(byte[] value) { buffer.Write(value, 0, value.Length); }
-		public void WriteUInt16(ushort value) { WriteNumber(BitConverter.GetBytes(value)); }
-		public void WriteUInt32(uint value) { WriteNumber(BitConverter.GetBytes(value)); }
-		public void WriteUInt64(ulong value) { WriteNumber(BitConverter.GetBytes(value)); }
+		public void WriteByte(byte value) => buffer.WriteByte(value);
+		public void WriteBytes(byte[] value) => buffer.Write(value, 0, value.Length);
+		public void WriteUInt16(ushort value) => WriteNumber(BitConverter.GetBytes(value));
+		public void WriteUInt32(uint value) => WriteNumber(BitConverter.GetBytes(value));
+		public void WriteUInt64(ulong value) => WriteNumber(BitConverter.GetBytes(value));
 
 		void WriteNumber(byte[] bytes)
 		{
 			if (BitConverter.IsLittleEndian != (ByteOrder == ByteOrder.LittleEndian))
+			{
 				Array.Reverse(bytes);
+			}
 			WriteBytes(bytes);
 		}
 

@@ -24,7 +24,9 @@ namespace Microsoft.Xna.Framework
 		{
 			string path = Path.Combine(Path.GetDirectoryName(typeof(TitleContainer).Assembly.Location) ?? "", name);
 			if (!File.Exists(path))
+			{
 				path = Path.Combine(AppContext.BaseDirectory, name);
+			}
 			return File.OpenRead(path);
 		}
 	}
@@ -47,10 +49,7 @@ namespace Microsoft.Xna.Framework.Audio
 		int raised;	// buffers announced since Start
 		long consumed;	// bytes handed out by GetData since Start
 
-		public static Microphone Default
-		{
-			get { return current ?? (current = new Microphone()); }
-		}
+		public static Microphone Default => current ??= new Microphone();
 
 		public event EventHandler<EventArgs> BufferReady;
 		public TimeSpan BufferDuration { get; set; } = TimeSpan.FromSeconds(1);
@@ -71,7 +70,7 @@ namespace Microsoft.Xna.Framework.Audio
 			return (int)(duration.TotalSeconds * sampleRate) * 2;
 		}
 
-		int BufferBytes { get { return (int)(BufferDuration.TotalSeconds * sampleRate) * 2; } }
+		int BufferBytes => (int)(BufferDuration.TotalSeconds * sampleRate) * 2;
 
 		/// <summary>Starts a take from the beginning of the WAV file.</summary>
 		public void Start()
@@ -94,7 +93,9 @@ namespace Microsoft.Xna.Framework.Audio
 		{
 			int n = (int)Math.Min(buffer.Length, (long)raised * BufferBytes - consumed);
 			for (int i = 0; i < n; i++)
+			{
 				buffer[i] = consumed + i < pcm.Length ? pcm[consumed + i] : (byte)0;
+			}
 			consumed += n;
 			return n;
 		}
@@ -103,7 +104,9 @@ namespace Microsoft.Xna.Framework.Audio
 		{
 			Microphone m = current;
 			if (m == null || m.State != MicrophoneState.Started)
+			{
 				return;
+			}
 			// One BufferReady per BufferDuration of time elapsed since Start.
 			while (m.raised < (int)(m.clock.Elapsed.Ticks / m.BufferDuration.Ticks))
 			{
@@ -125,9 +128,13 @@ namespace Microsoft.Xna.Framework.Audio
 				string id = Encoding.ASCII.GetString(wav, at, 4);
 				int size = BitConverter.ToInt32(wav, at + 4);
 				if (id == "fmt ")
+				{
 					rate = BitConverter.ToInt32(wav, at + 12);
+				}
 				else if (id == "data")
+				{
 					data = wav[(at + 8)..Math.Min(wav.Length, at + 8 + size)];
+				}
 				at += 8 + size + (size & 1);
 			}
 			pcm = data;
@@ -148,18 +155,8 @@ namespace Microsoft.Xna.Framework.Media
 	/// <summary>No music plays on the stand-in.</summary>
 	public static class MediaPlayer
 	{
-		public static MediaState State { get; private set; } = MediaState.Stopped;
-
-		public static void Pause()
-		{
-			if (State == MediaState.Playing)
-				State = MediaState.Paused;
-		}
-
-		public static void Resume()
-		{
-			if (State == MediaState.Paused)
-				State = MediaState.Playing;
-		}
+		public static MediaState State => MediaState.Stopped;
+		public static void Pause() { }
+		public static void Resume() { }
 	}
 }
