@@ -30,9 +30,9 @@ namespace SearchServer
 				case "/apps/versions/search/wp7/latest.txt": return Program.Latest == null ? NotFound() : Text(Program.Latest);
 				case "/tools/pso/ping": return Text("rlzMI: " + Rlz(req.Get("brand") + "/" + req.Get("hl")));
 			}
-			if (req.Path.StartsWith("/img/") && req.Path.EndsWith(".png"))
+			if (req.Path.StartsWith("/img/") && req.Path.EndsWith(".png") && int.TryParse(req.Path[5..^4], out int n))
 			{
-				return new Reply(200, "image/png", req.Get("tbn") == null ? Png(64, 48) : Png(32, 24));
+				return new Reply(200, "image/png", req.Get("tbn") == null ? Png(64, 48, n) : Png(32, 24, n));
 			}
 			return NotFound();
 		}
@@ -84,7 +84,7 @@ namespace SearchServer
 					string img = $"{Program.Base}img/{n}.png?q={E(q)}";
 					h.Append($"<img src=\"{H(img)}\" width=\"64\" height=\"48\" alt=\"{H(q)} {n}\" onclick=\"window.external.notify('{{&quot;msg&quot;:&quot;click&quot;,&quot;value&quot;:&quot;{i}&quot;}}')\">\n");
 					items.Add("{" + string.Join(",", $"\"i\":{Json("img" + n)}", $"\"u\":{Json(img)}", $"\"t\":{Json(q + " image " + n)}",
-						$"\"sk\":{Json(Png(64, 48).Length.ToString())}", "\"w\":\"64\",\"h\":\"48\"", $"\"ih\":{Json("127.0.0.1:" + Program.Port)}",
+						$"\"sk\":{Json(Png(64, 48, n).Length.ToString())}", "\"w\":\"64\",\"h\":\"48\"", $"\"ih\":{Json("127.0.0.1:" + Program.Port)}",
 						$"\"ru\":{Json($"{Program.Base}page?q={E(q)}&n={n}{extra}")}", $"\"tbn\":{{\"ht\":24,\"wh\":32,\"url\":{Json(img + "&tbn=1")}}}") + "}");
 				}
 				h.Append($"<script>{Notify("metadata", "[" + string.Join(",", items) + "]")}</script>\n");
@@ -174,11 +174,11 @@ namespace SearchServer
 
 		static string E(string s) => Uri.EscapeDataString(s).Replace("%20", "+");
 
-		// A white RGB PNG of w x h.
-		static byte[] Png(int w, int h)
+		// A grey RGB PNG of w x h, its shade from the image number n.
+		static byte[] Png(int w, int h, int n)
 		{
 			var raw = new byte[(w * 3 + 1) * h];
-			Array.Fill(raw, (byte)255);
+			Array.Fill(raw, (byte)(255 - n * 24 % 256));
 			for (int y = 0; y < h; y++)
 			{
 				raw[y * (w * 3 + 1)] = 0;

@@ -26,7 +26,8 @@ namespace SearchServer
 
 		static Session Get(Request req) => sessions.GetOrAdd(req.Get("pair") ?? "", _ => new Session());
 
-		// Chunks of <UInt32 BE N><N bytes S3Request>; ends at end_of_data, a 0 / unreadable size line or EOF.
+		// Chunks of <UInt32 BE N><N bytes S3Request> (others, such as the opening marker, are skipped);
+		// ends at end_of_data, a 0 / unreadable size line or EOF.
 		public static async Task Up(Request req, Conn c)
 		{
 			var s = Get(req);

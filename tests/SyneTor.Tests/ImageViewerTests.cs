@@ -15,10 +15,8 @@ namespace SyneTor.Tests
 		/// <summary>An Images search for the query, then a tap on its image N (from 1): the viewer's screen.</summary>
 		static string OpenImage(PhoneHost phone, string query, int n)
 		{
-			phone.Launch();
-			phone.Do("tap btnAccept");
-			phone.Do("type txtSearch " + query);
-			phone.Do("key txtSearch Enter");
+			phone.LaunchToMainPage();
+			phone.Search(query);
 			string results = phone.Do("select lstFilters 1");
 			Match link = Regex.Match(results, @"\[(\d+)\] " + Regex.Escape(query) + " " + n + "\n");
 			Assert.True(link.Success, results);

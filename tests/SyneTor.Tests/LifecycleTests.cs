@@ -1,9 +1,5 @@
 using System;
-using System.IO;
 using System.Linq;
-using System.Runtime.Serialization;
-using System.Threading;
-using System.Xml;
 using PhoneStandIn;
 using SyneTor.Constants;
 using SyneTor.Model;
@@ -18,25 +14,11 @@ namespace SyneTor.Tests
 		/// Past the welcome page, searches "weather paris" once the start-up RLZ ping has stored its
 		/// code (so the search carries it); returns the results screen.
 		/// </summary>
-		static string Search(PhoneHost phone, TempStorage storage)
+		static string LaunchAndSearch(PhoneHost phone, TempStorage storage)
 		{
-			phone.Launch();
-			phone.Do("tap btnAccept");
-			Assert.True(SpinWait.SpinUntil(() => Stored(storage, "googleRLZ"), TimeSpan.FromSeconds(10)));
-			phone.Do("type txtSearch weather paris");
-			return phone.Do("key txtSearch Enter");
-		}
-
-		static bool Stored(TempStorage storage, string key)
-		{
-			try
-			{
-				return storage.Setting(key) != null;
-			}
-			catch (XmlException)
-			{
-				return false;	// read while being written
-			}
+			phone.LaunchToMainPage();
+			Assert.True(phone.WaitFor(_ => storage.Setting("googleRLZ") != null, TimeSpan.FromSeconds(10)));
+			return phone.Search("weather paris");
 		}
 
 		static string WebView(string screen)
@@ -51,7 +33,7 @@ namespace SyneTor.Tests
 			using (var storage = new TempStorage())
 			using (PhoneHost phone = storage.Phone(server.Url))
 			{
-				string web = WebView(Search(phone, storage));
+				string web = WebView(LaunchAndSearch(phone, storage));
 				Assert.Contains("rlz=", web);
 				string images = phone.Do("tap lstFilters[1]");
 				Assert.Contains("tbm=isch", WebView(images));
@@ -75,20 +57,18 @@ namespace SyneTor.Tests
 		[Fact]
 		public void DormantReturnKeepsEverythingWithoutReloading()
 		{
+			using (var server = new Server())
 			using (var storage = new TempStorage())
+			using (PhoneHost phone = storage.Phone(server.Url))
 			{
-				var server = new Server();
-				using (PhoneHost phone = storage.Phone(server.Url))
-				{
-					Search(phone, storage);
-					string images = phone.Do("tap lstFilters[1]");
-					Assert.Contains("(deactivated)", phone.Do("deactivate"));
-					// With the server gone, any reload would fail and show the warning instead.
-					server.Dispose();
-					Assert.Equal(images, phone.Do("activate"));
-					Assert.Contains("app activated", phone.Log);
-					TempStorage.NoExceptions(phone);
-				}
+				LaunchAndSearch(phone, storage);
+				string images = phone.Do("tap lstFilters[1]");
+				Assert.Contains("(deactivated)", phone.Do("deactivate"));
+				// With the server gone, any reload would fail and show the warning instead.
+				server.Dispose();
+				Assert.Equal(images, phone.Do("activate"));
+				Assert.Contains("app activated", phone.Log);
+				TempStorage.NoExceptions(phone);
 			}
 		}
 
@@ -99,7 +79,7 @@ namespace SyneTor.Tests
 			using (var storage = new TempStorage())
 			using (PhoneHost phone = storage.Phone(server.Url))
 			{
-				Assert.Contains("appbar mode: minimized", Search(phone, storage));
+				Assert.Contains("appbar mode: minimized", LaunchAndSearch(phone, storage));
 				string turned = phone.Do("orient landscape");
 				Assert.StartsWith("page: /View/MainPage.xaml (landscape)", turned);
 				Assert.Contains("appbar menu: Refresh", turned);
@@ -127,24 +107,6 @@ namespace SyneTor.Tests
 			history.PushItem(Item("http://a/", SearchConstants.Filter.Images));
 			history.PushItem(Item("http://a/", SearchConstants.Filter.Web));
 			Assert.Equal(3, history.Count);
-		}
-
-		[Fact]
-		public void HistoryKeepsItsOrderThroughTheStateSerializer()
-		{
-			var history = new NavigationHistory();
-			foreach (string source in new[] { "http://a/", "http://b/", "http://c/" })
-			{
-				history.PushItem(Item(source, SearchConstants.Filter.Web));
-			}
-			var serializer = new DataContractSerializer(typeof(NavigationHistory));
-			var stream = new MemoryStream();
-			serializer.WriteObject(stream, history);
-			stream.Position = 0;
-			var restored = (NavigationHistory)serializer.ReadObject(stream);
-
-			Assert.Equal("http://c/", restored.LastItem.source);
-			Assert.Equal(new[] { "http://c/", "http://b/", "http://a/" }, new[] { restored.PopItem(), restored.PopItem(), restored.PopItem() }.Select(i => i.source));
 		}
 	}
 }

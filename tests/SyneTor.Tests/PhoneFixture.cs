@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
+using System.Xml;
 using System.Xml.Linq;
 using PhoneStandIn;
 using Xunit;
@@ -25,8 +27,27 @@ namespace SyneTor.Tests
 			{
 				return null;
 			}
-			XElement pair = XDocument.Load(path).Descendants().FirstOrDefault(e => e.Name.LocalName == "Key" && e.Value == key)?.Parent;
+			XDocument settings;
+			try
+			{
+				settings = XDocument.Load(path);
+			}
+			catch (XmlException)
+			{
+				Thread.Sleep(100);	// read while the app was writing it
+				settings = XDocument.Load(path);
+			}
+			XElement pair = settings.Descendants().FirstOrDefault(e => e.Name.LocalName == "Key" && e.Value == key)?.Parent;
 			return pair?.Elements().First(e => e.Name.LocalName == "Value").Value;
+		}
+
+		/// <summary>The file in the folder for a server started with "--log", storage.RequestLog.</summary>
+		public string RequestLog => Path.Combine(Directory.CreateDirectory(Folder).FullName, "requests.log");
+
+		/// <summary>The requests (method and target) the server has written to RequestLog so far.</summary>
+		public string[] Requests()
+		{
+			return File.Exists(RequestLog) ? File.ReadAllLines(RequestLog) : new string[0];
 		}
 
 		public void Dispose()
@@ -40,7 +61,25 @@ namespace SyneTor.Tests
 		/// <summary>Fails with the exceptions the app raised, if any.</summary>
 		public static void NoExceptions(PhoneHost phone)
 		{
-			Assert.Empty(phone.Log.Where(l => l.StartsWith("exception:")));
+			Assert.DoesNotContain(phone.Log, l => l.StartsWith("exception:"));
+		}
+	}
+
+	/// <summary>The user's steps that many tests take.</summary>
+	public static class Steps
+	{
+		/// <summary>Launches a first run and accepts the welcome page, to the main page.</summary>
+		public static void LaunchToMainPage(this PhoneHost phone)
+		{
+			phone.Launch();
+			Assert.StartsWith("page: /View/MainPage.xaml", phone.Do("tap btnAccept"));
+		}
+
+		/// <summary>Types the query into the search box and presses Enter; the screen after.</summary>
+		public static string Search(this PhoneHost phone, string query)
+		{
+			phone.Do("type txtSearch " + query);
+			return phone.Do("key txtSearch Enter");
 		}
 	}
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
@@ -40,15 +39,8 @@ namespace SyneTor.Tests
 		static PhoneHost Start(TempStorage storage, string serverUrl, bool offline = false)
 		{
 			var phone = new PhoneHost(new PhoneHostOptions { StorageFolder = storage.Folder, ServerUrl = serverUrl, Offline = offline });
-			phone.Launch();
-			Assert.StartsWith("page: /View/MainPage.xaml", phone.Do("tap btnAccept"));
+			phone.LaunchToMainPage();
 			return phone;
-		}
-
-		static string Search(PhoneHost phone, string query)
-		{
-			phone.Do("type txtSearch " + query);
-			return phone.Do("key txtSearch Enter");
 		}
 
 		/// <summary>The URL the web view shows, "" when it is hidden.</summary>
@@ -57,19 +49,13 @@ namespace SyneTor.Tests
 			return Regex.Match(screen, @"webView \(WebBrowser\): (\S+)").Groups[1].Value;
 		}
 
-		/// <summary>The requests the server took, from its --log file.</summary>
-		static string[] Requests(string log)
-		{
-			return File.Exists(log) ? File.ReadAllLines(log) : new string[0];
-		}
-
 		[Fact]
 		public void EnterSearchesTheQueryWithTheAppParameters()
 		{
 			using (var storage = new TempStorage())
 			using (PhoneHost phone = Start(storage, server.Url))
 			{
-				string screen = Search(phone, "weather paris & c++");
+				string screen = phone.Search("weather paris & c++");
 				string url = Shown(screen);
 				Assert.StartsWith(server.Url + "search?pws=0&", url);
 				Assert.Contains("&q=weather+paris+%26+c%2B%2B&", url);
@@ -109,7 +95,7 @@ namespace SyneTor.Tests
 			using (var storage = new TempStorage())
 			using (PhoneHost phone = Start(storage, server.Url))
 			{
-				Search(phone, "weather paris");
+				phone.Search("weather paris");
 				string screen = phone.Do("tap lstFilters[1]");
 				Assert.Contains("[1] Images (selected)", screen);
 				Assert.Contains("&tbm=isch&", Shown(screen));
@@ -130,9 +116,9 @@ namespace SyneTor.Tests
 			using (var storage = new TempStorage())
 			using (PhoneHost phone = Start(storage, server.Url))
 			{
-				Search(phone, "rain");
-				Search(phone, "snow");
-				Search(phone, "rain");
+				phone.Search("rain");
+				phone.Search("snow");
+				phone.Search("rain");
 				string screen = phone.Do("type txtSearch ");
 				Assert.Contains("[0] rain ✕", screen);
 				Assert.Contains("[1] snow ✕", screen);
@@ -158,7 +144,7 @@ namespace SyneTor.Tests
 			using (var storage = new TempStorage())
 			using (PhoneHost phone = Start(storage, server.Url))
 			{
-				Search(phone, "rain");
+				phone.Search("rain");
 				phone.Do("type txtSearch rainbow");
 				string screen = phone.Do("tap btnClear");
 				Assert.Contains("txtSearch (TextBox): \"\" (focused)", screen);
@@ -175,7 +161,7 @@ namespace SyneTor.Tests
 			using (var storage = new TempStorage())
 			using (PhoneHost phone = Start(storage, server.Url))
 			{
-				string screen = Search(phone, "weather paris");
+				string screen = phone.Search("weather paris");
 				string results = Shown(screen);
 				Match tel = Regex.Match(screen, @"\[(\d+)\] Call (\d+)");
 				Assert.True(tel.Success, screen);
@@ -196,7 +182,7 @@ namespace SyneTor.Tests
 			using (var storage = new TempStorage())
 			using (PhoneHost phone = Start(storage, server.Url))
 			{
-				string web = Shown(Search(phone, "weather paris"));
+				string web = Shown(phone.Search("weather paris"));
 				string news = Shown(phone.Do("tap lstFilters[2]"));
 				Assert.Contains("/page?", Shown(phone.Do("tap webView[4]")));
 
@@ -221,15 +207,14 @@ namespace SyneTor.Tests
 		[Fact]
 		public void AppBarRefreshesOpensGoesHomeAndToSettingsFeedbackAndHelp()
 		{
-			string log = Path.Combine(Path.GetTempPath(), "synetor-" + Guid.NewGuid().ToString("N") + ".log");
-			using (var own = new Server("--log", log))
 			using (var storage = new TempStorage())
+			using (var own = new Server("--log", storage.RequestLog))
 			using (PhoneHost phone = Start(storage, own.Url))
 			{
-				Search(phone, "rain");
-				int searches = Requests(log).Count(r => r.StartsWith("GET /search?"));
+				phone.Search("rain");
+				int searches = storage.Requests().Count(r => r.StartsWith("GET /search?"));
 				phone.Do("tap Refresh");
-				Assert.Equal(searches + 1, Requests(log).Count(r => r.StartsWith("GET /search?")));
+				Assert.Equal(searches + 1, storage.Requests().Count(r => r.StartsWith("GET /search?")));
 
 				string page = Shown(phone.Do("tap webView[4]"));
 				phone.Do("tap Open in browser");
@@ -245,24 +230,21 @@ namespace SyneTor.Tests
 				Assert.StartsWith("page: /View/settings/Settings.xaml", phone.Do("tap Settings"));
 				TempStorage.NoExceptions(phone);
 			}
-			File.Delete(log);
 		}
 
 		[Fact]
 		public void OfflineSearchShowsTheWarningAndFetchesNothing()
 		{
-			string log = Path.Combine(Path.GetTempPath(), "synetor-" + Guid.NewGuid().ToString("N") + ".log");
-			using (var own = new Server("--log", log))
 			using (var storage = new TempStorage())
+			using (var own = new Server("--log", storage.RequestLog))
 			using (PhoneHost phone = Start(storage, own.Url, offline: true))
 			{
-				string screen = Search(phone, "weather");
+				string screen = phone.Search("weather");
 				Assert.Contains("txtWarning (TextBlock): No connection.", screen);
 				Assert.Equal("", Shown(screen));
-				Assert.DoesNotContain(Requests(log), r => r.Contains("/search?") || r.Contains("/complete/"));
+				Assert.DoesNotContain(storage.Requests(), r => r.Contains("/search?") || r.Contains("/complete/"));
 				TempStorage.NoExceptions(phone);
 			}
-			File.Delete(log);
 		}
 	}
 

@@ -31,10 +31,11 @@ namespace SyneTor.Tests
 			Url = line?.Substring("listening on ".Length) ?? throw new InvalidOperationException("the server did not start");
 		}
 
+		/// <summary>Stops the server; again, once it has stopped, does nothing.</summary>
 		public void Dispose()
 		{
 			process.Kill();
-			process.Dispose();
+			process.WaitForExit();
 		}
 	}
 }

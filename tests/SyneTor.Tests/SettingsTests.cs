@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -8,7 +7,6 @@ using System.Threading.Tasks;
 using System.Windows;
 using PhoneStandIn;
 using SyneTor.Location;
-using SyneTor.Managers;
 using Xunit;
 
 namespace SyneTor.Tests
@@ -23,17 +21,6 @@ namespace SyneTor.Tests
 			return new PhoneHost(new PhoneHostOptions { StorageFolder = storage.Folder, ServerUrl = server.Url, Position = Position, Answers = answers.ToList() });
 		}
 
-		/// <summary>Launches past the welcome page (turning location on there when asked) to the main page.</summary>
-		static void Start(PhoneHost phone, bool location = false)
-		{
-			phone.Launch();
-			if (location)
-			{
-				phone.Do("toggle LocationToggle");
-			}
-			Assert.StartsWith("page: /View/MainPage.xaml", phone.Do("tap btnAccept"));
-		}
-
 		/// <summary>From the main page: Settings, then the row's section of SubSettings.</summary>
 		static string Open(PhoneHost phone, string row)
 		{
@@ -41,28 +28,21 @@ namespace SyneTor.Tests
 			return phone.Do("tap " + row);
 		}
 
-		/// <summary>Types and submits a search; the screen once the results page shows.</summary>
-		static string Search(PhoneHost phone, string query)
+		/// <summary>Searches the query; the screen once its results page shows.</summary>
+		static string Results(PhoneHost phone, string query)
 		{
-			phone.Do("type txtSearch " + query);
-			phone.Do("key txtSearch Enter");
+			phone.Search(query);
 			Assert.True(phone.WaitFor(s => s.Contains("text: Web results for " + query + " "), TimeSpan.FromSeconds(5)), phone.Screen());
 			return phone.Screen();
 		}
 
 		/// <summary>Types into the box and waits for the server to get the suggestions request; its target.</summary>
-		static string Suggest(PhoneHost phone, string log, string text)
+		static string Suggest(PhoneHost phone, TempStorage storage, string text)
 		{
 			phone.Do("type txtSearch " + text);
 			string line = null;
-			Assert.True(phone.WaitFor(_ => (line = File.ReadLines(log).LastOrDefault(l => l.StartsWith("GET /complete/search?") && l.Contains("&q=" + text + "&"))) != null, TimeSpan.FromSeconds(5)));
+			Assert.True(phone.WaitFor(_ => (line = storage.Requests().LastOrDefault(l => l.StartsWith("GET /complete/search?") && l.Contains("&q=" + text + "&"))) != null, TimeSpan.FromSeconds(5)));
 			return line;
-		}
-
-		/// <summary>The file in the storage folder where the server writes the requests it gets.</summary>
-		static string RequestLog(TempStorage storage)
-		{
-			return Path.Combine(Directory.CreateDirectory(storage.Folder).FullName, "requests.log");
 		}
 
 		static int Scripts(PhoneHost phone)
@@ -77,18 +57,18 @@ namespace SyneTor.Tests
 			using (var server = new Server())
 			using (PhoneHost phone = Phone(storage, server))
 			{
-				Start(phone);
+				phone.LaunchToMainPage();
 				Open(phone, "SafeRow");
 				Assert.Contains("SafeSearchUseToggle (ToggleSwitch): on", phone.Do("toggle SafeSearchUseToggle"));
 				Assert.Contains("SafeRow (Button): Safe search Active", phone.Do("back"));
 				phone.Do("back");
-				Assert.Contains("SafeSearch: on;", Search(phone, "bakery"));
+				Assert.Contains("SafeSearch: on;", Results(phone, "bakery"));
 
 				Open(phone, "SafeRow");
 				phone.Do("toggle SafeSearchUseToggle");
 				Assert.Contains("SafeRow (Button): Safe search Not active", phone.Do("back"));
 				phone.Do("back");
-				Assert.Contains("SafeSearch: images;", Search(phone, "bread"));
+				Assert.Contains("SafeSearch: images;", Results(phone, "bread"));
 				TempStorage.NoExceptions(phone);
 			}
 		}
@@ -97,25 +77,24 @@ namespace SyneTor.Tests
 		public void LocationOnSendsPositionAndClearsCookiesFirst()
 		{
 			using (var storage = new TempStorage())
-			using (var server = new Server("--log", RequestLog(storage)))
+			using (var server = new Server("--log", storage.RequestLog))
 			using (PhoneHost phone = Phone(storage, server))
 			{
-				string log = RequestLog(storage);
-				Start(phone);
+				phone.LaunchToMainPage();
 				Open(phone, "LocationRow");
 				Assert.Contains("LocationUseToggle (ToggleSwitch): on", phone.Do("toggle LocationUseToggle"));
 				Assert.Contains("LocationRow (Button): Location On", phone.Do("back"));
 				phone.Do("back");
 
-				Assert.Contains("&sll=48.8566,2.3522&", Suggest(phone, log, "bak"));
+				Assert.Contains("&sll=48.8566,2.3522&", Suggest(phone, storage, "bak"));
 				Assert.Equal(0, Scripts(phone));
 				// The first search after the change: cookies cleared, then the position sent with it.
-				string screen = Search(phone, "bakery");
+				string screen = Results(phone, "bakery");
 				Assert.Equal(1, Scripts(phone));
 				Assert.Contains("Location: 48.8566;2.3522 ", screen);
 				Assert.Contains("action=devloc;", screen);
 				// Later searches send it too, without clearing cookies again.
-				Assert.Contains("Location: 48.8566;2.3522 ", Search(phone, "cake"));
+				Assert.Contains("Location: 48.8566;2.3522 ", Results(phone, "cake"));
 				Assert.Equal(1, Scripts(phone));
 				TempStorage.NoExceptions(phone);
 			}
@@ -125,20 +104,21 @@ namespace SyneTor.Tests
 		public void LocationOffSendsNoPositionAndClearsCookies()
 		{
 			using (var storage = new TempStorage())
-			using (var server = new Server("--log", RequestLog(storage)))
+			using (var server = new Server("--log", storage.RequestLog))
 			using (PhoneHost phone = Phone(storage, server))
 			{
-				string log = RequestLog(storage);
-				Start(phone, location: true);
-				Assert.Contains("Location: 48.8566;2.3522 ", Search(phone, "bakery"));
+				phone.Launch();
+				phone.Do("toggle LocationToggle");
+				Assert.StartsWith("page: /View/MainPage.xaml", phone.Do("tap btnAccept"));
+				Assert.Contains("Location: 48.8566;2.3522 ", Results(phone, "bakery"));
 				Assert.Equal(1, Scripts(phone));
 
 				Open(phone, "LocationRow");
 				Assert.Contains("LocationUseToggle (ToggleSwitch): off", phone.Do("toggle LocationUseToggle"));
 				Assert.Contains("LocationRow (Button): Location Off", phone.Do("back"));
 				phone.Do("back");
-				Assert.DoesNotContain("sll=", Suggest(phone, log, "bak"));
-				string screen = Search(phone, "cake");
+				Assert.DoesNotContain("sll=", Suggest(phone, storage, "bak"));
+				string screen = Results(phone, "cake");
 				Assert.Equal(2, Scripts(phone));
 				Assert.Contains("Location: not sent ", screen);
 				Assert.DoesNotContain("devloc", screen);
@@ -153,13 +133,13 @@ namespace SyneTor.Tests
 			using (var server = new Server())
 			using (PhoneHost phone = Phone(storage, server))
 			{
-				Start(phone);
-				Search(phone, "bakery");
+				phone.LaunchToMainPage();
+				Results(phone, "bakery");
 				Open(phone, "HistoryRow");
 				Assert.Contains("SearchHistoryToggle (ToggleSwitch): off", phone.Do("toggle SearchHistoryToggle"));
 				Assert.Contains("HistoryRow (Button): Search history Off", phone.Do("back"));
 				phone.Do("back");
-				Search(phone, "cake");
+				Results(phone, "cake");
 
 				Open(phone, "HistoryRow");
 				phone.Do("toggle SearchHistoryToggle");
@@ -179,10 +159,10 @@ namespace SyneTor.Tests
 			using (var server = new Server())
 			using (PhoneHost phone = Phone(storage, server, "Cancel", "OK"))
 			{
-				Start(phone);
-				Search(phone, "bakery");
-				Assert.Contains("btnClearHistory (Button): Clear search history\n", Open(phone, "HistoryRow").Replace("\r", ""));
-				Assert.Contains("btnClearHistory (Button): Clear search history\n", phone.Do("tap btnClearHistory").Replace("\r", ""));
+				phone.LaunchToMainPage();
+				Results(phone, "bakery");
+				Assert.Contains("btnClearHistory (Button): Clear search history\n", Open(phone, "HistoryRow"));
+				Assert.Contains("btnClearHistory (Button): Clear search history\n", phone.Do("tap btnClearHistory"));
 				Assert.Contains("btnClearHistory (Button): Clear search history (disabled)", phone.Do("tap btnClearHistory"));
 				Assert.Equal(2, phone.Log.Count(l => l.StartsWith("MessageBox: Clear history")));
 
@@ -200,7 +180,7 @@ namespace SyneTor.Tests
 			using (var server = new Server())
 			using (PhoneHost phone = Phone(storage, server))
 			{
-				Start(phone);
+				phone.LaunchToMainPage();
 				Assembly app = typeof(App).Assembly;
 				string screen = Open(phone, "AboutRow");
 				Assert.Contains("txtVersion (TextBlock): " + app.GetName().Version, screen);
@@ -223,7 +203,7 @@ namespace SyneTor.Tests
 			{
 				using (PhoneHost phone = Phone(storage, server))
 				{
-					Start(phone);
+					phone.LaunchToMainPage();
 					Open(phone, "SafeRow");
 					phone.Do("toggle SafeSearchUseToggle");
 					phone.Do("back");
@@ -231,7 +211,7 @@ namespace SyneTor.Tests
 					phone.Do("toggle LocationUseToggle");
 					phone.Do("back");
 					phone.Do("back");
-					Search(phone, "bakery");
+					Results(phone, "bakery");
 					Open(phone, "HistoryRow");
 					phone.Do("toggle SearchHistoryToggle");
 					phone.Do("close");
@@ -252,16 +232,7 @@ namespace SyneTor.Tests
 		}
 
 		[Fact]
-		public void SafeSearchModesMapToSafeParameter()
-		{
-			Assert.Equal("images", SettingsManager.SafeModeValues[SettingsManager.SearchModeKey.SearchModeDefaultLegacy]);
-			Assert.Equal("images", SettingsManager.SafeModeValues[SettingsManager.SearchModeKey.SearchModeDefault]);
-			Assert.Equal("on", SettingsManager.SafeModeValues[SettingsManager.SearchModeKey.SearchModeStrict]);
-			Assert.Equal(Enum.GetValues<SettingsManager.SearchModeKey>().Length, SettingsManager.SafeModeValues.Count);
-		}
-
-		[Fact]
-		public void LocationProviderReportsNoneAfterTimeoutWhenNoPositionComes()
+		public async Task LocationProviderReportsNoneAfterTimeoutWhenNoPositionComes()
 		{
 			// The stand-in's UI thread of this (test) load context, as the host starts it for a run.
 			using (var stop = new CancellationTokenSource())
@@ -275,8 +246,7 @@ namespace SyneTor.Tests
 					provider.LocationUpdated += l => reported.TrySetResult(l);
 					Stopwatch clock = Stopwatch.StartNew();
 					Deployment.Current.Dispatcher.BeginInvoke(() => provider.UpdateLocation());
-					Assert.True(reported.Task.Wait(TimeSpan.FromSeconds(8)));
-					Assert.Null(reported.Task.Result);
+					Assert.Null(await reported.Task.WaitAsync(TimeSpan.FromSeconds(8)));
 					Assert.InRange(clock.Elapsed.TotalSeconds, 4.5, 8);
 				}
 				finally

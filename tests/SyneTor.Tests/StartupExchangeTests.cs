@@ -54,7 +54,7 @@ namespace SyneTor.Tests
 				{
 					Start(phone);
 					Assert.True(phone.WaitFor(_ => Logged(phone, "MessageBox: Update: "), Timeout));
-					phone.Screen();
+					phone.Screen();	// waits for the UI thread, past the answered message box
 					Assert.False(Logged(phone, "MarketplaceDetailTask"));
 					TempStorage.NoExceptions(phone);
 				}
@@ -74,8 +74,7 @@ namespace SyneTor.Tests
 					Assert.True(phone.WaitFor(_ => storage.Setting("googleRLZ") != null, Timeout));
 					code = storage.Setting("googleRLZ");
 					Assert.Matches("^[A-Z0-9]{15}$", code);
-					phone.Do("type txtSearch weather");
-					Assert.Contains("&rlz=" + code + "&", phone.Do("key txtSearch Enter"));
+					Assert.Contains("&rlz=" + code + "&", phone.Search("weather"));
 					TempStorage.NoExceptions(phone);
 				}
 				// The stored code is used on later launches: no new ping replaces it.
@@ -84,8 +83,7 @@ namespace SyneTor.Tests
 				using (PhoneHost phone = Phone(storage, server.Url))
 				{
 					Start(phone);
-					phone.Do("type txtSearch weather");
-					Assert.Contains("&rlz=STOREDRLZCODE15&", phone.Do("key txtSearch Enter"));
+					Assert.Contains("&rlz=STOREDRLZCODE15&", phone.Search("weather"));
 					Assert.Equal("STOREDRLZCODE15", storage.Setting("googleRLZ"));
 					TempStorage.NoExceptions(phone);
 				}
@@ -101,8 +99,7 @@ namespace SyneTor.Tests
 			{
 				// The exchanges go to localhost; the domain check answers with the server's 127.0.0.1 base.
 				Start(phone);
-				phone.Do("type txtSearch weather");
-				Assert.Contains("webView (WebBrowser): " + server.Url + "search?", phone.Do("key txtSearch Enter"));
+				Assert.Contains("webView (WebBrowser): " + server.Url + "search?", phone.Search("weather"));
 				// No --latest: the update check finds nothing and asks nothing.
 				Assert.False(Logged(phone, "MessageBox:"));
 				TempStorage.NoExceptions(phone);

@@ -64,8 +64,7 @@ namespace SyneTor.Tests
 			using (var server = new Server())
 			using (PhoneHost phone = Phone(storage, server, Wav(storage, "new york city")))
 			{
-				phone.Launch();
-				phone.Do("tap btnAccept");
+				phone.LaunchToMainPage();
 				string screen = phone.Do("tap voice search");
 				Assert.StartsWith("page: /View/VoiceSearchPage.xaml", screen);
 				Assert.Matches("InformationPanel \\(TextBlock\\): (Starting\\.\\.\\.|Speak now)\n", screen);
@@ -81,15 +80,14 @@ namespace SyneTor.Tests
 		public void SilenceShowsTheFailureAndSearchesNothing()
 		{
 			using (var storage = new TempStorage())
-			using (var server = new Server("--log", Path.Combine(storage.Folder, "requests.log")))
+			using (var server = new Server("--log", storage.RequestLog))
 			using (PhoneHost phone = Phone(storage, server, Wav(storage, null)))
 			{
-				phone.Launch();
-				phone.Do("tap btnAccept");
+				phone.LaunchToMainPage();
 				phone.Do("tap voice search");
 				Assert.True(phone.WaitFor(s => s.Contains("InformationPanel (TextBlock): Didn't get that. Tap the microphone to try again."), Timeout), phone.Screen());
 				Assert.StartsWith("page: /View/VoiceSearchPage.xaml", phone.Screen());
-				Assert.DoesNotContain("GET /search?", File.ReadAllText(Path.Combine(storage.Folder, "requests.log")));
+				Assert.DoesNotContain(storage.Requests(), r => r.StartsWith("GET /search?"));
 				TempStorage.NoExceptions(phone);
 			}
 		}
@@ -98,17 +96,16 @@ namespace SyneTor.Tests
 		public void MicTapWhileListeningCancelsAndGoesBack()
 		{
 			using (var storage = new TempStorage())
-			using (var server = new Server("--log", Path.Combine(storage.Folder, "requests.log")))
+			using (var server = new Server("--log", storage.RequestLog))
 			using (PhoneHost phone = Phone(storage, server, Wav(storage, null)))
 			{
-				phone.Launch();
-				phone.Do("tap btnAccept");
+				phone.LaunchToMainPage();
 				phone.Do("tap voice search");
 				Assert.True(phone.WaitFor(s => s.Contains("InformationPanel (TextBlock): Speak now"), Timeout), phone.Screen());
 				string screen = phone.Do("tap Mic");
 				Assert.StartsWith("page: /View/MainPage.xaml", screen);
 				Assert.DoesNotContain("webView (WebBrowser)", screen);
-				Assert.DoesNotContain("GET /search?", File.ReadAllText(Path.Combine(storage.Folder, "requests.log")));
+				Assert.DoesNotContain(storage.Requests(), r => r.StartsWith("GET /search?"));
 				TempStorage.NoExceptions(phone);
 			}
 		}
