@@ -105,6 +105,11 @@ namespace SyneTor.Tests
 				phone.Do("gesture ImageContentGrid drag -150 0");
 				Assert.Contains("ImageTitle (TextBlock): red car image 3\n", phone.Do("gesture ImageContentGrid completed"));
 				Assert.DoesNotContain(phone.Log, l => l.StartsWith("WebBrowserTask:"));
+
+				// A single tap after the double taps opens the image's page once.
+				phone.Do("gesture ImageContentGrid tap");
+				phone.Do("wait 500");
+				Assert.Single(phone.Log, l => l.StartsWith("WebBrowserTask:"));
 				TempStorage.NoExceptions(phone);
 			}
 		}

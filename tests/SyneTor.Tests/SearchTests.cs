@@ -168,6 +168,7 @@ namespace SyneTor.Tests
 				screen = phone.Do("tap webView[" + tel.Groups[1].Value + "]");
 				Assert.Contains("PhoneCallTask: " + tel.Groups[2].Value, phone.Log);
 				Assert.Equal(results, Shown(screen));
+				Assert.Contains("[0] Web (selected)", screen);
 
 				screen = phone.Do("tap webView[4]");
 				Assert.Equal(server.Url + "page?q=weather+paris&n=1", Shown(screen));
@@ -182,16 +183,20 @@ namespace SyneTor.Tests
 			using (var storage = new TempStorage())
 			using (PhoneHost phone = Start(storage, server.Url))
 			{
-				string web = Shown(phone.Search("weather paris"));
+				string screen = phone.Search("weather paris");
+				string web = Shown(screen);
+				string next = Shown(phone.Do("tap webView[" + Regex.Match(screen, @"\[(\d+)\] Next page").Groups[1].Value + "]"));
+				Assert.Contains("&start=10", next);
 				string news = Shown(phone.Do("tap lstFilters[2]"));
 				Assert.Contains("/page?", Shown(phone.Do("tap webView[4]")));
 
-				string screen = phone.Do("back");
+				screen = phone.Do("back");
 				Assert.Equal(news, Shown(screen));
 				Assert.Contains("[2] News (selected)", screen);
 				screen = phone.Do("back");
-				Assert.Equal(web, Shown(screen));
+				Assert.Equal(next, Shown(screen));
 				Assert.Contains("[0] Web (selected)", screen);
+				Assert.Equal(web, Shown(phone.Do("back")));
 
 				screen = phone.Do("back");
 				Assert.Equal("", Shown(screen));
@@ -289,6 +294,8 @@ namespace SyneTor.Tests
 			// A late reply for an earlier keystroke, and a reply of another shape, are dropped.
 			Assert.Empty(Suggestions("new yor", "[\"new yo\",[\"new york\",\"new yoga\"]]"));
 			Assert.Empty(Suggestions("new yo", "{\"new yo\":[\"new york\"]}"));
+			// The reply is cut after the quoted query, which may hold a comma.
+			Assert.Equal(new[] { "paris, fr|ance" }, Suggestions("paris, fr", "[\"paris, fr\",[\"paris, france\"]]"));
 		}
 
 		static object Analyze(string method, string uri)

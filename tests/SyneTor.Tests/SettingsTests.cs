@@ -93,8 +93,13 @@ namespace SyneTor.Tests
 				Assert.Equal(1, Scripts(phone));
 				Assert.Contains("Location: 48.8566;2.3522 ", screen);
 				Assert.Contains("action=devloc;", screen);
-				// Later searches send it too, without clearing cookies again.
+				// Later searches, the reload after a tombstone and a filter change send it too,
+				// without clearing cookies again.
 				Assert.Contains("Location: 48.8566;2.3522 ", Results(phone, "cake"));
+				phone.Do("tombstone");
+				Assert.Contains("Location: 48.8566;2.3522 ", phone.Do("activate"));
+				Assert.Contains("Location: 48.8566;2.3522 ", Results(phone, "pie"));
+				Assert.Contains("Location: 48.8566;2.3522 ", phone.Do("tap lstFilters[2]"));
 				Assert.Equal(1, Scripts(phone));
 				TempStorage.NoExceptions(phone);
 			}

@@ -52,13 +52,14 @@ namespace SyneTor.Managers
             locationProvider = new LocationProvider();
             locationProvider.LocationUpdated += LocationUpdatedReceived;
 
-            // Setting LocationSearch to true here also starts a location update and sets
-            // ClearCookies to true, which the next line then overwrites with the stored value.
+            // Setting LocationSearch to true here also starts a location update and stores
+            // ClearCookies as true, so the stored ClearCookies is read before and applied after.
+            bool storedClearCookies = PersistentDataStorage.Select<bool>("ClearCookies");
             LocationSearch = PersistentDataStorage.Select<bool>("LocationSearch");
             // SearchLanguage is not persisted by its setter, so this value only comes from storage
             // written elsewhere.
             SearchLanguage = PersistentDataStorage.Select<string>("SearchLanguage");
-            ClearCookies = PersistentDataStorage.Select<bool>("ClearCookies");
+            ClearCookies = storedClearCookies;
             // Search history and voice search default to on when never stored; the other booleans
             // default to false.
             if (PersistentDataStorage.Contains("SearchHistory"))

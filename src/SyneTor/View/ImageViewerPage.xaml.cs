@@ -28,6 +28,7 @@ namespace SyneTor.View
 
         private ImageViewerViewModel viewModel;
         private DispatcherTimer tapTimer;
+        private EventHandler pendingTap;
         private double initialDistanceRatio;
         private Point startingFingerPosition1;
         private Point startingFingerPosition2;
@@ -114,6 +115,7 @@ namespace SyneTor.View
         private void ImageDoubleTapped(object sender, Microsoft.Phone.Controls.GestureEventArgs e)
         {
             tapTimer.Stop();
+            tapTimer.Tick -= pendingTap;
             // When the image is not zoomed, the double tap zooms in 1.6x around the tap point.
             // When it is already zoomed, the tap restores the image.
             if (ImageContentTransform.ScaleX <= 1)
@@ -134,13 +136,12 @@ namespace SyneTor.View
 
         private void ImageTapped(object sender, Microsoft.Phone.Controls.GestureEventArgs e)
         {
-            EventHandler action = null;
-            // The handler removes itself when it fires, so each tap opens the page at most once.
-            // ImageDoubleTapped stops the timer before this handler fires, but the handler stays
-            // attached.
-            tapTimer.Tick += action = (s, args) =>
+            // The handler removes itself when it fires, and a new tap or a double tap removes the
+            // pending one, so each tap opens the page at most once.
+            tapTimer.Tick -= pendingTap;
+            tapTimer.Tick += pendingTap = (s, args) =>
             {
-                tapTimer.Tick -= action;
+                tapTimer.Tick -= pendingTap;
                 BrowserTask.OpenUrl(new Uri(viewModel.CurrentImage.OriginalPage));
                 tapTimer.Stop();
             };

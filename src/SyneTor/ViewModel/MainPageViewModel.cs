@@ -56,6 +56,7 @@ namespace SyneTor.ViewModel
         private bool isWebViewFullScreen;
         private VoiceRecognizer recognizer;
         private ObservableCollection<SuggestionItem> suggesstionsData = null;
+        [DataMember]
         private GeoCoordinate searchLocation = GeoCoordinate.Unknown;
         private int cursorPosition;
         private DispatcherTimer focusTimer;
@@ -887,7 +888,7 @@ namespace SyneTor.ViewModel
                 {
                     Uri uri = new Uri(SearchManager.sharedInstance().GetSearchURI(SearchData, SelectedFilter.FilterType, searchLocation, false));
                     AddToStack(uri);
-                    CurrentBrowser.Navigate(uri);
+                    CurrentBrowser.Navigate(uri, null, SearchManager.sharedInstance().GetSearchHeaders());
                 }
             }
         }
@@ -1099,14 +1100,14 @@ namespace SyneTor.ViewModel
                     
                     List<string> SuggestedDataItems = null;
                     strResponse = strResponse.TrimStart(new char[] { '[' });
-                    string textToSearch = strResponse.Substring(0, strResponse.IndexOf(','));
-                    int NextStartIndex = strResponse.IndexOf('[') + 1;
+                    string textToSearch = strResponse.Substring(0, strResponse.IndexOf("\",[") + 1);
+                    int NextStartIndex = textToSearch.Length + 2;
                     // The service reply is reshaped into an object the JSON converter can read.
                     // For a reply of ["ab",["abc","abd"]] the leading '[' is stripped,
-                    // textToSearch becomes "ab" with its quotes, and the inner list loses its
-                    // closing "]]". The result is {"Letter":["ab","abc","abd"]}. The reply must
-                    // contain a comma and a second '[', or Substring throws and the catch below
-                    // drops the reply.
+                    // textToSearch becomes "ab" with its quotes (up to the ",[ after it, as the
+                    // query may hold commas), and the inner list loses its closing "]]". The
+                    // result is {"Letter":["ab","abc","abd"]}. A reply of another shape gives
+                    // invalid JSON or makes Substring throw, and the catch below drops it.
                     strResponse = strResponse.Substring(NextStartIndex, strResponse.Count() - NextStartIndex - 2);
                     string strResult = string.Format("{0},{1}", textToSearch, strResponse);
                     string strResult1 = string.Format("{{\"Letter\":[{0}]}}", strResult);
@@ -1627,8 +1628,12 @@ namespace SyneTor.ViewModel
 
         private void currentBrowserOnNavigatingTasks(object sender, NavigatingEventArgs e)
         {
-            HideAllViews();
-            IsFilterSelectorVisible = false;
+            // A tel: navigation is cancelled below, so the views stay as they are.
+            if (e.Uri.Scheme != "tel")
+            {
+                HideAllViews();
+                IsFilterSelectorVisible = false;
+            }
             if (e.Uri.Scheme != "tel" && e.Uri.Scheme != "javascript")
             {
                 IsProgressVisible = true;
@@ -1800,14 +1805,16 @@ namespace SyneTor.ViewModel
                 if (!string.IsNullOrEmpty(SearchData) && AnalyzeRequestUri.IsSRP(uri))
                 {
                     IsFilterSelectorVisible = true;
+                    // Stores this search's location again for the headers (lost at a tombstone).
+                    SearchManager.sharedInstance().GetSearchURI(SearchData, SelectedFilterType, searchLocation, false);
                 }
-                CurrentBrowser.Navigate(uri);
+                CurrentBrowser.Navigate(uri, null, SearchManager.sharedInstance().GetSearchHeaders());
             }
             else if (!string.IsNullOrEmpty(SearchData))
             {
                 Uri uri = new Uri(SearchManager.sharedInstance().GetSearchURI(SearchData, SelectedFilterType, searchLocation, false));
                 IsFilterSelectorVisible = true;
-                CurrentBrowser.Navigate(uri);
+                CurrentBrowser.Navigate(uri, null, SearchManager.sharedInstance().GetSearchHeaders());
             }
         }
 
@@ -2201,7 +2208,10 @@ namespace SyneTor.ViewModel
                     {
                         if (hItemTo.filter != hItemFrom.filter)
                         {
-                            SelectedFilter = hItemTo.filter;
+                            // Set as Restore does: the setter would push and navigate a new page.
+                            currentFilter = hItemTo.filter;
+                            selectedFilterType = currentFilter.FilterType;
+                            changeFilterTasks(false);
                             IsWebViewFullScreen = false;
                         }
                         CurrentBrowser.Navigate(uriTo);
