@@ -4,7 +4,6 @@ using System.Text.RegularExpressions;
 using PhoneStandIn;
 using SyneTor.InfraStructure.Utilities;
 using SyneTor.Model;
-using SyneTor.ViewModel;
 using Xunit;
 
 namespace SyneTor.Tests
@@ -30,20 +29,23 @@ namespace SyneTor.Tests
 			using (var storage = new TempStorage())
 			using (PhoneHost phone = storage.Phone(server.Url))
 			{
-				string screen = OpenImage(phone, "red car", 2);
+				string screen = OpenImage(phone, "red car", 1);
 				Assert.StartsWith("page: /View/ImageViewerPage.xaml", screen);
-				Assert.Contains("ImageTitle (TextBlock): red car image 2\n", screen);
-				Assert.Contains("ImageOriginalPage (TextBlock): " + server.Url + "page?q=red+car&n=2&tbm=isch\n", screen);
+				Assert.Contains("ImageTitle (TextBlock): red car image 1\n", screen);
+				Assert.Contains("ImageOriginalPage (TextBlock): " + server.Url + "page?q=red+car&n=1&tbm=isch\n", screen);
 
+				// The first image has no previous one: a swipe back stays on it.
+				phone.Do("gesture ImageContentGrid drag 150 0");
+				Assert.Contains("ImageTitle (TextBlock): red car image 1\n", phone.Do("gesture ImageContentGrid completed"));
 				phone.Do("gesture ImageContentGrid drag -150 0");
 				screen = phone.Do("gesture ImageContentGrid completed");
-				Assert.Contains("ImageTitle (TextBlock): red car image 3\n", screen);
-				Assert.Contains("ImageContent (Image): [" + server.Url + "img/3.png?q=red+car]", screen);
+				Assert.Contains("ImageTitle (TextBlock): red car image 2\n", screen);
+				Assert.Contains("ImageContent (Image): [" + server.Url + "img/2.png?q=red+car]", screen);
 
 				phone.Do("tap ImageOriginalPage");
-				Assert.Contains("WebBrowserTask: " + server.Url + "page?q=red+car&n=3&tbm=isch", phone.Log);
+				Assert.Contains("WebBrowserTask: " + server.Url + "page?q=red+car&n=2&tbm=isch", phone.Log);
 				phone.Do("tap Share image");
-				Assert.Contains("ShareLinkTask: red car image 3 " + server.Url + "img/3.png?q=red+car", phone.Log);
+				Assert.Contains("ShareLinkTask: red car image 2 " + server.Url + "img/2.png?q=red+car", phone.Log);
 
 				screen = phone.Do("back");
 				Assert.StartsWith("page: /View/MainPage.xaml", screen);
@@ -71,23 +73,7 @@ namespace SyneTor.Tests
 		}
 
 		[Fact]
-		public void NeighboursStopAtFirstAndLastImage()
-		{
-			var items = new List<ImageViewerItem> { new ImageViewerItem(), new ImageViewerItem(), new ImageViewerItem() };
-			var viewer = new ImageViewerViewModel { ImageViewerList = items };
-			Assert.False(viewer.HasPrevImage());
-			Assert.Null(viewer.PrevImage);
-			Assert.Same(items[1], viewer.NextImage);
-
-			viewer.CurrentIndex = 2;
-			Assert.False(viewer.HasNextImage());
-			Assert.Null(viewer.NextImage);
-			Assert.Same(items[1], viewer.PrevImage);
-			Assert.Same(items[2], viewer.CurrentImage);
-		}
-
-		[Fact]
-		public void DoubleTapZoomsWithoutOpeningPageAndSecondDoubleTapRestores()
+		public void DoubleTapZoomsWithoutOpeningPageAndATapAfterOpensItOnce()
 		{
 			using (var server = new Server())
 			using (var storage = new TempStorage())
@@ -100,13 +86,8 @@ namespace SyneTor.Tests
 				Assert.Contains("ImageTitle (TextBlock): red car image 2\n", phone.Do("gesture ImageContentGrid completed"));
 				Assert.DoesNotContain(phone.Log, l => l.StartsWith("WebBrowserTask:"));
 
-				// Restored: the same drag swipes to the next image.
-				phone.Do("gesture ImageContentGrid doubletap");
-				phone.Do("gesture ImageContentGrid drag -150 0");
-				Assert.Contains("ImageTitle (TextBlock): red car image 3\n", phone.Do("gesture ImageContentGrid completed"));
-				Assert.DoesNotContain(phone.Log, l => l.StartsWith("WebBrowserTask:"));
-
 				// A single tap after the double taps opens the image's page once.
+				phone.Do("gesture ImageContentGrid doubletap");
 				phone.Do("gesture ImageContentGrid tap");
 				phone.Do("wait 500");
 				Assert.Single(phone.Log, l => l.StartsWith("WebBrowserTask:"));

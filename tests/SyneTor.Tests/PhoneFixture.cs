@@ -14,9 +14,10 @@ namespace SyneTor.Tests
 	{
 		public string Folder { get; } = Path.Combine(Path.GetTempPath(), "synetor-tests", Guid.NewGuid().ToString("N"));
 
-		public PhoneHost Phone(string server = null)
+		/// <summary>A phone on this folder, pointed at the server, with the GPS position, microphone WAV, network and message box answers given.</summary>
+		public PhoneHost Phone(string server = null, string position = null, string microphone = null, bool offline = false, params string[] answers)
 		{
-			return new PhoneHost(new PhoneHostOptions { StorageFolder = Folder, ServerUrl = server });
+			return new PhoneHost(new PhoneHostOptions { StorageFolder = Folder, ServerUrl = server, Position = position, MicrophoneWav = microphone, Offline = offline, Answers = answers.ToList() });
 		}
 
 		/// <summary>The text of an app setting as stored in the folder (settings.xml), null when absent.</summary>

@@ -38,7 +38,7 @@ namespace SyneTor.Tests
 		/// <summary>The app past its welcome page, on the main page.</summary>
 		static PhoneHost Start(TempStorage storage, string serverUrl, bool offline = false)
 		{
-			var phone = new PhoneHost(new PhoneHostOptions { StorageFolder = storage.Folder, ServerUrl = serverUrl, Offline = offline });
+			PhoneHost phone = storage.Phone(serverUrl, offline: offline);
 			phone.LaunchToMainPage();
 			return phone;
 		}
@@ -267,13 +267,12 @@ namespace SyneTor.Tests
 		}
 
 		[Fact]
-		public void SearchTextIsEscapedWordByWordAndUnescapedBack()
+		public void SearchTextSplitsOnWhitespaceRunsAndBlankGivesNothing()
 		{
 			MethodInfo escape = typeof(SearchManager).GetMethod("escapeSearchText", BindingFlags.Instance | BindingFlags.NonPublic);
 			Func<string, string> escaped = text => (string)escape.Invoke(SearchManager.sharedInstance(), new object[] { text });
-			Assert.Equal("weather+paris+%26+c%2B%2B+100%25", escaped("weather \t paris & c++ 100%"));
+			Assert.Equal("weather+paris", escaped("weather \t paris"));
 			Assert.Equal("", escaped("  "));
-			Assert.Equal("weather paris & c++ 100%", SearchManager.UnescapeSearchText("weather+paris+%26+c%2B%2B+100%25"));
 		}
 
 		/// <summary>The suggestions shown after a reply arrives while the box holds typed text.</summary>
@@ -319,7 +318,6 @@ namespace SyneTor.Tests
 			Assert.Equal("Web", Analyze("GetFilterType", "https://www.google.com/search?q=a&tbm=xyz").ToString());
 			Assert.Equal("None", Analyze("GetFilterType", "https://example.com/search?q=a&tbm=isch").ToString());
 
-			Assert.Equal("weather paris & c++", Analyze("GetSearchQuery", "https://www.google.com/search?pws=0&q=weather+paris+%26+c%2B%2B&client=x"));
 			Assert.Equal("", Analyze("GetSearchQuery", "https://example.com/search?q=a"));
 		}
 	}

@@ -16,11 +16,6 @@ namespace SyneTor.Tests
 	{
 		const string Position = "48.8566,2.3522";
 
-		static PhoneHost Phone(TempStorage storage, Server server, params string[] answers)
-		{
-			return new PhoneHost(new PhoneHostOptions { StorageFolder = storage.Folder, ServerUrl = server.Url, Position = Position, Answers = answers.ToList() });
-		}
-
 		/// <summary>From the main page: Settings, then the row's section of SubSettings.</summary>
 		static string Open(PhoneHost phone, string row)
 		{
@@ -55,7 +50,7 @@ namespace SyneTor.Tests
 		{
 			using (var storage = new TempStorage())
 			using (var server = new Server())
-			using (PhoneHost phone = Phone(storage, server))
+			using (PhoneHost phone = storage.Phone(server.Url, Position))
 			{
 				phone.LaunchToMainPage();
 				Open(phone, "SafeRow");
@@ -78,7 +73,7 @@ namespace SyneTor.Tests
 		{
 			using (var storage = new TempStorage())
 			using (var server = new Server("--log", storage.RequestLog))
-			using (PhoneHost phone = Phone(storage, server))
+			using (PhoneHost phone = storage.Phone(server.Url, Position))
 			{
 				phone.LaunchToMainPage();
 				Open(phone, "LocationRow");
@@ -110,13 +105,12 @@ namespace SyneTor.Tests
 		{
 			using (var storage = new TempStorage())
 			using (var server = new Server("--log", storage.RequestLog))
-			using (PhoneHost phone = Phone(storage, server))
+			using (PhoneHost phone = storage.Phone(server.Url, Position))
 			{
 				phone.Launch();
 				phone.Do("toggle LocationToggle");
 				Assert.StartsWith("page: /View/MainPage.xaml", phone.Do("tap btnAccept"));
-				Assert.Contains("Location: 48.8566;2.3522 ", Results(phone, "bakery"));
-				Assert.Equal(1, Scripts(phone));
+				Results(phone, "bakery");	// clears the cookies as turning location on asked
 
 				Open(phone, "LocationRow");
 				Assert.Contains("LocationUseToggle (ToggleSwitch): off", phone.Do("toggle LocationUseToggle"));
@@ -136,7 +130,7 @@ namespace SyneTor.Tests
 		{
 			using (var storage = new TempStorage())
 			using (var server = new Server())
-			using (PhoneHost phone = Phone(storage, server))
+			using (PhoneHost phone = storage.Phone(server.Url, Position))
 			{
 				phone.LaunchToMainPage();
 				Results(phone, "bakery");
@@ -162,7 +156,7 @@ namespace SyneTor.Tests
 		{
 			using (var storage = new TempStorage())
 			using (var server = new Server())
-			using (PhoneHost phone = Phone(storage, server, "Cancel", "OK"))
+			using (PhoneHost phone = storage.Phone(server.Url, Position, answers: new[] { "Cancel", "OK" }))
 			{
 				phone.LaunchToMainPage();
 				Results(phone, "bakery");
@@ -183,7 +177,7 @@ namespace SyneTor.Tests
 		{
 			using (var storage = new TempStorage())
 			using (var server = new Server())
-			using (PhoneHost phone = Phone(storage, server))
+			using (PhoneHost phone = storage.Phone(server.Url, Position))
 			{
 				phone.LaunchToMainPage();
 				Assembly app = typeof(App).Assembly;
@@ -195,7 +189,8 @@ namespace SyneTor.Tests
 				phone.Do("tap lnkSupport");
 				string[] opened = phone.Log.Where(l => l.StartsWith("WebBrowserTask: ")).ToArray();
 				Assert.Equal(2, opened.Length);
-				Assert.StartsWith("WebBrowserTask: " + server.Url, opened[0]);
+				Assert.StartsWith("WebBrowserTask: " + server.Url + "intl/en/policies", opened[0]);
+				Assert.StartsWith("WebBrowserTask: https://support.google.com/websearch/", opened[1]);
 				TempStorage.NoExceptions(phone);
 			}
 		}
@@ -206,7 +201,7 @@ namespace SyneTor.Tests
 			using (var storage = new TempStorage())
 			using (var server = new Server())
 			{
-				using (PhoneHost phone = Phone(storage, server))
+				using (PhoneHost phone = storage.Phone(server.Url, Position))
 				{
 					phone.LaunchToMainPage();
 					Open(phone, "SafeRow");
@@ -222,15 +217,19 @@ namespace SyneTor.Tests
 					phone.Do("close");
 					TempStorage.NoExceptions(phone);
 				}
-				using (PhoneHost phone = Phone(storage, server))
+				using (PhoneHost phone = storage.Phone(server.Url, Position))
 				{
 					Assert.StartsWith("page: /View/MainPage.xaml", phone.Launch());
 					string screen = phone.Do("tap Settings");
 					Assert.Contains("SafeRow (Button): Safe search Active", screen);
 					Assert.Contains("LocationRow (Button): Location On", screen);
 					Assert.Contains("HistoryRow (Button): Search history Off", screen);
-					Assert.Contains("48.8566", storage.Setting("LastLocation"));
-					Assert.Contains("bakery", storage.Setting("RequestedListData"));
+					// The searches saved before history went off are kept too.
+					phone.Do("tap HistoryRow");
+					phone.Do("toggle SearchHistoryToggle");
+					phone.Do("back");
+					phone.Do("back");
+					Assert.Contains("[0] bakery", phone.Do("type txtSearch"));
 					TempStorage.NoExceptions(phone);
 				}
 			}

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Xml.Linq;
 using PhoneStandIn;
 using SyneTor.InfraStructure.Utilities.DataStorage;
@@ -14,12 +15,6 @@ namespace SyneTor.Tests
 	public class StartupExchangeTests
 	{
 		static readonly TimeSpan Timeout = TimeSpan.FromSeconds(20);
-
-		/// <summary>A phone on the storage folder, pointed at the server, answering message boxes in turn.</summary>
-		static PhoneHost Phone(TempStorage storage, string server, params string[] answers)
-		{
-			return new PhoneHost(new PhoneHostOptions { StorageFolder = storage.Folder, ServerUrl = server, Answers = answers.ToList() });
-		}
 
 		/// <summary>Launches and, on a first run, accepts the welcome page; returns once the sign-in check has answered.</summary>
 		static void Start(PhoneHost phone)
@@ -43,14 +38,14 @@ namespace SyneTor.Tests
 			using (var server = new Server("--latest", "99.0"))
 			using (var storage = new TempStorage())
 			{
-				using (PhoneHost phone = Phone(storage, server.Url, "OK"))
+				using (PhoneHost phone = storage.Phone(server.Url, answers: "OK"))
 				{
 					Start(phone);
 					Assert.True(phone.WaitFor(_ => Logged(phone, "MarketplaceDetailTask: " + productId), Timeout));
 					Assert.Contains("MessageBox: Update: A new version of SyneTor is available. Update now?", phone.Log);
 					TempStorage.NoExceptions(phone);
 				}
-				using (PhoneHost phone = Phone(storage, server.Url, "Cancel"))
+				using (PhoneHost phone = storage.Phone(server.Url, answers: "Cancel"))
 				{
 					Start(phone);
 					Assert.True(phone.WaitFor(_ => Logged(phone, "MessageBox: Update: "), Timeout));
@@ -64,27 +59,22 @@ namespace SyneTor.Tests
 		[Fact]
 		public void RlzCodeIsFetchedOnceStoredAndSentWithSearches()
 		{
-			using (var server = new Server())
 			using (var storage = new TempStorage())
+			using (var server = new Server("--log", storage.RequestLog))
 			{
-				string code;
-				using (PhoneHost phone = Phone(storage, server.Url))
+				string code = null;
+				using (PhoneHost phone = storage.Phone(server.Url))
 				{
 					Start(phone);
-					Assert.True(phone.WaitFor(_ => storage.Setting("googleRLZ") != null, Timeout));
-					code = storage.Setting("googleRLZ");
-					Assert.Matches("^[A-Z0-9]{15}$", code);
-					Assert.Contains("&rlz=" + code + "&", phone.Search("weather"));
+					Assert.True(phone.WaitFor(_ => (code = Regex.Match(phone.Search("weather"), "&rlz=([A-Z0-9]{15})&").Groups[1].Value) != "", Timeout));
 					TempStorage.NoExceptions(phone);
 				}
-				// The stored code is used on later launches: no new ping replaces it.
-				string settings = Path.Combine(storage.Folder, "settings.xml");
-				File.WriteAllText(settings, File.ReadAllText(settings).Replace(code, "STOREDRLZCODE15"));
-				using (PhoneHost phone = Phone(storage, server.Url))
+				// The stored code is used on later launches: no new ping is sent.
+				using (PhoneHost phone = storage.Phone(server.Url))
 				{
 					Start(phone);
-					Assert.Contains("&rlz=STOREDRLZCODE15&", phone.Search("weather"));
-					Assert.Equal("STOREDRLZCODE15", storage.Setting("googleRLZ"));
+					Assert.Contains("&rlz=" + code + "&", phone.Search("weather"));
+					Assert.Single(storage.Requests(), r => r.StartsWith("GET /tools/pso/ping?"));
 					TempStorage.NoExceptions(phone);
 				}
 			}
@@ -95,7 +85,7 @@ namespace SyneTor.Tests
 		{
 			using (var server = new Server())
 			using (var storage = new TempStorage())
-			using (PhoneHost phone = Phone(storage, server.Url.Replace("127.0.0.1", "localhost")))
+			using (PhoneHost phone = storage.Phone(server.Url.Replace("127.0.0.1", "localhost")))
 			{
 				// The exchanges go to localhost; the domain check answers with the server's 127.0.0.1 base.
 				Start(phone);
@@ -111,7 +101,7 @@ namespace SyneTor.Tests
 		{
 			using (var server = new Server("--account", "me@example.com"))
 			using (var storage = new TempStorage())
-			using (PhoneHost phone = Phone(storage, server.Url))
+			using (PhoneHost phone = storage.Phone(server.Url))
 			{
 				Start(phone);
 				Assert.Contains("SignIn (Button): Sign in", phone.Screen());

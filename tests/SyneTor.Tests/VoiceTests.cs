@@ -52,17 +52,12 @@ namespace SyneTor.Tests
 			}
 		}
 
-		static PhoneHost Phone(TempStorage storage, Server server, string wav)
-		{
-			return new PhoneHost(new PhoneHostOptions { StorageFolder = storage.Folder, ServerUrl = server.Url, MicrophoneWav = wav });
-		}
-
 		[Fact]
 		public void SpokenWordsAreRecognisedAndSearched()
 		{
 			using (var storage = new TempStorage())
 			using (var server = new Server())
-			using (PhoneHost phone = Phone(storage, server, Wav(storage, "new york city")))
+			using (PhoneHost phone = storage.Phone(server.Url, microphone: Wav(storage, "new york city")))
 			{
 				phone.LaunchToMainPage();
 				string screen = phone.Do("tap voice search");
@@ -81,7 +76,7 @@ namespace SyneTor.Tests
 		{
 			using (var storage = new TempStorage())
 			using (var server = new Server("--log", storage.RequestLog))
-			using (PhoneHost phone = Phone(storage, server, Wav(storage, null)))
+			using (PhoneHost phone = storage.Phone(server.Url, microphone: Wav(storage, null)))
 			{
 				phone.LaunchToMainPage();
 				phone.Do("tap voice search");
@@ -97,7 +92,7 @@ namespace SyneTor.Tests
 		{
 			using (var storage = new TempStorage())
 			using (var server = new Server("--log", storage.RequestLog))
-			using (PhoneHost phone = Phone(storage, server, Wav(storage, null)))
+			using (PhoneHost phone = storage.Phone(server.Url, microphone: Wav(storage, null)))
 			{
 				phone.LaunchToMainPage();
 				phone.Do("tap voice search");
@@ -195,6 +190,7 @@ namespace SyneTor.Tests
 			{
 				Ui.Send(_ => Client.Cancel(), null);
 				listener.Stop();
+				IsolatedStorageSettings.ApplicationSettings.Remove("ServerBase");
 			}
 		}
 
@@ -275,11 +271,13 @@ namespace SyneTor.Tests
 			{
 				session.Down.Write("HTTP/1.1 200 OK\r\nTransfer-Encoding: chunked\r\n\r\n"u8);
 				// An empty partial is an answer without text: no result, but the session has heard from the server.
+				Assert.False(session.Client.HasReceivedResults());
 				session.Down.Write(DownChunk(Partial(0)));
+				Assert.True(SpinWait.SpinUntil(session.Client.HasReceivedResults, 10000));
+				Assert.Empty(results);
 				session.Down.Write(DownChunk(Partial(500000, "new ", "york")));
 				Assert.True(results.TryTake(out string result, 10000));
 				Assert.Equal("new york@500000", result);
-				Assert.True(session.Client.HasReceivedResults());
 
 				// A final status ends the session: the client closes the up stream too.
 				session.Down.Write(DownChunk(new S3Response { status = S3Response.S3Status.DONE_SUCCESS }));
