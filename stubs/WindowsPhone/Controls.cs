@@ -547,12 +547,14 @@ namespace System.Windows.Controls.Primitives
 			}
 		}
 
+		/// <summary>Items that no longer hold the selected one clear the selection, index too (also while a selection is being synced).</summary>
 		internal override void OnItemsChanged()
 		{
 			base.OnItemsChanged();
 			if (SelectedItem != null && !CurrentItems().Contains(SelectedItem))
 			{
 				SelectedItem = null;
+				SelectedIndex = -1;
 			}
 		}
 	}

@@ -118,22 +118,28 @@ namespace SyneTor.Tests
 			{
 				phone.Search("rain");
 				phone.Search("snow");
+				phone.Search("hail");
 				phone.Search("rain");
 				string screen = phone.Do("type txtSearch ");
 				Assert.Contains("[0] rain ✕", screen);
-				Assert.Contains("[1] snow ✕", screen);
-				Assert.DoesNotContain("[2] ", screen.Substring(screen.IndexOf("lstHistory")));
+				Assert.Contains("[1] hail ✕", screen);
+				Assert.Contains("[2] snow ✕", screen);
+				Assert.DoesNotContain("[3] ", screen.Substring(screen.IndexOf("lstHistory")));
 
 				screen = phone.Do("tap lstHistory[0].btnRemoveHistory");
 				Assert.Contains("txtSearch (TextBox): \"\" (focused)", screen);
-				Assert.Contains("[0] snow ✕", screen);
+				Assert.Contains("[0] hail ✕", screen);
 				Assert.DoesNotContain("rain ✕", screen);
 
-				screen = phone.Do("tap lstHistory[0]");
+				screen = phone.Do("tap lstHistory[1]");
 				Assert.Contains("&q=snow&", Shown(screen));
 				// The touch took the focus from the box: the keyboard is closed.
 				Assert.Contains("txtSearch (TextBox): \"snow\"\n", screen);
 				Assert.DoesNotContain("lstHistory", screen);
+
+				// The same position again picks the item now there.
+				Assert.Contains("[1] hail ✕", phone.Do("type txtSearch "));
+				Assert.Contains("&q=hail&", Shown(phone.Do("tap lstHistory[1]")));
 				TempStorage.NoExceptions(phone);
 			}
 		}
