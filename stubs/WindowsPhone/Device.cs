@@ -8,7 +8,7 @@ namespace PhoneStandIn
 {
 	public static class Device
 	{
-		/// <summary>Folder that holds IsolatedStorageSettings between runs.</summary>
+		/// <summary>Folder that holds IsolatedStorageSettings and the web views' cookies between runs.</summary>
 		public static string StorageFolder;
 		/// <summary>16-bit mono PCM WAV file the microphone reads; null gives silence.</summary>
 		public static string MicrophoneWav;

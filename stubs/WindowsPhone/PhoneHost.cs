@@ -43,7 +43,7 @@ namespace PhoneStandIn
 	/// <summary>What the phone is set to for the app's runs.</summary>
 	public sealed class PhoneHostOptions
 	{
-		/// <summary>Folder of the app's settings (kept between runs); null keeps them in memory only.</summary>
+		/// <summary>Folder of the app's settings and the web views' cookies (kept between runs); null keeps them in memory only.</summary>
 		public string StorageFolder;
 		/// <summary>Base URL of the replacement services, stored as the app setting "ServerBase" before the app starts.</summary>
 		public string ServerUrl;

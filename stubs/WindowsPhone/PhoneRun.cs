@@ -212,12 +212,13 @@ namespace PhoneStandIn
 			}
 		}
 
-		/// <summary>Dormant: the page is left for another app, Deactivated, settings saved.</summary>
+		/// <summary>Dormant: the page is left for another app, Deactivated, settings and web cookies saved.</summary>
 		void Deactivate()
 		{
 			OnUi(() => (frame.Content as Page)?.OnNavigatedFrom(new NavigationEventArgs(new Uri("app://external/")) { IsNavigationInitiator = false }));
 			OnUi(() => service.RaiseDeactivated());
 			OnUi(IsolatedStorageSettings.SaveApplicationSettings);
+			OnUi(WebBrowser.SaveCookies);
 			dormant = true;
 			Report("app deactivated");
 		}
@@ -226,6 +227,7 @@ namespace PhoneStandIn
 		{
 			OnUi(() => service.RaiseClosing());
 			OnUi(IsolatedStorageSettings.SaveApplicationSettings);
+			OnUi(WebBrowser.SaveCookies);
 			End("app closed");
 		}
 

@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
@@ -14,6 +15,7 @@ using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Navigation;
+using System.Xml.Linq;
 
 namespace Microsoft.Phone.Controls
 {
@@ -39,8 +41,9 @@ namespace Microsoft.Phone.Controls
 
 	public sealed class WebBrowser : Control
 	{
-		// One cookie store for every browser of the app, as on the phone.
-		static readonly HttpClient http = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() });
+		// One cookie store for every browser of the app, as on the phone, kept in the storage folder between runs.
+		static readonly CookieContainer cookies = LoadCookies();
+		static readonly HttpClient http = new HttpClient(new HttpClientHandler { CookieContainer = cookies });
 		static readonly Regex notifyCall = new Regex(@"window\.external\.notify\s*\(\s*(""(?:[^""\\]|\\.)*""|'(?:[^'\\]|\\.)*')\s*\)", RegexOptions.Singleline);
 		static readonly Regex scriptBlock = new Regex(@"<script\b[^>]*>(.*?)</script\s*>", RegexOptions.Singleline | RegexOptions.IgnoreCase);
 		static readonly Regex hidden = new Regex(@"<script\b.*?</script\s*>|<style\b.*?</style\s*>|<!--.*?-->", RegexOptions.Singleline | RegexOptions.IgnoreCase);
@@ -198,6 +201,39 @@ namespace Microsoft.Phone.Controls
 		}
 
 		static void Post(Action action) => Deployment.Current.Dispatcher.BeginInvoke(action);
+
+		static string CookieFile => PhoneStandIn.Device.StorageFolder == null ? null : Path.Combine(PhoneStandIn.Device.StorageFolder, "cookies.xml");
+
+		/// <summary>Host hook: writes the cookies to cookies.xml in the storage folder (none: they live in memory only); the phone keeps them as it keeps the settings.</summary>
+		internal static void SaveCookies()
+		{
+			string path = CookieFile;
+			if (path == null)
+			{
+				return;
+			}
+			Directory.CreateDirectory(Path.GetDirectoryName(path));
+			new XElement("Cookies", cookies.GetAllCookies().Where(c => !c.Expired).Select(c => new XElement("Cookie",
+				new XAttribute("Name", c.Name), new XAttribute("Value", c.Value), new XAttribute("Domain", c.Domain), new XAttribute("Path", c.Path),
+				new XAttribute("Expires", c.Expires), new XAttribute("Secure", c.Secure), new XAttribute("HttpOnly", c.HttpOnly)))).Save(path);
+		}
+
+		static CookieContainer LoadCookies()
+		{
+			CookieContainer container = new CookieContainer();
+			string path = CookieFile;
+			if (path != null && File.Exists(path))
+			{
+				foreach (XElement c in XElement.Load(path).Elements("Cookie"))
+				{
+					container.Add(new Cookie((string)c.Attribute("Name"), (string)c.Attribute("Value"), (string)c.Attribute("Path"), (string)c.Attribute("Domain"))
+					{
+						Expires = (DateTime)c.Attribute("Expires"), Secure = (bool)c.Attribute("Secure"), HttpOnly = (bool)c.Attribute("HttpOnly")
+					});
+				}
+			}
+			return container;
+		}
 
 		void Show(Uri uri, string page)
 		{

@@ -107,7 +107,7 @@ namespace SyneTor.Tests
 		}
 
 		[Fact]
-		public void SignInShowsTheAccountAndSignOutShowsTheButtonAgain()
+		public void SignInShowsTheAccountAndKeepsItAcrossARestartAndSignOutShowsTheButtonAgain()
 		{
 			using (var server = new Server("--account", "me@example.com"))
 			using (var storage = new TempStorage())
@@ -118,6 +118,11 @@ namespace SyneTor.Tests
 
 				phone.Do("tap SignIn");
 				Assert.True(phone.WaitFor(s => s.Contains("Email (Button): me@example.com") && !s.Contains("SignIn (Button)") && !s.Contains("SignInBrowser"), Timeout));
+
+				// The web view's cookies outlive the run, as on the phone: the check at start finds the account.
+				phone.Do("close");
+				Start(phone);
+				Assert.True(phone.WaitFor(s => s.Contains("Email (Button): me@example.com") && !s.Contains("SignIn (Button)"), Timeout));
 
 				Assert.Contains("menu: Sign out", phone.Do("tap Email"));
 				phone.Do("tap Sign out");
