@@ -25,16 +25,24 @@ namespace System.Windows.Input
 		public Key Key { get; }
 	}
 
+	/// <summary>As on the phone, a drag without a pinch has a Scale of (0, 0).</summary>
 	public sealed class ManipulationDelta
 	{
-		public Point Scale { get; } = new Point(1, 1);
+		internal ManipulationDelta(Point translation, Point scale)
+		{
+			Translation = translation;
+			Scale = scale;
+		}
+
+		public Point Scale { get; }
 		public Point Translation { get; }
 	}
 
-	/// <summary>Declared for the app's handler; nothing raises it (no page is drawn to scroll).</summary>
+	/// <summary>Raised by the host's scroll of a web view (on its inner surface).</summary>
 	public sealed class ManipulationDeltaEventArgs : RoutedEventArgs
 	{
-		public ManipulationDelta DeltaManipulation { get; } = new ManipulationDelta();
+		internal ManipulationDeltaEventArgs(ManipulationDelta delta) { DeltaManipulation = delta; }
+		public ManipulationDelta DeltaManipulation { get; }
 	}
 
 	internal static class FocusManager

@@ -13,6 +13,8 @@
 //   select NAME I           select item I of the list NAME
 //   toggle NAME             flip the toggle switch NAME
 //   gesture NAME KIND       toolkit gesture: tap, doubletap, drag DX DY, flick, completed, pinch SCALE
+//   scroll NAME DY          a finger drags the page of the web view NAME by DY pixels (negative
+//                           scrolls down): ManipulationDelta in steps of at most 10 pixels, no scale
 //   orient portrait|landscape
 //   back                    the Back key (leaving the last page closes the app)
 //   deactivate / activate   to another app and back (dormant), or back after a tombstone

@@ -341,6 +341,13 @@ namespace PhoneStandIn
 					page.ChangeOrientation(o);
 					break;
 				}
+				case "scroll":
+				{
+					Need(args, 2, "scroll NAME DY");
+					WebBrowser browser = Find(args[0]) as WebBrowser ?? throw new CommandException(args[0] + " is not a web view");
+					browser.Scroll(Number(args[1]));
+					break;
+				}
 				case "gesture":
 					Need(args, 2, "gesture NAME KIND [ARGS]");
 					Gesture(Find(args[0]), args);

@@ -265,6 +265,13 @@ namespace System.Windows
 		}
 		internal virtual void OnKeyPressed(Key key) { }
 
+		/// <summary>Host hook: one step of a finger's drag by (dx, dy) on this element, bubbling.</summary>
+		internal void RaiseManipulationDelta(double dx, double dy)
+		{
+			var e = new ManipulationDeltaEventArgs(new ManipulationDelta(new Point(dx, dy), new Point(0, 0))) { OriginalSource = this };
+			Bubble(u => u.ManipulationDelta?.Invoke(u, e));
+		}
+
 		/// <summary>Raises a routed event on this element, then on each ancestor (the app marks none handled).</summary>
 		void Bubble(Action<UIElement> raise)
 		{
@@ -357,6 +364,9 @@ namespace System.Windows
 				}
 			}
 		}
+
+		/// <summary>Raised by an element whose layout changed (a web view that shows a page); nothing else is laid out.</summary>
+		internal void RaiseLayoutUpdated() => LayoutUpdated?.Invoke(this, EventArgs.Empty);
 
 		/// <summary>Host hook: raises Loaded on this element and its children.</summary>
 		internal void RaiseLoaded()

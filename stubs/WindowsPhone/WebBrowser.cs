@@ -1,6 +1,7 @@
 // Stand-in for the Windows Phone 8 platform, not the app: the WebBrowser control. It fetches pages with
 // HttpClient and runs no script: it raises ScriptNotify for the page's window.external.notify('…')
-// literals, and lets the host tap the page's links and notifying elements (Links, TapLink).
+// literals, and lets the host tap the page's links and notifying elements (Links, TapLink) and scroll
+// the page (Scroll: ManipulationDelta on an inner Border, as the phone's web view reports a finger's drag).
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -55,6 +56,7 @@ namespace Microsoft.Phone.Controls
 		Uri source;
 		string html = "";
 		readonly List<Target> targets = new List<Target>();
+		readonly Border surface = new Border();	// the inner element that takes the touch
 
 		sealed class Target
 		{
@@ -66,6 +68,13 @@ namespace Microsoft.Phone.Controls
 		public event LoadCompletedEventHandler LoadCompleted;
 		public event NavigationFailedEventHandler NavigationFailed;
 		public event EventHandler<NotifyEventArgs> ScriptNotify;
+
+		public WebBrowser()
+		{
+			UIElement.SetParent(surface, this);
+		}
+
+		internal override IEnumerable<UIElement> VisualChildren { get { yield return surface; } }
 
 		/// <summary>The loaded page's URI; setting it navigates.</summary>
 		public Uri Source
@@ -186,6 +195,37 @@ namespace Microsoft.Phone.Controls
 			return null;
 		}
 
+		/// <summary>Host hook: a finger drags the page by dy pixels (negative scrolls down), ManipulationDelta on the inner surface in steps of at most 10 pixels.</summary>
+		internal void Scroll(double dy)
+		{
+			int steps = Math.Max(1, (int)Math.Ceiling(Math.Abs(dy) / 10));
+			for (int i = 0; i < steps; i++)
+			{
+				surface.RaiseManipulationDelta(0, dy / steps);
+			}
+		}
+
+		internal override void OnValueChanged(DependencyProperty dp, object oldValue, object newValue)
+		{
+			base.OnValueChanged(dp, oldValue, newValue);
+			if (dp == VisibilityProperty)
+			{
+				LayoutChanged();
+			}
+		}
+
+		/// <summary>After a layout change (shown, or showing a page) a visible web view raises LayoutUpdated, later on the UI thread as a layout pass.</summary>
+		void LayoutChanged()
+		{
+			Post(() =>
+			{
+				if (Visibility == Visibility.Visible)
+				{
+					RaiseLayoutUpdated();
+				}
+			});
+		}
+
 		/// <summary>Host hook: taps Links[index], raising its notify, then following its href through Navigating.</summary>
 		internal void TapLink(int index)
 		{
@@ -249,6 +289,7 @@ namespace Microsoft.Phone.Controls
 					ScriptNotify?.Invoke(this, new NotifyEventArgs(Unquote(call.Groups[1].Value)));
 				}
 			}
+			LayoutChanged();
 		}
 
 		// Finds <a href> and elements whose onclick notifies, outside scripts, styles and comments.

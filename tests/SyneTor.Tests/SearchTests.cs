@@ -183,6 +183,21 @@ namespace SyneTor.Tests
 		}
 
 		[Fact]
+		public void ScrollingAResultsPageDownHidesTheSearchToolbarAndUpShowsIt()
+		{
+			using (var storage = new TempStorage())
+			using (PhoneHost phone = Start(storage, server.Url))
+			{
+				phone.Search("weather paris");
+				string screen = phone.Do("scroll webView -40");
+				Assert.DoesNotContain("txtSearch", screen);
+				Assert.Contains("&q=weather+paris&", Shown(screen));
+				Assert.Contains("txtSearch (TextBox): \"weather paris\"", phone.Do("scroll webView 40"));
+				TempStorage.NoExceptions(phone);
+			}
+		}
+
+		[Fact]
 		public void BackStepsThroughPagesAndFiltersThenHomeThenOut()
 		{
 			using (var storage = new TempStorage())
