@@ -212,12 +212,13 @@ namespace PhoneStandIn
 			}
 		}
 
-		/// <summary>Dormant: the page is left for another app, Deactivated, settings saved.</summary>
+		/// <summary>Dormant: the page is left for another app, Deactivated, settings and web cookies saved.</summary>
 		void Deactivate()
 		{
 			OnUi(() => (frame.Content as Page)?.OnNavigatedFrom(new NavigationEventArgs(new Uri("app://external/")) { IsNavigationInitiator = false }));
 			OnUi(() => service.RaiseDeactivated());
 			OnUi(IsolatedStorageSettings.SaveApplicationSettings);
+			OnUi(WebBrowser.SaveCookies);
 			dormant = true;
 			Report("app deactivated");
 		}
@@ -226,6 +227,7 @@ namespace PhoneStandIn
 		{
 			OnUi(() => service.RaiseClosing());
 			OnUi(IsolatedStorageSettings.SaveApplicationSettings);
+			OnUi(WebBrowser.SaveCookies);
 			End("app closed");
 		}
 
@@ -337,6 +339,13 @@ namespace PhoneStandIn
 					PageOrientation o = args[0] == "portrait" ? PageOrientation.PortraitUp : args[0] == "landscape" ? PageOrientation.LandscapeLeft : throw new CommandException("orient portrait|landscape");
 					PhoneApplicationPage page = frame.Content as PhoneApplicationPage ?? throw new CommandException("no page");
 					page.ChangeOrientation(o);
+					break;
+				}
+				case "scroll":
+				{
+					Need(args, 2, "scroll NAME DY");
+					WebBrowser browser = Find(args[0]) as WebBrowser ?? throw new CommandException(args[0] + " is not a web view");
+					browser.Scroll(Number(args[1]));
 					break;
 				}
 				case "gesture":

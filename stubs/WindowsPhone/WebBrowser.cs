@@ -1,9 +1,11 @@
 // Stand-in for the Windows Phone 8 platform, not the app: the WebBrowser control. It fetches pages with
 // HttpClient and runs no script: it raises ScriptNotify for the page's window.external.notify('…')
-// literals, and lets the host tap the page's links and notifying elements (Links, TapLink).
+// literals, and lets the host tap the page's links and notifying elements (Links, TapLink) and scroll
+// the page (Scroll: ManipulationDelta on an inner Border, as the phone's web view reports a finger's drag).
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
@@ -14,6 +16,7 @@ using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Navigation;
+using System.Xml.Linq;
 
 namespace Microsoft.Phone.Controls
 {
@@ -39,8 +42,9 @@ namespace Microsoft.Phone.Controls
 
 	public sealed class WebBrowser : Control
 	{
-		// One cookie store for every browser of the app, as on the phone.
-		static readonly HttpClient http = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() });
+		// One cookie store for every browser of the app, as on the phone, kept in the storage folder between runs.
+		static readonly CookieContainer cookies = LoadCookies();
+		static readonly HttpClient http = new HttpClient(new HttpClientHandler { CookieContainer = cookies });
 		static readonly Regex notifyCall = new Regex(@"window\.external\.notify\s*\(\s*(""(?:[^""\\]|\\.)*""|'(?:[^'\\]|\\.)*')\s*\)", RegexOptions.Singleline);
 		static readonly Regex scriptBlock = new Regex(@"<script\b[^>]*>(.*?)</script\s*>", RegexOptions.Singleline | RegexOptions.IgnoreCase);
 		static readonly Regex hidden = new Regex(@"<script\b.*?</script\s*>|<style\b.*?</style\s*>|<!--.*?-->", RegexOptions.Singleline | RegexOptions.IgnoreCase);
@@ -52,6 +56,7 @@ namespace Microsoft.Phone.Controls
 		Uri source;
 		string html = "";
 		readonly List<Target> targets = new List<Target>();
+		readonly Border surface = new Border();	// the inner element that takes the touch
 
 		sealed class Target
 		{
@@ -63,6 +68,13 @@ namespace Microsoft.Phone.Controls
 		public event LoadCompletedEventHandler LoadCompleted;
 		public event NavigationFailedEventHandler NavigationFailed;
 		public event EventHandler<NotifyEventArgs> ScriptNotify;
+
+		public WebBrowser()
+		{
+			UIElement.SetParent(surface, this);
+		}
+
+		internal override IEnumerable<UIElement> VisualChildren { get { yield return surface; } }
 
 		/// <summary>The loaded page's URI; setting it navigates.</summary>
 		public Uri Source
@@ -183,6 +195,37 @@ namespace Microsoft.Phone.Controls
 			return null;
 		}
 
+		/// <summary>Host hook: a finger drags the page by dy pixels (negative scrolls down), ManipulationDelta on the inner surface in steps of at most 10 pixels.</summary>
+		internal void Scroll(double dy)
+		{
+			int steps = Math.Max(1, (int)Math.Ceiling(Math.Abs(dy) / 10));
+			for (int i = 0; i < steps; i++)
+			{
+				surface.RaiseManipulationDelta(0, dy / steps);
+			}
+		}
+
+		internal override void OnValueChanged(DependencyProperty dp, object oldValue, object newValue)
+		{
+			base.OnValueChanged(dp, oldValue, newValue);
+			if (dp == VisibilityProperty)
+			{
+				LayoutChanged();
+			}
+		}
+
+		/// <summary>After a layout change (shown, or showing a page) a visible web view raises LayoutUpdated, later on the UI thread as a layout pass.</summary>
+		void LayoutChanged()
+		{
+			Post(() =>
+			{
+				if (Visibility == Visibility.Visible)
+				{
+					RaiseLayoutUpdated();
+				}
+			});
+		}
+
 		/// <summary>Host hook: taps Links[index], raising its notify, then following its href through Navigating.</summary>
 		internal void TapLink(int index)
 		{
@@ -199,6 +242,39 @@ namespace Microsoft.Phone.Controls
 
 		static void Post(Action action) => Deployment.Current.Dispatcher.BeginInvoke(action);
 
+		static string CookieFile => PhoneStandIn.Device.StorageFolder == null ? null : Path.Combine(PhoneStandIn.Device.StorageFolder, "cookies.xml");
+
+		/// <summary>Host hook: writes the cookies to cookies.xml in the storage folder (none: they live in memory only); the phone keeps them as it keeps the settings.</summary>
+		internal static void SaveCookies()
+		{
+			string path = CookieFile;
+			if (path == null)
+			{
+				return;
+			}
+			Directory.CreateDirectory(Path.GetDirectoryName(path));
+			new XElement("Cookies", cookies.GetAllCookies().Where(c => !c.Expired).Select(c => new XElement("Cookie",
+				new XAttribute("Name", c.Name), new XAttribute("Value", c.Value), new XAttribute("Domain", c.Domain), new XAttribute("Path", c.Path),
+				new XAttribute("Expires", c.Expires), new XAttribute("Secure", c.Secure), new XAttribute("HttpOnly", c.HttpOnly)))).Save(path);
+		}
+
+		static CookieContainer LoadCookies()
+		{
+			CookieContainer container = new CookieContainer();
+			string path = CookieFile;
+			if (path != null && File.Exists(path))
+			{
+				foreach (XElement c in XElement.Load(path).Elements("Cookie"))
+				{
+					container.Add(new Cookie((string)c.Attribute("Name"), (string)c.Attribute("Value"), (string)c.Attribute("Path"), (string)c.Attribute("Domain"))
+					{
+						Expires = (DateTime)c.Attribute("Expires"), Secure = (bool)c.Attribute("Secure"), HttpOnly = (bool)c.Attribute("HttpOnly")
+					});
+				}
+			}
+			return container;
+		}
+
 		void Show(Uri uri, string page)
 		{
 			source = uri;
@@ -213,6 +289,7 @@ namespace Microsoft.Phone.Controls
 					ScriptNotify?.Invoke(this, new NotifyEventArgs(Unquote(call.Groups[1].Value)));
 				}
 			}
+			LayoutChanged();
 		}
 
 		// Finds <a href> and elements whose onclick notifies, outside scripts, styles and comments.
