@@ -150,9 +150,10 @@ namespace System.Windows.Data
 			}
 		}
 
+		/// <summary>A step may name a static property too, read through the instance (as the generated resource class's strings are).</summary>
 		static object Read(object source, string step, out bool found)
 		{
-			PropertyInfo p = source.GetType().GetProperty(step, BindingFlags.Public | BindingFlags.Instance);
+			PropertyInfo p = source.GetType().GetProperty(step, BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static);
 			found = p != null;
 			return p?.GetValue(source);
 		}

@@ -82,7 +82,8 @@ namespace Microsoft.Phone.Controls
 	{
 		public static readonly DependencyProperty IsCheckedProperty = DependencyProperty.Register("IsChecked", typeof(bool?), typeof(ToggleSwitch), new PropertyMetadata(false));
 		public bool? IsChecked { get => (bool?)GetValue(IsCheckedProperty); set => SetValue(IsCheckedProperty, value); }
-		public object Header { get; set; }
+		public static readonly DependencyProperty HeaderProperty = DependencyProperty.Register("Header", typeof(object), typeof(ToggleSwitch), null);
+		public object Header { get => GetValue(HeaderProperty); set => SetValue(HeaderProperty, value); }
 
 		/// <summary>A tap flips the switch.</summary>
 		internal override void OnTapped()
