@@ -1,11 +1,14 @@
-namespace security.credentials
-{
-	[global::ProtoBuf.ProtoContract(Name=@"SimpleSecretLabelProto")]
-	public partial class SimpleSecretLabelProto : global::ProtoBuf.IExtensible
-	{
-		private global::ProtoBuf.IExtension extensionObject;
+#pragma warning disable CS1591, CS0612
 
-		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
-			=> global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
-	}
+namespace security.credentials {
+
+  [global::ProtoBuf.ProtoContract(Name = @"SimpleSecretLabelProto")]
+  public partial class SimpleSecretLabelProto : global::ProtoBuf.IExtensible
+  {
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
 }
+
+#pragma warning restore CS1591, CS0612
