@@ -35,7 +35,7 @@ namespace SyneTor
 			txtSearch.KeyDown += txtSearch_OnKeyDown;
             txtSearch.KeyUp += txtSearch_OnKeyUp;
             txtSearch.LostFocus += txtSearch_OnLostFocus;
-            txtSearch.GotFocus += (sender, e) => viewModel.SearchTextIsFocused = true;
+            txtSearch.GotFocus += txtSearch_OnGotFocus;
 			
             // Static event: the helper keeps this page alive and keeps calling it until the
             // handler is removed.
@@ -143,6 +143,11 @@ namespace SyneTor
             // Restores the layout once the keyboard closes, in case the bound margin is not reset.
             LayoutRoot.Margin = new Thickness(0, 0, 0, 0);
             viewModel.SearchTextIsFocused = false;
+        }
+
+        private void txtSearch_OnGotFocus(object sender, RoutedEventArgs e)
+        {
+            viewModel.SearchTextIsFocused = true;
         }
         
         protected void OnOrientationChanged(object sender, OrientationChangedEventArgs e)
