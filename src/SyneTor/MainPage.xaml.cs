@@ -38,7 +38,7 @@ namespace SyneTor
             txtSearch.GotFocus += txtSearch_OnGotFocus;
 			
             // Static event: the helper keeps this page alive and keeps calling it until the
-            // handler is removed.
+            // handler is removed when Back leaves the page.
             SignInHelper.UserSignInOut += SignInHelper_UserSignInOut;
 
 			// Both sign-in button and profile start hidden until DisplaySignedInState picks a
@@ -224,6 +224,10 @@ namespace SyneTor
 		protected override void OnNavigatedFrom(NavigationEventArgs e)
 		{
 			viewModel.IsSpeakNowVisible = false;
+			if (e.NavigationMode == NavigationMode.Back)
+			{
+				SignInHelper.UserSignInOut -= SignInHelper_UserSignInOut;
+			}
 			
 			base.OnNavigatedFrom(e);
 		}

@@ -426,6 +426,7 @@ namespace System.Windows.Controls
 		void NavigateNow(Uri source, JournalEntry back)
 		{
 			Uri mapped = UriMapper?.MapUri(source) ?? source;
+			var mode = back == null ? NavigationMode.New : NavigationMode.Back;
 			var oldPage = Content as Page;
 			object page;
 			try
@@ -444,7 +445,7 @@ namespace System.Windows.Controls
 			}
 			if (oldPage != null)
 			{
-				oldPage.OnNavigatedFrom(new NavigationEventArgs(source));
+				oldPage.OnNavigatedFrom(new NavigationEventArgs(source) { NavigationMode = mode });
 				if (back == null)
 				{
 					Journal.Add(new JournalEntry(CurrentSource, oldPage));
@@ -456,7 +457,7 @@ namespace System.Windows.Controls
 				p.NavigationService = NavigationService;
 			}
 			Content = page;
-			var e = new NavigationEventArgs(source);
+			var e = new NavigationEventArgs(source) { NavigationMode = mode };
 			Navigated?.Invoke(this, e);
 			(page as Page)?.OnNavigatedTo(e);
 			Dispatcher.BeginInvoke(() => (page as FrameworkElement)?.RaiseLoaded());

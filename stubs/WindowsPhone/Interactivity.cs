@@ -7,6 +7,8 @@ namespace System.Windows.Interactivity
 	public abstract class TargetedTriggerAction<T> : DependencyObject where T : class
 	{
 		public DependencyObject AssociatedObject { get; }
+		/// <summary>The associated object, as no XAML here sets a TargetName.</summary>
+		protected T Target => AssociatedObject as T;
 		protected abstract void Invoke(object parameter);
 	}
 }

@@ -14,7 +14,10 @@ namespace System.Windows.Navigation
 		public NavigationEventArgs(Uri uri) { Uri = uri; }
 		public Uri Uri { get; }
 		public bool IsNavigationInitiator { get; internal set; } = true;
+		public NavigationMode NavigationMode { get; internal set; }
 	}
+
+	public enum NavigationMode { New, Back }
 
 	public class NavigationFailedEventArgs : EventArgs
 	{

@@ -174,7 +174,7 @@ namespace PhoneStandIn
 						dormant = false;
 						OnUi(() => service.RaiseActivated(true));
 						// Back from the other app: the page shown before is navigated to again.
-						OnUi(() => (frame.Content as Page)?.OnNavigatedTo(new NavigationEventArgs(frame.CurrentSource) { IsNavigationInitiator = false }));
+						OnUi(() => (frame.Content as Page)?.OnNavigatedTo(new NavigationEventArgs(frame.CurrentSource) { IsNavigationInitiator = false, NavigationMode = NavigationMode.Back }));
 						Report("app activated");
 						break;
 					case "tombstone":

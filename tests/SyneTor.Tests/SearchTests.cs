@@ -66,6 +66,8 @@ namespace SyneTor.Tests
 				// A results page on the server's host: the filter selector shows, the keyboard is closed.
 				Assert.Contains("[0] Web (selected)", screen);
 				Assert.Contains("txtSearch (TextBox): \"weather paris & c++\"\n", screen);
+				// Text that merely holds an address among other words is searched too.
+				Assert.Contains("] see http://example.com now - Web result 1", phone.Search("see http://example.com now"));
 				TempStorage.NoExceptions(phone);
 			}
 		}

@@ -36,7 +36,7 @@ namespace SyneTor.Common
             try
             {
                 Uri uri = this.GetValue(SourceUriProperty) as Uri;
-                WebBrowser webBrowser = this.AssociatedObject as WebBrowser;
+                WebBrowser webBrowser = this.Target;
                 webBrowser.Navigate(uri);
             }
             catch (Exception ex)

@@ -67,9 +67,8 @@ namespace SyneTor.Model
 
         public override int GetHashCode()
         {
-            // Reference hash with value equality: in hash-based collections, equal items can miss
-            // each other.
-            return base.GetHashCode();
+            // Built from the fields that Equals compares, so equal items share a hash.
+            return (source ?? String.Empty).GetHashCode() ^ (searchText ?? String.Empty).GetHashCode();
         }
     }
 }

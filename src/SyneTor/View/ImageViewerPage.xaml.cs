@@ -44,7 +44,7 @@ namespace SyneTor.View
             DataContext = viewModel;
             // The thumbnail is shown only on a fresh forward navigation. Returning to the page
             // keeps the view model's current state.
-            if (e.IsNavigationInitiator)
+            if (e.NavigationMode == NavigationMode.New)
             {
                 viewModel.IsThumbnailVisible = true;
             }

@@ -66,8 +66,9 @@ namespace SyneTor.ViewModel
                 if (currentIndex != value)
                 {
                     currentIndex = value;
-                    // The index feeds CurrentImage, NextImage and PrevImage, so each must be
-                    // announced. CurrentIndex itself is not announced.
+                    // The index feeds CurrentImage, NextImage and PrevImage, so each is announced
+                    // with it.
+                    RaisePropertyChanged("CurrentIndex");
                     RaisePropertyChanged("CurrentImage");
                     RaisePropertyChanged("NextImage");
                     RaisePropertyChanged("PrevImage");

@@ -1646,7 +1646,7 @@ namespace SyneTor.ViewModel
             { 
                 string source = e.Uri.OriginalString;
                 string uriPath = e.Uri.AbsolutePath.ToString();
-                string[] parts = Regex.Split(source, uriPath);
+                string[] parts = Regex.Split(source, Regex.Escape(uriPath));
 
                 if (e.Uri.Scheme == "about" && uriPath == "blank")
                 {
@@ -1886,13 +1886,14 @@ namespace SyneTor.ViewModel
             {
                 IsWebViewVisible = true;
                 WebViewOpacity = 1;
-                // Text containing an http or https scheme is opened as a third-party page, and any
-                // other text is searched.
-                if (searchData.Contains("http://") || SearchData.Contains("https://"))
+                // Text containing an http or https scheme that reads as an address is opened as a
+                // third-party page, and any other text is searched.
+                Uri thirdPartyUri;
+                if ((searchData.Contains("http://") || SearchData.Contains("https://")) && Uri.TryCreate(searchData, UriKind.Absolute, out thirdPartyUri))
                 {
                     State.Page = MainPageState.PageType.ThirdParty;
                     notifyMainPageStateChanged();
-                    CurrentBrowser.Navigate(new Uri(searchData));
+                    CurrentBrowser.Navigate(thirdPartyUri);
                 }
                 else
                 {

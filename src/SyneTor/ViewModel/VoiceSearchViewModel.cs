@@ -325,9 +325,9 @@ namespace SyneTor.ViewModel
 				int currentSection = 0;
 				double sectionSum = 0;
 				const int shortSize = 2;
-				for (int i = 0; i < audio.Length / shortSize; i++) {
+				for (int i = 0; i < audio.Length / shortSize && currentSection < CompressedBufferNumSections; i++) {
 					// The sample at each boundary index ends the section and is not added to any
-					// sum; samples past the last boundary are dropped. When fewer than 5 samples
+					// sum; samples past the fifth boundary are dropped. When fewer than 5 samples
 					// are present, the integer division gives 0, so every sample only writes a
 					// zero section.
 					if (i + 1 < (((audio.Length / shortSize) / CompressedBufferNumSections) * (currentSection + 1))) {
@@ -336,8 +336,7 @@ namespace SyneTor.ViewModel
 						compressedAudioBuffer [currentSection] = (short)((sectionSum * shortSize * CompressedBufferNumSections)
 																							/ (audio.Length));
 						sectionSum = 0;
-						// With more than 5 boundaries the index could reach 5, and writing at that
-						// index would throw IndexOutOfRangeException.
+						// The index reaches 5 at the fifth boundary, which ends the loop.
 						if (currentSection < CompressedBufferNumSections) {
 							currentSection++;
 						}
