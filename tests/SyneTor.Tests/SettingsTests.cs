@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
@@ -236,7 +237,19 @@ namespace SyneTor.Tests
 		}
 
 		[Fact]
-		public async Task LocationProviderReportsNoneAfterTimeoutWhenNoPositionComes()
+		public void AddressResolverCompletesWithNoneWhenTheReplyDoesNotParse()
+		{
+			var resolver = new AddressResolver();
+			var resolved = new List<LocationInfo>();
+			resolver.ResolveAddressCompleted += l => resolved.Add(l);
+			// The state ResolveAddress leaves for its request, then a failed request's empty body.
+			typeof(AddressResolver).GetField("location", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(resolver, new LocationInfo());
+			typeof(AddressResolver).GetMethod("serviceresponse_ResponseReceived", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(resolver, new object[] { "" });
+			Assert.Equal(new LocationInfo[] { null }, resolved);
+		}
+
+		[Fact]
+		public async Task LocationProviderReportsNoneOnceAfterTimeoutWhenNoPositionComes()
 		{
 			// The stand-in's UI thread of this (test) load context, as the host starts it for a run.
 			using (var stop = new CancellationTokenSource())
@@ -244,14 +257,24 @@ namespace SyneTor.Tests
 				typeof(System.Windows.Threading.Dispatcher).GetMethod("Start", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Deployment.Current.Dispatcher, new object[] { stop.Token });
 				try
 				{
-					Device.Position = null;
+					// A first request gets a fix; the next one gets no position.
+					Device.Position = new[] { 48.8566, 2.3522 };
 					var provider = new LocationProvider();
+					var reports = new List<LocationInfo>();
+					var fix = new TaskCompletionSource<LocationInfo>();
 					var reported = new TaskCompletionSource<LocationInfo>();
-					provider.LocationUpdated += l => reported.TrySetResult(l);
+					provider.LocationUpdated += l => { reports.Add(l); (l != null ? fix : reported).TrySetResult(l); };
+					Deployment.Current.Dispatcher.BeginInvoke(() => provider.UpdateLocation());
+					await fix.Task.WaitAsync(TimeSpan.FromSeconds(3));
+					Device.Position = null;
 					Stopwatch clock = Stopwatch.StartNew();
 					Deployment.Current.Dispatcher.BeginInvoke(() => provider.UpdateLocation());
 					Assert.Null(await reported.Task.WaitAsync(TimeSpan.FromSeconds(8)));
 					Assert.InRange(clock.Elapsed.TotalSeconds, 4.5, 8);
+					var done = new TaskCompletionSource();
+					Deployment.Current.Dispatcher.BeginInvoke(() => done.SetResult());
+					await done.Task.WaitAsync(TimeSpan.FromSeconds(3));
+					Assert.Equal(2, reports.Count);
 				}
 				finally
 				{

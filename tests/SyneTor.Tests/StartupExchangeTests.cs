@@ -139,6 +139,9 @@ namespace SyneTor.Tests
 				Assert.False((bool)Call("compareVersions", new Version(1, 5), new Version(1, 5, 9)));
 				// The 404 of a server without --latest reaches the check as an empty body.
 				Assert.False((bool)Call("isUpdateAvailable", ""));
+				// So does a body that is no version, such as an error page or a single number.
+				Assert.False((bool)Call("isUpdateAvailable", "<html>Not found</html>"));
+				Assert.False((bool)Call("isUpdateAvailable", "5"));
 			}
 
 			[Fact]

@@ -73,14 +73,18 @@ namespace SyneTor.Location
     {
       try
       {
-        // A failed request yields an empty body, which fails to parse; the exception is swallowed
-        // and no completion event is raised.
+        // A failed request yields an empty body, which fails to parse; the request then completes
+        // with null, as for an unknown position.
         location.Address = parseResponse(strResponse);
         ResolveAddressCompleted(location);
       }
       catch (Exception e)
       {
         e.Message.ToString();
+        if (ResolveAddressCompleted != null)
+        {
+          ResolveAddressCompleted(null);
+        }
       }
     }
   }

@@ -16,6 +16,8 @@ namespace SyneTor.Location
     Double timeout = 5;
 
     private DispatcherTimer timer;
+    // The tick handler of the last request, dropped before the next request adds its own.
+    private EventHandler handler;
 
     public GeoPositionPermission GetLocationPermission()
     {
@@ -47,9 +49,8 @@ namespace SyneTor.Location
         {
           LocationUpdated(null);
         }
-        // Still falls through to start the timer, which raises LocationUpdated with null again
-        // after the timeout.
         StopWatcher();
+        return;
       }
 
       // Start timer, if no location is obtained for 5 seconds, finish
@@ -63,8 +64,9 @@ namespace SyneTor.Location
         timer = new DispatcherTimer();
       }
       timer.Interval = TimeSpan.FromSeconds(timeout);
-      EventHandler handler = null;
-      // The handler removes itself so restarting the timer never stacks handlers.
+      // A handler left attached by a request that a fix ended is removed here, and each handler
+      // removes itself when it runs, so restarting the timer never stacks handlers.
+      timer.Tick -= handler;
       handler = ((o, args) =>
         {
           timer.Tick -= handler;

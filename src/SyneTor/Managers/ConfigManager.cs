@@ -66,8 +66,8 @@ namespace SyneTor.Managers
 
     private static void googleService_ResponseReceived(String strResponse)
     {
-      // The trimmed body must parse as a Version; an empty body, as sent on any request failure,
-      // means no update.
+      // The trimmed body must parse as a Version; a body that does not, such as the empty body sent
+      // on any request failure, means no update.
       if (isUpdateAvailable(strResponse.Trim()))
       {
         // The response arrives on the UI dispatcher, but the message box is still posted through
@@ -108,7 +108,7 @@ namespace SyneTor.Managers
 
     private static Boolean isUpdateAvailable(String serverConfigVersion)
     {
-      return (!(String.IsNullOrEmpty(serverConfigVersion)) && compareVersions(AppConfiguration.Version, new Version(serverConfigVersion)));
+      return (!(String.IsNullOrEmpty(serverConfigVersion)) && Version.TryParse(serverConfigVersion, out Version server) && compareVersions(AppConfiguration.Version, server));
     }
 
     private static void rlzService_ResponseReceived(String strResponse)

@@ -78,8 +78,8 @@ namespace SyneTor.Managers
 
         /// <summary>
         /// Cancel runs first so any earlier session and its recorder are stopped. The flags are
-        /// reset after SetUpConnection, so a setup callback that fires synchronously would still
-        /// see communicationEnded as true and not start listening.
+        /// reset before SetUpConnection, so a setup callback that fires synchronously or on a
+        /// stream thread sees the new session's flags and keeps serverConnected.
         /// </summary>
         public void Start()
         {
@@ -87,10 +87,10 @@ namespace SyneTor.Managers
             Cancel();
 
             notifyStateChanged(RecognizerState.Initializing);
-            communicationManager.SetUpConnection(notifyVoiceRecognized, onCommunicationSetupCompleted);
             communicationEnded = false;
             serverConnected = false;
             anyNonEmptyRecognitionReceived = false;
+            communicationManager.SetUpConnection(notifyVoiceRecognized, onCommunicationSetupCompleted);
 
             setUpTimeoutMonitoring();
         }
