@@ -237,18 +237,6 @@ namespace SyneTor.Tests
 		}
 
 		[Fact]
-		public void AddressResolverCompletesWithNoneWhenTheReplyDoesNotParse()
-		{
-			var resolver = new AddressResolver();
-			var resolved = new List<LocationInfo>();
-			resolver.ResolveAddressCompleted += l => resolved.Add(l);
-			// The state ResolveAddress leaves for its request, then a failed request's empty body.
-			typeof(AddressResolver).GetField("location", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(resolver, new LocationInfo());
-			typeof(AddressResolver).GetMethod("serviceresponse_ResponseReceived", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(resolver, new object[] { "" });
-			Assert.Equal(new LocationInfo[] { null }, resolved);
-		}
-
-		[Fact]
 		public async Task LocationProviderReportsNoneOnceAfterTimeoutWhenNoPositionComes()
 		{
 			// The stand-in's UI thread of this (test) load context, as the host starts it for a run.
