@@ -338,8 +338,17 @@ namespace SyneTor.Tests
 			Assert.Equal("Images", Analyze("GetFilterType", "https://www.google.com/images?q=a").ToString());
 			Assert.Equal("Web", Analyze("GetFilterType", "https://www.google.com/search?q=a&tbm=xyz").ToString());
 			Assert.Equal("None", Analyze("GetFilterType", "https://example.com/search?q=a&tbm=isch").ToString());
+			Assert.Equal("Images", Analyze("GetFilterType", "https://www.google.com/search?q=a&&tbm=isch&").ToString());
+			Assert.Equal("a", Analyze("GetSearchQuery", "https://www.google.com/search?ie&q=a&ie"));
 
 			Assert.Equal("", Analyze("GetSearchQuery", "https://example.com/search?q=a"));
+		}
+
+		[Fact]
+		public void FilesAreLinksWithAnExtensionOutsideThePageOnes()
+		{
+			Assert.True((bool)Analyze("IsFile", "https://example.com/docs/report.pdf"));
+			Assert.False((bool)Analyze("IsFile", "https://example.com/docs/page.html#top"));
 		}
 	}
 }

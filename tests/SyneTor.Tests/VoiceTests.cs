@@ -211,13 +211,13 @@ namespace SyneTor.Tests
 					session.Client.PostData(audio);
 					session.Client.PostFinal();
 				}, null);
-				byte[] body = VoiceSession.ReadUntil(session.Up, new byte[] { 0, 13, 10, 13, 10 });
+				byte[] body = VoiceSession.ReadUntil(session.Up, "0\r\n\r\n"u8.ToArray());
 
 				// The 10-byte marker chunk: UInt16 0, then the UInt64 marker, big-endian.
 				Assert.Equal(Encoding.ASCII.GetBytes("a\r\n").Concat(new byte[] { 0, 0, 0xC5, 0x48, 0x23, 0x2A, 0xF5, 0xC8, 0x05, 0xFF }).Concat("\r\n"u8.ToArray()), body.Take(15));
 				var requests = new System.Collections.Generic.List<S3Request>();
 				int at = 15;
-				while (body[at] != 0)
+				while (body[at] != '0')
 				{
 					int lineEnd = Array.IndexOf(body, (byte)'\n', at);
 					int size = Convert.ToInt32(Encoding.ASCII.GetString(body, at, lineEnd - at - 1), 16);
@@ -286,6 +286,20 @@ namespace SyneTor.Tests
 				}
 				Assert.Empty(results);
 			}
+		}
+
+		[Fact]
+		public void DownStreamClosedBeforeItsLastChunkStopsReading()
+		{
+			var session = new VoiceSession((text, start) => { });
+			session.Down.Write("HTTP/1.1 200 OK\r\nTransfer-Encoding: chunked\r\n\r\n"u8);
+			session.Down.Close();
+			Thread.Sleep(500);
+			// The reader is done with the closed stream: the UI thread is free (and can close the session).
+			var free = new ManualResetEventSlim();
+			session.Ui.Post(_ => free.Set(), null);
+			Assert.True(free.Wait(5000));
+			session.Dispose();
 		}
 	}
 }

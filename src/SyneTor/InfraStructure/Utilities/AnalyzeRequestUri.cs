@@ -43,10 +43,9 @@ namespace SyneTor.Infrastructure.Utilities
                             parameters.Add(key, item.Substring(firstIndex + 1));
                         }
                     }
-                    else
+                    else if (!parameters.ContainsKey(item))
                     {
-                        // A second bare key of the same name makes Add throw, and so does a bare
-                        // "&" pair such as "a&&b", which gives an empty key twice.
+                        // A bare key, or the empty item of "a&&b", is kept once with no value.
                         parameters.Add(item, null);
                     }
                 }
@@ -177,10 +176,10 @@ namespace SyneTor.Infrastructure.Utilities
 
             var absoluteUrl = uri.AbsoluteUri;
             var isFile = false;
-            int queryIndex = absoluteUrl.IndexOf("?");
+            int queryIndex = absoluteUrl.IndexOfAny(new char[] { '?', '#' });
             if (queryIndex != -1)
             {
-                // The query is cut off first so that dots inside it are ignored.
+                // The query and fragment are cut off first so that dots inside them are ignored.
                 absoluteUrl = absoluteUrl.Remove(queryIndex);
             }
 

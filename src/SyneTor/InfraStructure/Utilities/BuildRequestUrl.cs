@@ -81,8 +81,8 @@ namespace SyneTor.InfraStructure.Utilities
                 return;
             }
 
-            // A plain substring test, so "dc" also matches inside another key or value.
-            if (uri != null && uri.Query.Contains(param))
+            // Only a key of the url's query counts, not the same text inside another key or value.
+            if (uri != null && uri.Query.TrimStart('?').Split('&').Any(pair => pair.Split('=')[0] == param))
             {
                 return;
             }

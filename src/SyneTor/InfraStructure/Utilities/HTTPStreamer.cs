@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using System.Windows;
 using Windows.Foundation;
 using Windows.Networking;
@@ -18,6 +19,8 @@ namespace SyneTor.InfraStructure.Utilities
         private Action _closed;
         private StreamSocket _tcpSocket;
         private bool tcpConnected;
+        // One chunk at a time: a store must finish before the next chunk is written.
+        private readonly SemaphoreSlim _postLock = new SemaphoreSlim(1);
 
         public String RequestType
         {
@@ -123,7 +126,15 @@ namespace SyneTor.InfraStructure.Utilities
 
                 while (true)
                 {
-                    await reader.LoadAsync(1);
+                    // Zero bytes means the server closed the connection before the last chunk.
+                    if (await reader.LoadAsync(1) == 0)
+                    {
+                        if (processChunk != null)
+                        {
+                            processChunk(null);
+                        }
+                        return;
+                    }
                     while (reader.UnconsumedBufferLength > 0)
                     {
                         if (headerRead)
@@ -199,6 +210,7 @@ namespace SyneTor.InfraStructure.Utilities
         public static System.Random random = new Random();
         public async void PostSecret()
         {
+            await _postLock.WaitAsync();
             try
             {
                 if (tcpConnected)
@@ -217,6 +229,10 @@ namespace SyneTor.InfraStructure.Utilities
             {
                 closeConnection();
             }
+            finally
+            {
+                _postLock.Release();
+            }
         }
 
         /// <summary>
@@ -225,6 +241,7 @@ namespace SyneTor.InfraStructure.Utilities
         /// <param name="data"></param>
         public async void PostMoreData(byte[] data)
         {
+            await _postLock.WaitAsync();
             try
             {
                 if (tcpConnected)
@@ -245,6 +262,10 @@ namespace SyneTor.InfraStructure.Utilities
             {
                 closeConnection();
             }
+            finally
+            {
+                _postLock.Release();
+            }
         }
 
         /// <summary>
@@ -252,19 +273,23 @@ namespace SyneTor.InfraStructure.Utilities
         /// </summary>
         public async void PostLastChunk()
         {
+            await _postLock.WaitAsync();
             try
             {
                 if (tcpConnected)
                 {
-                    // Writes a raw zero byte, not the character '0', before the final CRLFs.
-                    _writer.WriteByte(0); // Terminating chunk
+                    _writer.WriteString("0"); // Terminating chunk
                     _writer.WriteString("\r\n\r\n");
                     await _writer.StoreAsync(); // Commit the chunk
                 }
             }
             catch(Exception e)
             {
-
+                closeConnection();
+            }
+            finally
+            {
+                _postLock.Release();
             }
         }
         

@@ -19,9 +19,8 @@ namespace SyneTor.InfraStructure.Utilities
                     retry--;
                 }
 
-                // The result comes from the counter: it is false whenever all 20 retries are
-                // spent.
-                return retry != 0;
+                // After the last sleep the network is read once more.
+                return retry != 0 || DeviceNetworkInformation.IsNetworkAvailable;
             }
         }
 

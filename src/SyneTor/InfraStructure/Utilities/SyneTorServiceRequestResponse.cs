@@ -98,29 +98,39 @@ namespace SyneTor.InfraStructure.Utilities
         }
 
         /// <summary>
-        /// Failures here are not caught, so no ResponseReceived is raised when writing the body
-        /// fails.
+        /// Failures while getting or writing the request stream are reported as an empty response
+        /// on the UI thread.
         /// </summary>
         void ReadCallback(IAsyncResult asynchronousResult)
 
         {
             HttpWebRequest webRequest = (HttpWebRequest)asynchronousResult.AsyncState;
 
-            using (Stream streamResponse = webRequest.EndGetRequestStream(asynchronousResult))
-
+            try
             {
+                using (Stream streamResponse = webRequest.EndGetRequestStream(asynchronousResult))
 
-                using (MemoryStream memoryStream = new MemoryStream())
                 {
-                    memoryStream.Write(byteRequestData, 0, byteRequestData.Length);
-                    memoryStream.Position = 0;
-                    byte[] byteBuffer = new byte[(int)memoryStream.Length];
-                    memoryStream.Read(byteBuffer, 0, byteBuffer.Length);
-                    streamResponse.Write(byteBuffer, 0, byteBuffer.Length);
-                }
 
+                    using (MemoryStream memoryStream = new MemoryStream())
+                    {
+                        memoryStream.Write(byteRequestData, 0, byteRequestData.Length);
+                        memoryStream.Position = 0;
+                        byte[] byteBuffer = new byte[(int)memoryStream.Length];
+                        memoryStream.Read(byteBuffer, 0, byteBuffer.Length);
+                        streamResponse.Write(byteBuffer, 0, byteBuffer.Length);
+                    }
+
+                }
+                webRequest.BeginGetResponse(new AsyncCallback(GetResponseStreamCallback), webRequest);
             }
-            webRequest.BeginGetResponse(new AsyncCallback(GetResponseStreamCallback), webRequest);
+            catch (Exception)
+            {
+                Deployment.Current.Dispatcher.BeginInvoke(() =>
+                {
+                    OnResponseReceived(String.Empty);
+                });
+            }
 
         }
 

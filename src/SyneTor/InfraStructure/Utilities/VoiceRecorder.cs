@@ -102,12 +102,14 @@ namespace SyneTor.InfraStructure.Utilities
 
         void microphone_BufferReady(object sender, EventArgs e)
         {
-            // Data is fetched on the UI thread; audioProcessor receives the shared buffer, so it
-            // must copy the bytes if it keeps them past the call.
+            // Data is fetched on the UI thread; audioProcessor receives the shared buffer (or a copy
+            // of its filled part), so it must copy the bytes if it keeps them past the call.
             Deployment.Current.Dispatcher.BeginInvoke(() =>
             {
-                CurrentMicrophone.GetData(audioBuffer);
-                if (audioProcessor != null) audioProcessor(audioBuffer);
+                int count = CurrentMicrophone.GetData(audioBuffer);
+                byte[] data = audioBuffer;
+                if (count < data.Length) Array.Resize(ref data, count);
+                if (audioProcessor != null && count > 0) audioProcessor(data);
             });
         }
 
