@@ -8,6 +8,7 @@ using SearchContants = SyneTor.Constants.SearchConstants;
 
 using SearchManager = SyneTor.Managers.SearchManager;
 using ConfigManager = SyneTor.Managers.ConfigManager;
+using AnalyzeRequestUri = SyneTor.Infrastructure.Utilities.AnalyzeRequestUri;
 
 namespace SyneTor.InfraStructure.Utilities
 {
@@ -81,8 +82,9 @@ namespace SyneTor.InfraStructure.Utilities
                 return;
             }
 
-            // Only a key of the url's query counts, not the same text inside another key or value.
-            if (uri != null && uri.Query.TrimStart('?').Split('&').Any(pair => pair.Split('=')[0] == param))
+            // Only a key of the url's query counts (ignoring case), not the same text inside another key
+            // or value.
+            if (uri != null && AnalyzeRequestUri.GetQueryParams(uri).ContainsKey(param))
             {
                 return;
             }
