@@ -116,29 +116,29 @@ namespace SyneTor.ViewModel
         {
             FilterItem web = new FilterItem
             {
-                ImageName = "/SyneTor;component/Images/categories/menu_web.png",
-                SelectedImageName = "/SyneTor;component/Images/categories/menu_web_selected.png",
+                ImageName = GlobalConstants.ImageWeb,
+                SelectedImageName = GlobalConstants.ImageWebSelected,
                 Name = AppResources.WebFilter,
                 FilterType = SearchConstants.Filter.Web
             };
             FilterItem images = new FilterItem
             {
-                ImageName = "/SyneTor;component/Images/categories/menu_images.png",
-                SelectedImageName = "/SyneTor;component/Images/categories/menu_images_selected.png",
+                ImageName = GlobalConstants.ImageImages,
+                SelectedImageName = GlobalConstants.ImageImagesSelected,
                 Name = AppResources.ImageFilter,
                 FilterType = SearchConstants.Filter.Images
             };
             FilterItem news = new FilterItem
             {
-                ImageName = "/SyneTor;component/Images/categories/menu_news.png",
-                SelectedImageName = "/SyneTor;component/Images/categories/menu_news_selected.png",
+                ImageName = GlobalConstants.ImageNews,
+                SelectedImageName = GlobalConstants.ImageNewsSelected,
                 Name = AppResources.NewsFilter,
                 FilterType = SearchConstants.Filter.News
             };
             FilterItem videos = new FilterItem
             {
-                ImageName = "/SyneTor;component/Images/categories/menu_videos.png",
-                SelectedImageName = "/SyneTor;component/Images/categories/menu_videos_selected.png",
+                ImageName = GlobalConstants.ImageVideos,
+                SelectedImageName = GlobalConstants.ImageVideosSelected,
                 Name = AppResources.VideosFilter,
                 FilterType = SearchConstants.Filter.Videos
             };
@@ -657,11 +657,11 @@ namespace SyneTor.ViewModel
             {
                 if (!SettingsManager.sharedInstance().VoiceSearch)
                 {
-                    return "/SyneTor;component/Images/icon_search_voice_disable_25x39.png";
+                    return GlobalConstants.ImageMicOff;
                 }
                 else
                 {
-                    return "/SyneTor;component/Images/icon_search_voice.png";
+                    return GlobalConstants.ImageMicOn;
                 }
             }
         }
@@ -768,7 +768,7 @@ namespace SyneTor.ViewModel
                 }
                 else
                 {
-                    return "/SyneTor;component/Images/categories/menu_web_selected.png";
+                    return GlobalConstants.ImageWebSelected;
                 }
             }
         }
@@ -1060,7 +1060,7 @@ namespace SyneTor.ViewModel
         {
             Dictionary<string, string> uriparams = new Dictionary<string, string>();
             SettingsManager settings = SettingsManager.sharedInstance();
-            uriparams.Add("hl", settings.SearchLanguage);                      // Language  
+            uriparams.Add(SearchConstants.LanguageParam, settings.SearchLanguage);                      // Language  
             string dataset;
             // The web filter and the None filter use the default dataset. Other filters add ds
             // from SuggestionDatasetValue, and a filter missing from that table sends a null ds.
@@ -1068,21 +1068,21 @@ namespace SyneTor.ViewModel
                 SelectedFilter.FilterType != SearchConstants.Filter.Web)
             {
                 SearchConstants.SuggestionDatasetValue.TryGetValue(SelectedFilter.FilterType, out dataset);
-                uriparams.Add("ds", dataset);                         // Dataset
+                uriparams.Add(SearchConstants.SuggestionDatasetParam, dataset);                         // Dataset
             }
             // The location is sent only when location search is on and a known last position
             // exists.
             if ((SettingsManager.sharedInstance().LocationSearch) && (SettingsManager.sharedInstance().LastLocation != null) && (SettingsManager.sharedInstance().LastLocation.Position != GeoCoordinate.Unknown))
             {
                 GeoCoordinate location = SettingsManager.sharedInstance().LastLocation.Position;
-                uriparams.Add("sll", location.Latitude + "," + location.Longitude);    // Latitude & Longitude
+                uriparams.Add(SearchConstants.SuggestionLocationParam, location.Latitude + "," + location.Longitude);    // Latitude & Longitude
             }            
             // Suggestions are requested for the current searchData, which may already differ from
             // the text the timer fired for. The reply check in serviceresponse_ResponseReceived
             // filters out any mismatch.
-            uriparams.Add("q", Uri.EscapeDataString(searchData));
+            uriparams.Add(SearchConstants.QueryParam, Uri.EscapeDataString(searchData));
 
-            string uri = BuildRequestUrl.GetRequestUrl(SearchManager.sharedInstance().SearchDomain + "complete/search?nav=1&json=t&nohtml=t&spell=t&nolabels=t&client=gma&ie=utf8&oe=utf8", uriparams, false);
+            string uri = BuildRequestUrl.GetRequestUrl(SearchManager.sharedInstance().SearchDomain + SearchConstants.SuggestionsUrl, uriparams, false);
             SyneTorServiceRequestResponse service = new SyneTorServiceRequestResponse();
             service.ResponseReceived += new SyneTorServiceRequestResponse.ResponseReceivedEventHandler(serviceresponse_ResponseReceived);
             service.InitiateHttpWebRequest(uri, null);
@@ -1342,7 +1342,7 @@ namespace SyneTor.ViewModel
         private void initiateWindowsPhone8VoiceSearch()
         {
             PhoneApplicationFrame frame = System.Windows.Application.Current.RootVisual as PhoneApplicationFrame;
-            frame.Navigate(new Uri("/View/VoiceSearchPage.xaml", UriKind.Relative));
+            frame.Navigate(new Uri(PageURLConstants.VoiceSearchPage, UriKind.Relative));
         }
 
         private void initiateWindowsPhone7VoiceSearch()
@@ -1740,7 +1740,7 @@ namespace SyneTor.ViewModel
 
                         imageViewerViewModel.CurrentIndex = imageIndex;
 
-                    (((PhoneApplicationFrame)App.Current.RootVisual).Content as MainPage).NavigationService.Navigate(new Uri("/View/ImageViewerPage.xaml", UriKind.Relative));
+                    (((PhoneApplicationFrame)App.Current.RootVisual).Content as MainPage).NavigationService.Navigate(new Uri(PageURLConstants.ImageViewerPage, UriKind.Relative));
                 }
                 else if (type == ScriptNotifyConverter.MessageType.ImgMetadata)
                 { 
@@ -2500,18 +2500,18 @@ namespace SyneTor.ViewModel
             // sign-in keeps whatever was last set.
             if (State.Page == MainPageState.PageType.SRP || State.Page == MainPageState.PageType.Home)
             {
-                SearchBoxClearIcon = "/SyneTor;component/Images/srp_searchbox_clear.png";
-                SearchBoxGoogleIcon = "/SyneTor;component/Images/srp_searchbox_g.png";
-                SearchBoxVoiceIcon = "/SyneTor;component/Images/srp_searchbox_voice.png";
+                SearchBoxClearIcon = GlobalConstants.ImageClearDefault;
+                SearchBoxGoogleIcon = GlobalConstants.ImageGoogleIconDefault;
+                SearchBoxVoiceIcon = GlobalConstants.ImageVoiceSearchDefault;
                 SearchToolbarBorderColor = (Color)Application.Current.Resources["SearchToolbarBorderColorDefault"];                
                 SearchToolbarBackground = (SolidColorBrush)Application.Current.Resources["SearchToolbarBackgroundDefault"];
                 SearchGridBackground = (SolidColorBrush)Application.Current.Resources["SearchGridBackgroundDefault"];
             }
             else if (State.Page == MainPageState.PageType.ThirdParty)
             {
-                SearchBoxClearIcon = "/SyneTor;component/Images/3rdp_searchbox_clear.png";
-                SearchBoxGoogleIcon = "/SyneTor;component/Images/3rdp_searchbox_g.png";
-                SearchBoxVoiceIcon = "/SyneTor;component/Images/3rdp_searchbox_voice.png";
+                SearchBoxClearIcon = GlobalConstants.ImageClearOn3rdP;
+                SearchBoxGoogleIcon = GlobalConstants.ImageGoogleIconOn3rdP;
+                SearchBoxVoiceIcon = GlobalConstants.ImageVoiceSearchOn3rdP;
                 SearchToolbarBorderColor = (Color)Application.Current.Resources["SearchToolbarBorderColor3rdP"];                
                 SearchToolbarBackground = (SolidColorBrush)Application.Current.Resources["SearchToolbarBackground3rdP"];
                 SearchGridBackground = (SolidColorBrush)Application.Current.Resources["SearchGridBackground3rdP"];

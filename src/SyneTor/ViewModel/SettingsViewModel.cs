@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Input;
 using SyneTor.Common;
 using SyneTor.Common.Tasks;
+using SyneTor.Constants;
 using SyneTor.Infrastructure.Utilities;
 using SyneTor.Managers;
 using System.Windows;
@@ -388,7 +389,7 @@ namespace SyneTor.ViewModel
                 // navigation fails.
                 PersistentDataStorage.Insert("Activated", true);
                 PhoneApplicationFrame rootFrame = Application.Current.RootVisual as PhoneApplicationFrame;
-                rootFrame.Navigate(new Uri("/View/MainPage.xaml", UriKind.Relative));
+                rootFrame.Navigate(new Uri(PageURLConstants.MainPage, UriKind.Relative));
             }
             );
             // Runs after the commands are assigned, because restoring the flags calls setters that
@@ -399,7 +400,7 @@ namespace SyneTor.ViewModel
         private void navigateToSubSetting()
         {
             PhoneApplicationFrame rootFrame = Application.Current.RootVisual as PhoneApplicationFrame;
-            rootFrame.Navigate(new Uri("/View/settings/SubSettings.xaml", UriKind.Relative));
+            rootFrame.Navigate(new Uri(PageURLConstants.SubSettingsPage, UriKind.Relative));
         }
 
         /// <summary>

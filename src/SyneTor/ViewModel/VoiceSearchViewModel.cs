@@ -4,6 +4,7 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Threading;
 using Microsoft.Phone.Controls;
+using SyneTor.Constants;
 using SyneTor.Managers;
 using SyneTor.Model;
 
@@ -141,7 +142,7 @@ namespace SyneTor.ViewModel
 			}
 		}
 
-		string micImage = "/SyneTor;component/Images/gsa-win-voicesearch-button-icon-gray.png";
+		string micImage = VoiceSearchConstants.ImageMicInactive;
 		public string MicImage {
 			get { return micImage; }
 			set {
@@ -211,7 +212,7 @@ namespace SyneTor.ViewModel
 		{
 			MicBackgroundColor = micBackgroundColorPressed;
 			MicBackgroundStrokeColor = micBackgroundColorPressed;
-			MicImage = "/SyneTor;component/Images/gsa-win-voicesearch-button-icon-gray.png";
+			MicImage = VoiceSearchConstants.ImageMicInactive;
 
 			// A 0.1 s one-shot timer lets the pressed colours render before the action runs; the
 			// handler removes itself so it fires once.
@@ -306,9 +307,9 @@ namespace SyneTor.ViewModel
 		{
 			// Switches to voice visuals only once; the screen returns to no-voice colours only
 			// through changeInternalState.
-			if ((MicImage != "/SyneTor;component/Images/gsa-win-voicesearch-button-icon-white.png")
+			if ((MicImage != VoiceSearchConstants.ImageMicActiveOnVoice)
 				&& (maxCompressedBufferValue > CompressedBufferSilenceCutoff)) {
-				MicImage = "/SyneTor;component/Images/gsa-win-voicesearch-button-icon-white.png";
+				MicImage = VoiceSearchConstants.ImageMicActiveOnVoice;
 				MicBackgroundColor = micBackgroundColorOnVoice;
 				MicBackgroundStrokeColor = micBackgroundStrokeColorOnVoice;
 			}
@@ -392,7 +393,7 @@ namespace SyneTor.ViewModel
 						InnerCircleFromRadius = 0;
 						OuterCircleToRadius = 0;
 						OuterCircleFromRadius = 0;
-						MicImage = "/SyneTor;component/Images/gsa-win-voicesearch-button-icon-gray.png";
+						MicImage = VoiceSearchConstants.ImageMicInactive;
 						MicBackgroundStrokeColor = micBackgroundStrokeColorNoVoice;
 						MicBackgroundColor = micBackgroundColorNoVoice;
 						IsOuterRimAnimationVisible = false;
@@ -406,7 +407,7 @@ namespace SyneTor.ViewModel
 						InnerCircleFromRadius = animatedCirclesMinRadius;
 						OuterCircleToRadius = animatedCirclesMinRadius + 30;
 						OuterCircleFromRadius = animatedCirclesMinRadius + 30;
-						MicImage = "/SyneTor;component/Images/gsa-win-voicesearch-button-icon-red.png";
+						MicImage = VoiceSearchConstants.ImageMicActiveNoVoice;
 						MicBackgroundStrokeColor = micBackgroundStrokeColorNoVoice;
 						MicBackgroundColor = micBackgroundColorNoVoice;
 						IsOuterRimAnimationVisible = true;
