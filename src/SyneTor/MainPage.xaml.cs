@@ -89,7 +89,7 @@ namespace SyneTor
         /// <summary>
         /// The change callback feeds every new Y value into the top margin of LayoutRoot.
         /// </summary>
-        public static readonly DependencyProperty TranslateYProperty = DependencyProperty.Register("TranslateY", typeof(double), typeof(MainPage), new PropertyMetadata((double)0.0, OnRenderXPropertyChanged));
+        public static readonly DependencyProperty TranslateYProperty = DependencyProperty.Register("TranslateY", typeof(double), typeof(MainPage), new PropertyMetadata((double)0.0, OnTranslateYPropertyChanged));
 
         public double TranslateY
         {
@@ -97,7 +97,7 @@ namespace SyneTor
             set { SetValue(TranslateYProperty, value); }
         }
 
-        private static void OnRenderXPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        private static void OnTranslateYPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             ((MainPage)d).UpdateTopMargin((double)e.NewValue);
         }

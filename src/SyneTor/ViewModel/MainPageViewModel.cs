@@ -475,7 +475,7 @@ namespace SyneTor.ViewModel
                     }
                     focusTimer.Interval = TimeSpan.FromSeconds(0.2);
                     EventHandler handler = null;
-                    handler = delegate(object param1, EventArgs param2)
+                    handler = delegate(object sender, EventArgs e)
                     {
                         focusTimer.Tick -= handler;
                         focusTimer.Stop();
@@ -852,7 +852,7 @@ namespace SyneTor.ViewModel
                     DispatcherTimer tmr = new DispatcherTimer();
                     tmr.Interval = TimeSpan.FromSeconds(0.3);
                     EventHandler handler = null;
-                    handler = delegate(object param1, EventArgs param2)
+                    handler = delegate(object sender, EventArgs e)
                     {
                         tmr.Tick -= handler;
                         tmr.Stop();
@@ -1110,10 +1110,10 @@ namespace SyneTor.ViewModel
                     // invalid JSON or makes Substring throw, and the catch below drops it.
                     strResponse = strResponse.Substring(NextStartIndex, strResponse.Count() - NextStartIndex - 2);
                     string strResult = string.Format("{0},{1}", textToSearch, strResponse);
-                    string strResult1 = string.Format("{{\"Letter\":[{0}]}}", strResult);
+                    string suggestionsJson = string.Format("{{\"Letter\":[{0}]}}", strResult);
                     
 
-                    Suggestions obj = SyneTorJsonConverter.Deserialize<Suggestions>(strResult1);
+                    Suggestions obj = SyneTorJsonConverter.Deserialize<Suggestions>(suggestionsJson);
                     SuggestedDataItems = obj.Letter.ToList<string>();
                     // The first element is the query the server answered for. Suggestions are
                     // shown only when it still equals the current text, so a late reply for an
@@ -1428,7 +1428,7 @@ namespace SyneTor.ViewModel
             double delay = 0.5;
             closeTimer.Interval = TimeSpan.FromSeconds(delay);
             EventHandler handler = null;
-            handler = delegate(object param1, EventArgs param2)
+            handler = delegate(object sender, EventArgs e)
             {
                 closeTimer.Tick -= handler;
                 closeTimer.Stop();
@@ -1498,11 +1498,11 @@ namespace SyneTor.ViewModel
                     }
                     for (int i = 0; i < 5; i++)
                     {
-                        double tmpo = args.buf[i];
-                        tmpo *= coeff;
+                        double amplitude = args.buf[i];
+                        amplitude *= coeff;
                         Line currentLine = MyCanvas.Children[i + 45] as Line;
-                        currentLine.Y1 = 61 + tmpo;
-                        currentLine.Y2 = 59 - tmpo;
+                        currentLine.Y1 = 61 + amplitude;
+                        currentLine.Y2 = 59 - amplitude;
                         currentLine.Opacity = 1;
                     }
                 }

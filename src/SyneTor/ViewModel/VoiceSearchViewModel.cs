@@ -219,7 +219,7 @@ namespace SyneTor.ViewModel
 			var micPressedTimer = new DispatcherTimer ();
 			micPressedTimer.Interval = TimeSpan.FromSeconds (0.1);
 			EventHandler handler = null;
-			handler = (param, eventArgs) => { 
+			handler = (sender, eventArgs) => { 
 				micPressedTimer.Tick -= handler;
 				micPressedTimer.Stop ();
 				micPressedAction (); //calling this sooner causes the UI to fail showing the intermediate state

@@ -110,14 +110,14 @@ namespace SyneTor.Common.DataStorage
         /// <returns></returns>
         public bool HasUnread()
         {
-            bool flag;
+            bool hasUnread;
 
             lock (lockData)
             {
-                flag =  unreadDataStartPosition < (datastream.Length);
+                hasUnread =  unreadDataStartPosition < (datastream.Length);
             }
 
-            return flag;
+            return hasUnread;
             
         }
 

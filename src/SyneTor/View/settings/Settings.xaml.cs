@@ -27,7 +27,7 @@ namespace SyneTor.View.settings
             // Plays the slide-up fade-in on each arrival; stopping it on completion releases the
             // animation's hold on the page's properties.
             var transition = new SlideTransition {Mode = SlideTransitionMode.SlideUpFadeIn}.GetTransition(this);
-            transition.Completed += (param0, param1) => transition.Stop();
+            transition.Completed += (sender, args) => transition.Stop();
             transition.Begin();
         }
 

@@ -22,7 +22,7 @@ namespace SyneTor.View.settings
         {
             // Same slide-up fade-in as the main settings page, played again on every navigation.
             var transition = new SlideTransition { Mode = SlideTransitionMode.SlideUpFadeIn }.GetTransition(this);
-            transition.Completed += (param0, param1) => transition.Stop();
+            transition.Completed += (sender, args) => transition.Stop();
             transition.Begin();
         }
 
