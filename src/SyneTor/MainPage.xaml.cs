@@ -89,7 +89,7 @@ namespace SyneTor
         /// <summary>
         /// The change callback feeds every new Y value into the top margin of LayoutRoot.
         /// </summary>
-        public static readonly DependencyProperty TranslateYProperty = DependencyProperty.Register("TranslateY", typeof(double), typeof(MainPage), new PropertyMetadata((double)0.0, OnTranslateYPropertyChanged));
+        public static readonly DependencyProperty TranslateYProperty = DependencyProperty.Register("TranslateY", typeof(double), typeof(MainPage), new PropertyMetadata(0.0, OnTranslateYPropertyChanged));
 
         public double TranslateY
         {

@@ -97,7 +97,7 @@ namespace SyneTor.Model
                 int unitIndex = (int)(Math.Log(size) / Math.Log(divideUnit));
                 string[] units = new string[] { "K", "M", "G", "T", "P", "E" };
                 // units[unitIndex - 1] for 0~5 given
-                unitStr = (units[unitIndex - 1]).ToString();
+                unitStr = units[unitIndex - 1];
                 return string.Format("{0:F1}{1}B", size / Math.Pow(divideUnit, unitIndex), unitStr);
             }
         }

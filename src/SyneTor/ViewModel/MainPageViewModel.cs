@@ -1650,7 +1650,7 @@ namespace SyneTor.ViewModel
 
                 if (e.Uri.Scheme == "about" && uriPath == "blank")
                 {
-                    string url=((WebBrowser)((MainPage)((PhoneApplicationFrame)System.Windows.Application.Current.RootVisual).Content).webView).Source.ToString();
+                    string url=((MainPage)((PhoneApplicationFrame)System.Windows.Application.Current.RootVisual).Content).webView.Source.ToString();
                     CurrentBrowser.Navigate(new Uri(url + "&" + parts[1].Trim(new char[]{'?'}), UriKind.RelativeOrAbsolute));
                     return;
                 }
@@ -1857,8 +1857,7 @@ namespace SyneTor.ViewModel
 
         private void loadLocalResouce()
         { 
-            string allContent=string.Empty;
-            allContent="<html></html>";
+            string allContent="<html></html>";
 
             WebViewManager.getBrowser().NavigateToString(allContent);
         }
@@ -2464,7 +2463,7 @@ namespace SyneTor.ViewModel
         private void notifyMainPageStateChanged()
         {
             MainPageAppBarManager.sharedInstance().updateMainPageAppBarProperties(this.State);
-            HeightSavedRequestsList = State.IsOrientationPortrait ? (int)(double?)Application.Current.Resources["SuggestionsPortrailHeight"] : (int)(double?)Application.Current.Resources["SuggestionsLandscapeHeight"];
+            HeightSavedRequestsList = State.IsOrientationPortrait ? (int)(double)Application.Current.Resources["SuggestionsPortrailHeight"] : (int)(double)Application.Current.Resources["SuggestionsLandscapeHeight"];
             // Compressed, which means the search box sits at the top and the logo is hidden, holds
             // on every page other than home and also on home while typing. The sign-in view is
             // shown exactly on the SignIn page type.
