@@ -4,8 +4,6 @@ using System.Text;
 
 using SyneTor.Constants;
 
-using SearchContants = SyneTor.Constants.SearchConstants;
-
 using SearchManager = SyneTor.Managers.SearchManager;
 using ConfigManager = SyneTor.Managers.ConfigManager;
 using AnalyzeRequestUri = SyneTor.Infrastructure.Utilities.AnalyzeRequestUri;
@@ -36,9 +34,9 @@ namespace SyneTor.InfraStructure.Utilities
             // Each default is added only when the url query and the dictionary both lack it; a
             // missing or empty value is skipped.
             addMissedParam(url, parameters, RlzConstants.RlzParam, ConfigManager.RLZCode);
-            addMissedParam(url, parameters, SearchConstants.ClientParam, SearchContants.ClientParamValue);
-            addMissedParam(url, parameters, SearchConstants.ChannelParam, SearchContants.ChannelParamValue);
-            addMissedParam(url, parameters, SearchConstants.DcParam, SearchContants.DcParamValue);
+            addMissedParam(url, parameters, SearchConstants.ClientParam, SearchConstants.ClientParamValue);
+            addMissedParam(url, parameters, SearchConstants.ChannelParam, SearchConstants.ChannelParamValue);
+            addMissedParam(url, parameters, SearchConstants.DcParam, SearchConstants.DcParamValue);
             foreach (var item in parameters)
             {
                 if (first)
