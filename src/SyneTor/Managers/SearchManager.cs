@@ -79,9 +79,9 @@ namespace SyneTor.Managers
             string strResult = "";
 
             // build the header into the string, in the form "headername:value\r\n"
-            List<Header> l = getGeoPositionHeader();
+            List<Header> headers = getGeoPositionHeader();
 
-            foreach (Header item in l)
+            foreach (Header item in headers)
             {
                 strResult += String.Format(CultureInfo.InvariantCulture, "{0}:{1}\r\n", item.HeaderKey, item.HeaderValue);
             }
@@ -197,7 +197,7 @@ namespace SyneTor.Managers
             Uri searchRequestUri = null;
             try
             {
-                Dictionary<string, string> KeyValuePair = new Dictionary<string, string>();
+                Dictionary<string, string> queryParams = new Dictionary<string, string>();
                 SettingsManager settings = SettingsManager.sharedInstance();
                 string url = "search?pws=0";
 
@@ -208,15 +208,15 @@ namespace SyneTor.Managers
                 {
                     string filterTerm;
                     SearchConstants.FilterValue.TryGetValue(filter, out filterTerm);
-                    KeyValuePair.Add("tbm", filterTerm);
+                    queryParams.Add("tbm", filterTerm);
                 }
 
                 if (filter == SearchConstants.Filter.Images)
                 {
                     // Image results are sized to the app's content area; ToString uses the current
                     // culture.
-                    KeyValuePair.Add("bih", Application.Current.Host.Content.ActualHeight.ToString());
-                    KeyValuePair.Add("biw", Application.Current.Host.Content.ActualWidth.ToString());
+                    queryParams.Add("bih", Application.Current.Host.Content.ActualHeight.ToString());
+                    queryParams.Add("biw", Application.Current.Host.Content.ActualWidth.ToString());
                 }
 
                 // devloc is requested only when the user has enabled location search and a real
@@ -224,12 +224,12 @@ namespace SyneTor.Managers
                 if (SettingsManager.sharedInstance().LocationSearch &&
                     this.location != null && this.location != GeoCoordinate.Unknown)
                 {
-                    KeyValuePair.Add("action", "devloc");
+                    queryParams.Add("action", "devloc");
                 }
 
                 // Reading SearchLanguage fills it from the UI culture on first use if nothing was
                 // stored.
-                KeyValuePair.Add("hl", settings.SearchLanguage);
+                queryParams.Add("hl", settings.SearchLanguage);
 
                 // Safe Search behavior has changed. Legacy users is identified by the absence of the new option in XML and
                 // hence by a value of 'null'
@@ -237,26 +237,25 @@ namespace SyneTor.Managers
                 // Both default modes map to "images" and strict to "on"; the dictionary covers
                 // every SearchModeKey value.
                 SettingsManager.SafeModeValues.TryGetValue(settings.SearchMode, out safeModeValue);
-                KeyValuePair.Add("safe", safeModeValue);
-                KeyValuePair.Add("v", "2.0");
+                queryParams.Add("safe", safeModeValue);
+                queryParams.Add("v", "2.0");
 
                 if (voiceInitiated)
                 {
-                    KeyValuePair.Add("source", "mobilesearchapp-vs");
+                    queryParams.Add("source", "mobilesearchapp-vs");
                 }
 
                 // The query is escaped here, so BuildRequestUrl is passed false, presumably to
                 // avoid escaping it twice.
-                KeyValuePair.Add("q", this.escapeSearchText(query));
+                queryParams.Add("q", this.escapeSearchText(query));
                 url = googleDomain + url;
 
 
-                string requestURI = BuildRequestUrl.GetRequestUrl(url, KeyValuePair, false);
+                string requestURI = BuildRequestUrl.GetRequestUrl(url, queryParams, false);
                 searchRequestUri = new Uri(requestURI, UriKind.Absolute);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string back = ex.Message.ToString();
             }
 
             return searchRequestUri;
