@@ -55,11 +55,11 @@ namespace SyneTor.Managers
 
         public static bool ShouldGoHomeAfterSignIn(Uri currentSignInWebviewUri)
         {
-            // Removes the continue target from the stored sign-in address and compares the rest
-            // with the current page, ignoring http/https; throws if no sign-in address has been
+            // Takes the continue target from the stored sign-in address and compares it with
+            // the current page, ignoring http/https; throws if no sign-in address has been
             // stored yet.
-            string strUriWithoutContiue = AnalyzeRequestUri.GetContinueUriString(new Uri(userData.SignInUri));
-            return AnalyzeRequestUri.CompareUriStringsIgnoreProtocol(strUriWithoutContiue.ToString(), currentSignInWebviewUri.ToString());
+            string continueUriString = AnalyzeRequestUri.GetContinueUriString(new Uri(userData.SignInUri));
+            return AnalyzeRequestUri.CompareUriStringsIgnoreProtocol(continueUriString, currentSignInWebviewUri.ToString());
         }
 
         public static void InitializeSignIn()
@@ -100,17 +100,17 @@ namespace SyneTor.Managers
 
         public static void SignIn()
         {
-            // Assumes the root frame currently shows MainPage; any other page makes webBrowser
+            // Assumes the root frame currently shows MainPage; any other page makes mainPage
             // null and this throws.
-            var webBrowser = (Application.Current.RootVisual as PhoneApplicationFrame).Content as MainPage;
-            WebBrowser signInBrowser = webBrowser.SignInBrowser;
+            var mainPage = (Application.Current.RootVisual as PhoneApplicationFrame).Content as MainPage;
+            WebBrowser signInBrowser = mainPage.SignInBrowser;
             signInBrowser.Navigate(new Uri(userData.SignInUri, UriKind.Absolute));
         }
 
         public static void SignOut()
         {
-            var webBrowser = (Application.Current.RootVisual as PhoneApplicationFrame).Content as MainPage;
-            WebBrowser signInBrowser = webBrowser.SignInBrowser;
+            var mainPage = (Application.Current.RootVisual as PhoneApplicationFrame).Content as MainPage;
+            WebBrowser signInBrowser = mainPage.SignInBrowser;
             signInBrowser.Navigate(new Uri(userData.SignOutUri, UriKind.Absolute));
         }
 
@@ -118,8 +118,8 @@ namespace SyneTor.Managers
         {
             try
             {
-                var webBrowser = (Application.Current.RootVisual as PhoneApplicationFrame).Content as MainPage;
-                WebBrowser signInBrowser = webBrowser.SignInBrowser;
+                var mainPage = (Application.Current.RootVisual as PhoneApplicationFrame).Content as MainPage;
+                WebBrowser signInBrowser = mainPage.SignInBrowser;
                 string url = String.Format("{0}?{1}={2}", SearchManager.sharedInstance().SearchDomain, "client",
                    "mobilesearchapp");
                 signInBrowser.Navigate(new Uri(url, UriKind.Absolute));
