@@ -72,7 +72,7 @@ namespace SyneTor.Managers
       {
         // The response arrives on the UI dispatcher, but the message box is still posted through
         // the frame's dispatcher so it shows on the UI thread.
-        var dispatcher = ((System.Windows.Controls.Frame)((Microsoft.Phone.Controls.PhoneApplicationFrame)System.Windows.Application.Current.RootVisual)).Dispatcher;     
+        var dispatcher = ((Microsoft.Phone.Controls.PhoneApplicationFrame)System.Windows.Application.Current.RootVisual).Dispatcher;     
         dispatcher.BeginInvoke(() =>
         {
           var result = System.Windows.MessageBox.Show(AppResources.NewVersionIsAvailable, AppResources.Update, System.Windows.MessageBoxButton.OKCancel);
@@ -80,7 +80,7 @@ namespace SyneTor.Managers
           if (result == System.Windows.MessageBoxResult.OK)
           {
             MarketplaceDetailTask marketplaceDetailTask = new MarketplaceDetailTask();
-            marketplaceDetailTask.ContentIdentifier = @AppConfiguration.ApplicationId;
+            marketplaceDetailTask.ContentIdentifier = AppConfiguration.ApplicationId;
             marketplaceDetailTask.Show();
           }
 

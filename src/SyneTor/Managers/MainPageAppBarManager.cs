@@ -199,7 +199,7 @@ namespace SyneTor.Managers
       // The bar is only attached when the frame is currently showing MainPage.
       if (((((PhoneApplicationFrame)System.Windows.Application.Current.RootVisual).Content) as MainPage) != null)
       {
-        (((((PhoneApplicationFrame)System.Windows.Application.Current.RootVisual).Content) as MainPage) as MainPage).ApplicationBar = applicationBar;
+        ((((PhoneApplicationFrame)System.Windows.Application.Current.RootVisual).Content) as MainPage).ApplicationBar = applicationBar;
       } 
     }
   }

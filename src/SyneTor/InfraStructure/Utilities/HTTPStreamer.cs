@@ -218,7 +218,7 @@ namespace SyneTor.InfraStructure.Utilities
                     // The size line is lower-case hex; 10 payload bytes are the 2-byte UInt16 plus
                     // the 8-byte UInt64 below.
                     _writer.WriteString(string.Format("{0:X}\r\n", 10).ToLower()); // Always ten extra bytes
-                    _writer.WriteUInt16((ushort)0); // unused
+                    _writer.WriteUInt16(0); // unused
                     _writer.WriteUInt64(14215650891214095871UL); // hardcoded marker
                     _writer.WriteString("\r\n");
 
