@@ -116,11 +116,11 @@ namespace SyneTor.Managers
       String code = null;
 
       // The code is the 15 characters right after the prefix; a shorter tail leaves the code null.
-      String s_RlzPrefix = "rlzMI: ";
-      Int32 rlzIndex = strResponse.IndexOf(s_RlzPrefix);
-      if (rlzIndex != -1 && (strResponse.Length >= rlzIndex + s_RlzPrefix.Length + 15))
+      String rlzPrefix = "rlzMI: ";
+      Int32 rlzIndex = strResponse.IndexOf(rlzPrefix);
+      if (rlzIndex != -1 && (strResponse.Length >= rlzIndex + rlzPrefix.Length + RlzConstants.RlzLen))
       {
-        code = strResponse.Substring(rlzIndex + s_RlzPrefix.Length, 15);
+        code = strResponse.Substring(rlzIndex + rlzPrefix.Length, RlzConstants.RlzLen);
       }
       
       RLZCode = code;

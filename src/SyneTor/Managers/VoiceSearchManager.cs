@@ -107,7 +107,7 @@ namespace SyneTor.Managers
             }
         }
 
-        private int initializationTimeLimitMilliSec = 5000; // this value increases when each try timeouts
+        private int initializationTimeLimitMilliSec = InitializationTimeLimitMilliSec; // this value increases when each try timeouts
         private int timeOfInitialization = 0; // the time when connection is set up
 
         private const int FinalInitializationTimeLimitMilliSec = 20000;
