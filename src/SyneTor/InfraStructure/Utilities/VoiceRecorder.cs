@@ -39,7 +39,7 @@ namespace SyneTor.InfraStructure.Utilities
 
             dt = new DispatcherTimer();
             dt.Interval = frameworkLoopFrequency;
-            dt.Tick += (param0, param1) =>
+            dt.Tick += (sender, e) =>
             {
                 // Call FrameworkDispatcher.Update() periodically.
                 try
