@@ -72,7 +72,7 @@ namespace SyneTor.Managers
       {
         // The response arrives on the UI dispatcher, but the message box is still posted through
         // the frame's dispatcher so it shows on the UI thread.
-        var dispatcher = ((System.Windows.Controls.Frame)((Microsoft.Phone.Controls.PhoneApplicationFrame)System.Windows.Application.Current.RootVisual)).Dispatcher;     
+        var dispatcher = ((Microsoft.Phone.Controls.PhoneApplicationFrame)System.Windows.Application.Current.RootVisual).Dispatcher;     
         dispatcher.BeginInvoke(() =>
         {
           var result = System.Windows.MessageBox.Show(AppResources.NewVersionIsAvailable, AppResources.Update, System.Windows.MessageBoxButton.OKCancel);
@@ -80,7 +80,7 @@ namespace SyneTor.Managers
           if (result == System.Windows.MessageBoxResult.OK)
           {
             MarketplaceDetailTask marketplaceDetailTask = new MarketplaceDetailTask();
-            marketplaceDetailTask.ContentIdentifier = @AppConfiguration.ApplicationId;
+            marketplaceDetailTask.ContentIdentifier = AppConfiguration.ApplicationId;
             marketplaceDetailTask.Show();
           }
 
@@ -116,11 +116,11 @@ namespace SyneTor.Managers
       String code = null;
 
       // The code is the 15 characters right after the prefix; a shorter tail leaves the code null.
-      String s_RlzPrefix = "rlzMI: ";
-      Int32 rlzIndex = strResponse.IndexOf(s_RlzPrefix);
-      if (rlzIndex != -1 && (strResponse.Length >= rlzIndex + s_RlzPrefix.Length + 15))
+      String rlzPrefix = "rlzMI: ";
+      Int32 rlzIndex = strResponse.IndexOf(rlzPrefix);
+      if (rlzIndex != -1 && (strResponse.Length >= rlzIndex + rlzPrefix.Length + RlzConstants.RlzLen))
       {
-        code = strResponse.Substring(rlzIndex + s_RlzPrefix.Length, 15);
+        code = strResponse.Substring(rlzIndex + rlzPrefix.Length, RlzConstants.RlzLen);
       }
       
       RLZCode = code;
